@@ -1,0 +1,42 @@
+using System.Collections;
+
+namespace QMGui
+{
+	/// <summary>
+	/// Class to display today's date.
+	/// Used for displaying data on the Demographics page.
+	/// To display the date in Spanish the key has to be localized to Spanish in the 
+	/// resource file.
+	/// </summary>
+	public class QuestionnaireDate
+	{
+		/// <summary>
+		/// This keeps the caller's list by reference, so later changes to that list show in the
+		/// dates built here.
+		/// </summary>
+		private SortedList m_LanguageDictionary; 
+		
+		/// <summary>
+		/// A null dictionary is stored as given. Nothing here checks it.
+		/// </summary>
+		public QuestionnaireDate(SortedList languageDictionary)
+		{
+			m_LanguageDictionary = languageDictionary;
+		}
+
+		private string PadZero(long num)
+		{
+			return null;
+		}
+
+		public string ConstructDate(long day, long month, long year)
+		{
+			return null;
+		}
+
+		public string GetTimeNow()
+		{
+			return null;		
+		}
+	}
+}

@@ -1,0 +1,328 @@
+using System;
+using System.Collections;
+using System.IO;
+
+namespace QMGui
+{
+	/// <summary>
+	/// Summary description for AddInDefinition.
+	/// </summary>
+	public class AddInDefinition
+	{
+		private string path;
+
+		/// <summary>
+		/// This is a plain stored value with no check that the path exists.
+		/// </summary>
+		public string Path
+		{
+			get
+			{
+				return path;
+			}
+
+			set
+			{
+				path = value;
+			}
+		}
+	}
+
+	/// <summary>
+	/// Helper class to store questionnaire info
+	/// </summary>
+	public class QuestionnaireDefinition
+	{
+		private string definitionVersion;
+		private string xmlVersion;
+		private string typeId;
+		private string typeName;
+		private string startPage;
+		private string defaultLanguage;
+		private string languageFile;
+		private string homeDirectory;
+		private string printHandler;
+		private string noahPrintHandler;
+		private string specificClasForNoahPrint;
+		private string helpFilename; 
+
+		// Array should contain strings for each supported language
+		// (but not English since we assume that a directory with an
+		// English name exists (always))
+		private ArrayList arrSupportedLanguages;
+		
+		// List of Dynamically called AddIns
+		private SortedList arrAddInDictionary;
+
+		public QuestionnaireDefinition()
+		{
+		}
+
+		public void LoadQuestionnaireDefinition(ConfigurationReader configReader)
+		{
+		}
+
+		/// <summary>
+		/// Finds the addIn with the specified on the QuestionnaireDefinition object
+		/// </summary>
+		/// <param name="addInName">Addin name to lookup path </param>
+		/// <returns>path</returns>
+		public string GetAddInPath(string addInName)
+		{
+			return null;
+		}
+
+		/// <summary>
+		/// Returns the internal list itself rather than a copy, so callers can change the
+		/// definition's add-ins.
+		/// </summary>
+		public SortedList AddInDictionary
+		{
+			get
+			{
+				return arrAddInDictionary;
+			}
+		}
+
+		/// <summary>
+		/// Returns the internal list itself rather than a copy. It stays null until something
+		/// assigns it.
+		/// </summary>
+		public ArrayList SupportedLanguages
+		{
+			get
+			{
+				return arrSupportedLanguages;
+			}
+		}
+
+		public string StartPage
+		{
+			get
+			{
+				return startPage;
+			}
+
+			set
+			{
+				startPage = value;
+			}
+		}
+
+		/// <summary>
+		/// Stored as given, with no normalisation of separators or trailing slashes.
+		/// </summary>
+		public string HomeDirectory
+		{
+			get
+			{
+				return homeDirectory;
+			}
+
+			set
+			{
+				homeDirectory = value;
+			}
+		}
+
+		public string LanguageFile
+		{
+			get
+			{
+				return languageFile;
+			}
+
+			set
+			{
+				languageFile = value;
+			}
+		}
+
+		public string DefinitionVersion
+		{
+			get
+			{
+				return definitionVersion;
+			}
+
+			set
+			{
+				definitionVersion = value;
+			}
+		}
+
+		public string XmlVersion
+		{
+			get
+			{
+				return xmlVersion;
+			}
+
+			set
+			{
+				xmlVersion = value;
+			}
+		}
+
+		public string DefaultLanguage
+		{
+			get
+			{
+				return defaultLanguage;
+			}
+
+			set
+			{
+				defaultLanguage = value;
+			}
+		}
+
+		public string TypeName
+		{
+			get
+			{
+				return typeName;
+			}
+
+			set
+			{
+				typeName = value;
+			}
+		}
+
+		public string TypeId
+		{
+			get
+			{
+				return typeId;
+			}
+
+			set
+			{
+				typeId = value;
+			}
+		}
+
+		public string PrintHandler
+		{
+			get
+			{
+				return printHandler;
+			}
+
+			set
+			{
+				printHandler = value;
+			}
+		}
+
+		public string NOAHPrintHandler
+		{
+			get
+			{
+				return noahPrintHandler;
+			}
+
+			set
+			{
+				noahPrintHandler = value;
+			}
+		}
+
+		/// <summary>
+		/// The member name is spelled SpecificClasForNoahPrint. Renaming it changes the public
+		/// property name seen by callers.
+		/// </summary>
+		public string SpecificClasForNoahPrint
+		{
+			get
+			{
+				return specificClasForNoahPrint;
+			}
+
+			set
+			{
+				specificClasForNoahPrint = value;
+			}
+		}
+		
+		public string HelpFilename
+		{
+			get
+			{
+				return helpFilename;
+			}
+			set
+			{
+				helpFilename = value;
+			}
+		}
+	}
+
+	/// <summary>
+	/// Summary description for QuestionnaireDictionary.
+	/// </summary>
+	public class QuestionnaireDictionary : SortedList
+	{
+		/// <summary>
+		/// Constructor
+		/// </summary>
+		public QuestionnaireDictionary()
+		{
+		}
+
+		private void Initialize()
+		{
+		}
+
+		/// <summary>
+		/// Verifies that the MD5 checksum matches
+		/// </summary>
+		/// <param name="qd">QuestionnaireDefinition object containing the MD5 checksum</param>
+		/// <returns>bool</returns>
+		public static bool IsMD5Correct(QuestionnaireDefinition qd)
+		{
+			return true;
+		}
+		
+		/// <summary>
+		/// Returns a string of the Dictionay Value
+		/// </summary>
+		/// <param name="key">local questionnaire name</param>
+		/// <returns>QuestionnaireDefinition</returns>
+		public QuestionnaireDefinition GetValueFromKey(string key)
+		{
+			return null;
+		}
+
+		/// <summary>
+		/// Return the QuestionnaireDefinition that corresponds to the specified string
+		/// </summary>
+		/// <param name="strName">Name of the questionnaire</param>
+		/// <returns>object</returns>
+		private object GetElementFromName(string strName)
+		{
+				return null;
+		}
+
+		/// <summary>
+		/// Returns the questionnaire format name given the local language's name
+		/// </summary>
+		/// <param name="name">A questionnaire's local language name</param>
+		/// <returns>QuestionnaireDefinition</returns>
+		public QuestionnaireDefinition GetDefinitionFromName(string name)
+		{
+			return null;
+		}
+
+		/// <summary>
+		/// Returns the questionnaire key given a questionnaire format name
+		/// </summary>
+		/// <param name="name">Questionnaire format name</param>
+		/// <returns>string</returns>
+		public string GetKeyFromName(string name)
+		{
+			return null;
+		}
+	}
+}

@@ -1,0 +1,223 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Xml;
+using System.Xml.Serialization;
+
+namespace QuestionnaireComponents
+{
+    /// <summary>
+    /// Settings for which questionnaires appear in the new-record menu and what goes into
+    /// printouts, saved and loaded as XML. A null value means the setting was never set.
+    /// </summary>
+    public class QuestionnaireConfigurationData
+    {
+        /// <summary>
+        /// XmlSerializer writes only the public properties, so these backing fields stay out of the
+        /// XML and the property names are the element names.
+        /// </summary>
+        bool? ShowIOIHANew;
+        bool? ShowIOIHANormss;
+        bool? PrintIncludeIOIHAScoree;
+        bool? PrintIncludeIOIHANormss;
+        bool? ShowCOSINew;
+        bool? ShowAPHABNew;
+
+        /// <summary>
+        /// Never assigned in this class, so it stays null until other code sets it.
+        /// </summary>
+        public static  QuestionnaireConfigurationData Instance;
+
+        public bool? ShowIOIHAInNewMenu
+        {
+            get
+            {
+                return ShowIOIHANew;
+            }
+            set
+            {
+                // The old value is held so ReloadConfig fires only on a real change, including a
+                // change to or from null.
+                bool? OldVal = ShowIOIHANew;
+                bool? NewVal = value;
+                ShowIOIHANew = value;
+
+                if (OldVal != NewVal)
+                {
+                    // The delegate is copied to a local first so a handler removed between the
+                    // null check and the call cannot cause a null call.
+                    EventHandler handler = this._ReloadConfig;
+                    if (handler != null)
+                    {
+                        handler(this, new EventArgs());
+                    }
+                }
+            }
+        }
+        public bool? ShowIOIHANorms
+        {
+            get
+            {
+                return ShowIOIHANormss;
+            }
+            set
+            {
+                bool? OldVal = ShowIOIHANormss;
+                bool? NewVal = value;
+                ShowIOIHANormss = value;
+
+                if (OldVal != NewVal)
+                {
+                    EventHandler handler = this._ReloadConfig;
+                    if (handler != null)
+                    {
+                        handler(this, new EventArgs());
+                    }
+                }
+
+            }
+        }
+        /// <summary>
+        /// The print options raise no ReloadConfig, so changing them never causes a menu reload.
+        /// </summary>
+        public bool? PrintIncludeIOIHAScore
+        {
+            get
+            {
+                return PrintIncludeIOIHAScoree;
+            }
+            set
+            {
+                PrintIncludeIOIHAScoree = value;
+            }
+        }
+        public bool? PrintIncludeIOIHANorms
+        {
+            get
+            {
+                return PrintIncludeIOIHANormss;
+            }
+            set
+            {
+                PrintIncludeIOIHANormss = value;
+            }
+        }
+        public bool? ShowCOSIInNewMenu 
+        {
+            get 
+            {
+                return ShowCOSINew;
+            }
+            set 
+            {
+                bool? OldVal = ShowCOSINew;
+                bool? NewVal = value;
+                ShowCOSINew = value;
+
+                if (OldVal != NewVal)
+                {
+                    EventHandler handler = this._ReloadConfig;
+                    if (handler != null)
+                    {
+                        handler(this, new EventArgs());
+                    }
+                }
+
+            }
+        }
+        public bool? ShowAPHABInNewMenu
+        {
+            get
+            {
+                return ShowAPHABNew;
+            }
+            set
+            {
+                bool? OldVal = ShowAPHABNew;
+                bool? NewVal = value;
+                ShowAPHABNew = value;
+
+                if (OldVal != NewVal)
+                {
+                    EventHandler handler = this._ReloadConfig;
+                    if (handler != null)
+                    {
+                        handler(this, new EventArgs());
+                    }
+                }
+
+            }
+        }
+
+        private EventHandler _ReloadConfig;
+
+        /// <summary>
+        /// Explicit accessors are used because the property setters raise the private delegate
+        /// directly.
+        /// </summary>
+        public event EventHandler ReloadConfig
+        {
+            add
+            {
+                this._ReloadConfig = (EventHandler)Delegate.Combine(this._ReloadConfig, value);
+            }
+            remove
+            {
+                this._ReloadConfig = (EventHandler)Delegate.Remove(this._ReloadConfig, value);
+            }
+        }
+
+        public string Key { get { return "QuestionnaireConfigurationData"; } }
+        /// <summary>
+        /// Copies each value onto this instance rather than replacing it, so subscribers stay
+        /// attached. Every menu setting that differs raises ReloadConfig, so one Load can fire the
+        /// event up to four times.
+        /// </summary>
+        public void Load(byte[] bytes)
+        {
+            // Throws InvalidOperationException on malformed XML. A null array fails inside
+            // MemoryStream before any setting changes.
+            QuestionnaireConfigurationData DCV = (QuestionnaireConfigurationData)DecodeObjectXMLByteArray(bytes, typeof(QuestionnaireConfigurationData));
+
+            this.PrintIncludeIOIHANorms = DCV.PrintIncludeIOIHANorms;
+            this.PrintIncludeIOIHAScore = DCV.PrintIncludeIOIHAScore;
+            this.ShowCOSIInNewMenu = DCV.ShowCOSIInNewMenu;
+            this.ShowIOIHANorms = DCV.ShowIOIHANorms;
+            this.ShowIOIHAInNewMenu = DCV.ShowIOIHAInNewMenu;
+            this.ShowAPHABInNewMenu = DCV.ShowAPHABInNewMenu;
+        }
+        public byte[] Save()
+        {
+            return EncodeObjectXMLByteArray(this);
+        }
+
+
+        static byte[] EncodeObjectXMLByteArray(object o)
+        {
+            XmlSerializer serializer = new XmlSerializer(o.GetType());
+            using (MemoryStream ms = new MemoryStream())
+            {
+                serializer.Serialize(ms, o);
+                return ms.ToArray();
+            }
+        }
+
+        /// <summary>
+        /// DTDs are prohibited and the resolver is null, so input cannot expand entities or fetch
+        /// outside resources.
+        /// </summary>
+        static object DecodeObjectXMLByteArray(byte[] ba, Type ObjType)
+        {
+            XmlSerializer serializer = new XmlSerializer(ObjType);
+            XmlReaderSettings settings = new XmlReaderSettings();
+            settings.DtdProcessing = DtdProcessing.Prohibit;
+            settings.XmlResolver = null;
+            using (MemoryStream ms = new MemoryStream(ba))
+            using (XmlReader reader = XmlReader.Create(ms, settings))
+            {
+                return serializer.Deserialize(reader);
+            }
+        }
+    }
+}
