@@ -344,7 +344,7 @@ namespace QuestionnaireComponents
                 case QuestionnaireNoahActionModelType.COSI:
                     return "COSI";
 
-                case QuestionnaireNoahActionModelType.IOI_HA:
+                case QuestionnaireNoahActionModelType.IOIHA:
                     return "IOI-HA";
                 default:
                     return "NONE";

@@ -957,7 +957,7 @@ namespace AddInAphabA
         /// The header array must have at least 10 labels. Index 9 is written only for cultures
         /// other than 1033, so it keeps its previous text otherwise.
         /// </summary>
-        public void UpdatePrintingHeader(Label[] header) {
+        public void UpdatePrintingHeader(System.Windows.Forms.Label[] header) {
             header[0].Text = GetDate();
             header[1].Text = GetNameFromModuleServer();
             header[2].Text = GetBirthDateFromModuleServer();
@@ -1107,10 +1107,10 @@ namespace AddInAphabA
             t.DrawBoxedRows = true;
             // The table is built column-wise. Each AddColoumn call takes one matrix row, so the
             // header row becomes the first column.
-            t.AddColoumn(3F, (string[])matrix[0], Table.Table.Alignment.LEFT);
+            t.AddColoumn(3F, (string[])matrix[0], Table.Table.Alignment.Left);
 
             for(int i = 1; i < matrix.Length; i++)
-                t.AddColoumn(2F, (string[])matrix[i], Table.Table.Alignment.LEFT);
+                t.AddColoumn(2F, (string[])matrix[i], Table.Table.Alignment.Left);
 
             // Five row colours are set, one for each table row shown. Green, blue and red go to
             // the unaided/first, aided/second and benefit rows.
@@ -1196,10 +1196,10 @@ namespace AddInAphabA
             t.Clear();
             t.DrawLines = false;
 
-            t.AddColoumn(1F, matrix[0], Table.Table.Alignment.CENTER);
+            t.AddColoumn(1F, matrix[0], Table.Table.Alignment.Center);
 
             for (int i = 1; i < matrix.Length; i++)
-                t.AddColoumn(1F, matrix[i], Table.Table.Alignment.LEFT);
+                t.AddColoumn(1F, matrix[i], Table.Table.Alignment.Left);
         }
 
         public void PatientScoreTable(bool aided) {
@@ -1236,9 +1236,9 @@ namespace AddInAphabA
             }
 
             t.Clear();
-            t.AddColoumn(1F, new String[] { m_ResourceManager.GetString("strSubscale", cultureInfo), m_ResourceManager.GetString("strTableEC", cultureInfo), m_ResourceManager.GetString("strTableRV", cultureInfo), m_ResourceManager.GetString("strTableBN", cultureInfo), m_ResourceManager.GetString("strTableAV", cultureInfo) }, Table.Table.Alignment.LEFT);
-            t.AddColoumn(1F, normativeFew, Table.Table.Alignment.LEFT);
-            t.AddColoumn(1F, normativeMore, Table.Table.Alignment.LEFT);
+            t.AddColoumn(1F, new String[] { m_ResourceManager.GetString("strSubscale", cultureInfo), m_ResourceManager.GetString("strTableEC", cultureInfo), m_ResourceManager.GetString("strTableRV", cultureInfo), m_ResourceManager.GetString("strTableBN", cultureInfo), m_ResourceManager.GetString("strTableAV", cultureInfo) }, Table.Table.Alignment.Left);
+            t.AddColoumn(1F, normativeFew, Table.Table.Alignment.Left);
+            t.AddColoumn(1F, normativeMore, Table.Table.Alignment.Left);
         }
 
         public void PatientScoreGraph(Graphics g, ZedGraph.ZedGraphControl control, bool aided, bool forPrinting, double dimension) {
@@ -1282,7 +1282,7 @@ namespace AddInAphabA
             }
             // If scorearray is zeroed, set it to 1 to be able to show it
             if (isZero) scoreArray = new double[] { 1, 1, 1, 1 };
-            CurveItem patientCurve;
+            LineItem patientCurve;
             NormativeCurve normativeCurve;
             int curveCounter = 0;
             AphabAnalyzer.Norm norm = currentSelectedNorm;
@@ -1299,13 +1299,13 @@ namespace AddInAphabA
                 patientCurve = myPane.AddCurve("" + normativeCurve.Id, null, normativeCurve.Points, nColor, SymbolType.Diamond);
                 // Each normative curve is labelled at the fourth subscale (x = 4), at the height
                 // of its last point. For example, an Id of 50 gives the label " 50%".
-                TextItem l1 = new TextItem(" " + Convert.ToString((int)(normativeCurve.Id)) + "%", 4, (float)normativeCurve.Points[3]);
+                TextObj l1 = new TextObj(" " + Convert.ToString((int)(normativeCurve.Id)) + "%", 4, (float)normativeCurve.Points[3]);
                 l1.FontSpec.FontColor = nColor;
-                l1.AlignH = AlignH.Left;
-                l1.AlignV = AlignV.Center;
-                l1.FontSpec.Fill.IsFilled = false;
-                l1.FontSpec.IsFramed = false;
-                myPane.TextList.Add(l1);
+                l1.Location.AlignH = AlignH.Left;
+                l1.Location.AlignV = AlignV.Center;
+                l1.FontSpec.Fill.IsVisible = false;
+                l1.FontSpec.Border.IsVisible = false;
+                myPane.GraphObjList.Add(l1);
 
                 curveCounter++;
             }
@@ -1322,29 +1322,29 @@ namespace AddInAphabA
                 for (int i = 0; i < 4; i++) {
                     // The "S" markers sit at x = 1 to 4, one on each subscale, at the patient's
                     // score.
-                    TextItem l1 = new TextItem("S", i + 1F, (float)scoreArray[i]);
+                    TextObj l1 = new TextObj("S", i + 1F, (float)scoreArray[i]);
                     l1.FontSpec.FontColor = Color.Red;
                     l1.FontSpec.Size = 20;
-                    l1.AlignH = AlignH.Center;
-                    l1.AlignV = AlignV.Center;
-                    l1.FontSpec.Fill.IsFilled = false;
-                    l1.FontSpec.IsFramed = false;
-                    myPane.TextList.Add(l1);
+                    l1.Location.AlignH = AlignH.Center;
+                    l1.Location.AlignV = AlignV.Center;
+                    l1.FontSpec.Fill.IsVisible = false;
+                    l1.FontSpec.Border.IsVisible = false;
+                    myPane.GraphObjList.Add(l1);
                 }
             }
             if (forPrinting) {
-                myPane.IsPaneFramed = false;
+                myPane.Border.IsVisible = false;
             }
-            myPane.XAxis.TextLabels = stringLabels;
+            myPane.XAxis.Scale.TextLabels = stringLabels;
             myPane.XAxis.Type = AxisType.Text;
-            myPane.XAxis.ScaleFontSpec.Angle = 0;
-            myPane.BaseDimension = dimension;
+            myPane.XAxis.Scale.FontSpec.Angle = 0;
+            myPane.BaseDimension = (float)dimension;
 
             // The Y axis runs from 0 to 109 in steps of 10. This leaves space above the 100
             // percent mark.
-            myPane.YAxis.Max = 109;
-            myPane.YAxis.Min = 0;
-            myPane.YAxis.Step = 10;
+            myPane.YAxis.Scale.Max = 109;
+            myPane.YAxis.Scale.Min = 0;
+            myPane.YAxis.Scale.MajorStep = 10;
             myPane.Legend.IsVisible = false;
             myPane.AxisChange(g);
             control.GraphPane = myPane; //
@@ -1371,11 +1371,11 @@ namespace AddInAphabA
             // For printing, both curves go on one pane. On screen, each pane holds only its own
             // curve.
             if (aided | forPrinting) {
-                CurveItem AidedCurve = myPane.AddCurve("Aided Curve", null, responseArray, Color.Black, SymbolType.HDash);
+                LineItem AidedCurve = myPane.AddCurve("Aided Curve", null, responseArray, Color.Black, SymbolType.HDash);
                 AidedCurve.Symbol.IsVisible = false;
             }
             if (!aided | forPrinting) {
-                CurveItem UnaidedCurve = myPane.AddCurve("Unaided Curve", null, unaidedResponseArray, Color.Black, SymbolType.HDash);
+                LineItem UnaidedCurve = myPane.AddCurve("Unaided Curve", null, unaidedResponseArray, Color.Black, SymbolType.HDash);
                 UnaidedCurve.Symbol.IsVisible = false;
             }
             // On screen the loop runs once and marks the curve chosen by aided with "X". For
@@ -1414,19 +1414,19 @@ namespace AddInAphabA
                 // Exactly 24 items are plotted, so both response arrays must hold at least 24
                 // values. Items that IsReversed reports are drawn in red.
                 for (int j = 0; j < 24; j++) {
-                    TextItem l1 = new TextItem(aidedMark, j + 1F, (float)array[j]);
+                    TextObj l1 = new TextObj(aidedMark, j + 1F, (float)array[j]);
                     l1.FontSpec.Angle = 0;
                     if (theAphabAnalyzer.IsReversed(j)) l1.FontSpec.FontColor = Color.Red;
                     else l1.FontSpec.FontColor = Color.Black;
-                    l1.AlignH = AlignH.Center;
-                    l1.AlignV = AlignV.Center;
-                    l1.FontSpec.Fill.IsFilled = false;
-                    l1.FontSpec.IsFramed = false;
-                    myPane.TextList.Add(l1);
+                    l1.Location.AlignH = AlignH.Center;
+                    l1.Location.AlignV = AlignV.Center;
+                    l1.FontSpec.Fill.IsVisible = false;
+                    l1.FontSpec.Border.IsVisible = false;
+                    myPane.GraphObjList.Add(l1);
                 }
             }
             if (forPrinting) {
-                myPane.IsPaneFramed = false;
+                myPane.Border.IsVisible = false;
                 if (String.Compare(QueryInformationXml(idHearingAid), "True", true) == 0) {
                     string strHA1 = QueryInformationXml(idHearingAid1);
                     string strHA2 = QueryInformationXml(idHearingAid2);
@@ -1445,23 +1445,23 @@ namespace AddInAphabA
                     }
                     // In hearing-aid mode the print title names which mark belongs to which aid.
                     // Blank names fall back to the mode texts.
-                    myPane.Title = String.Format("O - {0}  X - {1}", strHA1, strHA2);
+                    myPane.Title.Text = String.Format("O - {0}  X - {1}", strHA1, strHA2);
                 }
                 else
-                    myPane.Title = m_ResourceManager.GetString("strUnaidedAided", cultureInfo);
+                    myPane.Title.Text = m_ResourceManager.GetString("strUnaidedAided", cultureInfo);
             }
 
-            myPane.YAxis.TextLabels = stringLabels;
+            myPane.YAxis.Scale.TextLabels = stringLabels;
             myPane.YAxis.Type = AxisType.Text;
-            myPane.YAxis.ScaleFontSpec.Angle = 90;
+            myPane.YAxis.Scale.FontSpec.Angle = 90;
 
 
             // The X axis covers items 1 to 24. The Y axis uses the 8 text labels, one for each
             // response category.
-            myPane.XAxis.Max = 24;
-            myPane.XAxis.Min = 1;
-            myPane.YAxis.Step = 1;
-            myPane.BaseDimension = dimension;
+            myPane.XAxis.Scale.Max = 24;
+            myPane.XAxis.Scale.Min = 1;
+            myPane.YAxis.Scale.MajorStep = 1;
+            myPane.BaseDimension = (float)dimension;
             myPane.Legend.IsVisible = false;
             myPane.AxisChange(g);
             control.GraphPane = myPane; // 
@@ -1498,14 +1498,14 @@ namespace AddInAphabA
                     if (forPrinting) nColor = Color.Gray;
                     else nColor = normColors[normCurveCounter];
 
-                    CurveItem c = myPane.AddCurve("" + normativeCurve.Id, null, normativeCurve.Points, nColor, SymbolType.Diamond);
-                    TextItem l1 = new TextItem(" " + Convert.ToString((int)(normativeCurve.Id)) + "%", 4, (float)normativeCurve.Points[3]);
+                    LineItem c = myPane.AddCurve("" + normativeCurve.Id, null, normativeCurve.Points, nColor, SymbolType.Diamond);
+                    TextObj l1 = new TextObj(" " + Convert.ToString((int)(normativeCurve.Id)) + "%", 4, (float)normativeCurve.Points[3]);
                     l1.FontSpec.FontColor = nColor;
-                    l1.AlignH = AlignH.Left;
-                    l1.AlignV = AlignV.Center;
-                    l1.FontSpec.Fill.IsFilled = false;
-                    l1.FontSpec.IsFramed = false;
-                    myPane.TextList.Add(l1);
+                    l1.Location.AlignH = AlignH.Left;
+                    l1.Location.AlignV = AlignV.Center;
+                    l1.FontSpec.Fill.IsVisible = false;
+                    l1.FontSpec.Border.IsVisible = false;
+                    myPane.GraphObjList.Add(l1);
                     normCurveCounter++;
                 }
             }
@@ -1515,14 +1515,14 @@ namespace AddInAphabA
                     if (forPrinting) nColor = Color.Gray;
                     else nColor = normColors[normCurveCounter];
 
-                    CurveItem c = myPane.AddCurve("" + normativeCurve.Id, null, normativeCurve.Points, nColor, SymbolType.Diamond);
-                    TextItem l1 = new TextItem(" " + Convert.ToString((int)(normativeCurve.Id)) + "%", 4, (float)normativeCurve.Points[3]);
+                    LineItem c = myPane.AddCurve("" + normativeCurve.Id, null, normativeCurve.Points, nColor, SymbolType.Diamond);
+                    TextObj l1 = new TextObj(" " + Convert.ToString((int)(normativeCurve.Id)) + "%", 4, (float)normativeCurve.Points[3]);
                     l1.FontSpec.FontColor = nColor;
-                    l1.AlignH = AlignH.Left;
-                    l1.AlignV = AlignV.Center;
-                    l1.FontSpec.Fill.IsFilled = false;
-                    l1.FontSpec.IsFramed = false;
-                    myPane.TextList.Add(l1);
+                    l1.Location.AlignH = AlignH.Left;
+                    l1.Location.AlignV = AlignV.Center;
+                    l1.FontSpec.Fill.IsVisible = false;
+                    l1.FontSpec.Border.IsVisible = false;
+                    myPane.GraphObjList.Add(l1);
                     normCurveCounter++;
                 }
             }
@@ -1539,18 +1539,18 @@ namespace AddInAphabA
                 else {
                     // Missing benefit
                     if (i > 0) {
-                        CurveItem myCurve1 = myPane.AddCurve("Benefit", patientScore, Color.Red, SymbolType.HDash);
+                        LineItem myCurve1 = myPane.AddCurve("Benefit", patientScore, Color.Red, SymbolType.HDash);
                         myCurve1.Line.Width = 2F;
                         // Add symbol
                         for (int j = 0; j < patientScore.Count; j++) {
-                            TextItem l1 = new TextItem(benefitLetter, (float)patientScore[j].X, (float)patientScore[j].Y);
+                            TextObj l1 = new TextObj(benefitLetter, (float)patientScore[j].X, (float)patientScore[j].Y);
                             l1.FontSpec.FontColor = Color.Red;
                             l1.FontSpec.Size = 20;
-                            l1.AlignH = AlignH.Center;
-                            l1.AlignV = AlignV.Center;
-                            l1.FontSpec.Fill.IsFilled = false;
-                            l1.FontSpec.IsFramed = false;
-                            myPane.TextList.Add(l1);
+                            l1.Location.AlignH = AlignH.Center;
+                            l1.Location.AlignV = AlignV.Center;
+                            l1.FontSpec.Fill.IsVisible = false;
+                            l1.FontSpec.Border.IsVisible = false;
+                            myPane.GraphObjList.Add(l1);
                         }
                         // Create new empty list
                         patientScore = new PointPairList();
@@ -1560,47 +1560,47 @@ namespace AddInAphabA
             // This flushes the last run of supplied points. If every value is missing, no patient
             // curve is drawn.
             if (patientScore.Count > 0) {
-                CurveItem myCurve1 = myPane.AddCurve("Benefit", patientScore, Color.Red, SymbolType.HDash);
+                LineItem myCurve1 = myPane.AddCurve("Benefit", patientScore, Color.Red, SymbolType.HDash);
                 myCurve1.Line.Width = 2F;
                 // Add symbol
                 for (int j = 0; j < patientScore.Count; j++) {
-                    TextItem l1 = new TextItem(benefitLetter, (float)patientScore[j].X, (float)patientScore[j].Y);
+                    TextObj l1 = new TextObj(benefitLetter, (float)patientScore[j].X, (float)patientScore[j].Y);
                     l1.FontSpec.FontColor = Color.Red;
                     l1.FontSpec.Size = 20;
-                    l1.AlignH = AlignH.Center;
-                    l1.AlignV = AlignV.Center;
-                    l1.FontSpec.Fill.IsFilled = false;
-                    l1.FontSpec.IsFramed = false;
-                    myPane.TextList.Add(l1);
+                    l1.Location.AlignH = AlignH.Center;
+                    l1.Location.AlignV = AlignV.Center;
+                    l1.FontSpec.Fill.IsVisible = false;
+                    l1.FontSpec.Border.IsVisible = false;
+                    myPane.GraphObjList.Add(l1);
                 }
             }
 
 
-            myPane.XAxis.TextLabels = benefitTextLabels;
+            myPane.XAxis.Scale.TextLabels = benefitTextLabels;
 
             myPane.XAxis.Type = AxisType.Text;
-            myPane.XAxis.ScaleFontSpec.Angle = 0;
-            myPane.BaseDimension = dimension;
+            myPane.XAxis.Scale.FontSpec.Angle = 0;
+            myPane.BaseDimension = (float)dimension;
 
             // The benefit axis is symmetric, from -100 to 100, because benefit and difference
             // scores can be negative.
-            myPane.YAxis.Step = 20;
-            myPane.YAxis.Max = 100;
-            myPane.YAxis.Min = -100;
+            myPane.YAxis.Scale.MajorStep = 20;
+            myPane.YAxis.Scale.Max = 100;
+            myPane.YAxis.Scale.Min = -100;
             myPane.Legend.IsVisible = false;
             myPane.AxisChange(g);
             if (forPrinting) {
-                myPane.IsPaneFramed = false;
+                myPane.Border.IsVisible = false;
                 // The print step is set after AxisChange has already run for this pane.
-                myPane.YAxis.Step = 10;
+                myPane.YAxis.Scale.MajorStep = 10;
                 if (currentSelectedNorm == Norm.WDRC)
-                    myPane.Title += " - " + m_ResourceManager.GetString("strNormWDRC", cultureInfo);
+                    myPane.Title.Text += " - " + m_ResourceManager.GetString("strNormWDRC", cultureInfo);
                 else if (currentSelectedNorm == Norm.Linear)
-                    myPane.Title += " - " + m_ResourceManager.GetString("strNormLinear", cultureInfo);
+                    myPane.Title.Text += " - " + m_ResourceManager.GetString("strNormLinear", cultureInfo);
                 else if (currentSelectedNorm == Norm.Elderly)
-                    myPane.Title += " - " + m_ResourceManager.GetString("strNormElderly", cultureInfo);
+                    myPane.Title.Text += " - " + m_ResourceManager.GetString("strNormElderly", cultureInfo);
                 else if (currentSelectedNorm == Norm.Young)
-                    myPane.Title += " - " + m_ResourceManager.GetString("strNormYoung", cultureInfo);
+                    myPane.Title.Text += " - " + m_ResourceManager.GetString("strNormYoung", cultureInfo);
 
             }
 
@@ -1639,23 +1639,21 @@ namespace AddInAphabA
 
             // Make the scores invisible when everything is zeroed.
             if (isZero) {
-                curve.Line.IsVisible = false;
-                curve.Symbol.IsVisible = false;
+                curve.IsVisible = false;
             }
             // Make the scores invisible when everything is zeroed.
             if (aidedIsZero) {
-                curve.Line.IsVisible = false;
-                curve.Symbol.IsVisible = false;
+                curve.IsVisible = false;
             }
 
 
-            myPane.XAxis.IsTicsBetweenLabels = true;
-            myPane.XAxis.TextLabels = stringLabels;
+            myPane.XAxis.MajorTic.IsBetweenLabels = true;
+            myPane.XAxis.Scale.TextLabels = stringLabels;
             myPane.XAxis.Type = AxisType.Text;
 
 
-            myPane.YAxis.Max = 100;
-            myPane.YAxis.Min = 0;
+            myPane.YAxis.Scale.Max = 100;
+            myPane.YAxis.Scale.Min = 0;
             myPane.BaseDimension = 5;
             myPane.Legend.IsVisible = false;
             myPane.AxisChange(g);

@@ -11,6 +11,8 @@ using MsHtmHstInterop;
 
 namespace QMGui
 {
+    public delegate void DHtmlEventHandler();
+
     /// <summary>
     /// Wraps a delegate so a COM event source can call it through dispatch id 0.
     /// </summary>

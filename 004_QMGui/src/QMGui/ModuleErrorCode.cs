@@ -16,6 +16,7 @@ namespace QMGui
 		ActionPublicData			=	8405506,
 		LoadingPrintAddIn			=	8405507,
 		AnalysisXmlNotGenerated		=	8405760,
+		DatabaseSchemaViolation		=	8405761,
 		#endregion
 	}
 }

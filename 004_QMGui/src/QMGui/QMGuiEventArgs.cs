@@ -26,3 +26,19 @@ namespace QMGui
 		}
 	}
 }
+
+namespace QMGui
+{
+	/// <summary>
+	/// Handler of the control's events; the answer tells the control whether the handler did what
+	/// was asked.
+	/// </summary>
+	public delegate bool QMGuiEventHandler(object sender, EventArgs e);
+
+	/// <summary>
+	/// Raised when the state of the active questionnaire changes.
+	/// </summary>
+	public class StateEventArgs : EventArgs
+	{
+	}
+}
