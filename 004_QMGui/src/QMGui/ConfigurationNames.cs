@@ -5,6 +5,8 @@ namespace QMGui
 	/// </summary>
 	public class ConfigurationNames
 	{
+		public const string FileName = "Questionnaire.config";
+
 		public const string SectionLegend = "Section";
 		public const string Value = "Value";
 
@@ -22,5 +24,7 @@ namespace QMGui
 		public const string ModuleHelpFilename = "HelpFilename";
 		public const string ModuleNoahPrinthandler = "NoahPrinthandler";
 		public const string ModuleSpecificClassForNoahPrint = "SpecificClassForNoahPrint";
+
+		public const string SectionAddIns = "AddIns";
 	}
 }

@@ -128,6 +128,18 @@ namespace QMGui
 		}
 
 		/// <summary>
+		/// The Configuration nodes of the AddIns section: Name is the add-in's name, its Setting's
+		/// Value the assembly file beside QMGui.dll.
+		/// </summary>
+		public XmlNodeList AddIns
+		{
+			get
+			{
+				return this.m_XmlDoc.SelectNodes("//" + ConfigurationNames.SectionLegend + "[@Name='" + ConfigurationNames.SectionAddIns + "']/Configuration");
+			}
+		}
+
+		/// <summary>
 		/// Returns the given setting name from the given section in the Xml tree.
 		/// </summary>
 		/// <param name="sectionName"></param>

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace QMGui
@@ -7,10 +8,6 @@ namespace QMGui
 	/// </summary>
 	public class ModulePreferences
 	{
-		/// <summary>
-		/// Both folders are null until a caller assigns them, since LoadDefaultPreferences sets
-		/// nothing.
-		/// </summary>
 		private string m_strInstallDir;
 		private string m_strQuestionnaireDefDir;
 
@@ -23,6 +20,8 @@ namespace QMGui
 
 		private void LoadDefaultPreferences()
 		{
+			m_strInstallDir = Path.GetDirectoryName(typeof(ModulePreferences).Assembly.Location);
+			m_strQuestionnaireDefDir = Path.Combine(m_strInstallDir, "Questionnaires");
 		}
 
 		#endregion

@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 
 namespace QMGui
@@ -26,17 +27,20 @@ namespace QMGui
 
 		private string PadZero(long num)
 		{
-			return null;
+			return num < 10 ? "0" + num : num.ToString();
 		}
 
+		/// <summary>
+		/// Day, month name (key "Month1".."Month12" of the language dictionary) and year.
+		/// </summary>
 		public string ConstructDate(long day, long month, long year)
 		{
-			return null;
+			return PadZero(day) + " " + m_LanguageDictionary["Month" + month] + " " + year;
 		}
 
 		public string GetTimeNow()
 		{
-			return null;		
+			return PadZero(DateTime.Now.Hour) + ":" + PadZero(DateTime.Now.Minute);
 		}
 	}
 }

@@ -1,6 +1,8 @@
 using System;
 using System.Collections;
 using System.IO;
+using System.Security.Cryptography;
+using System.Xml;
 
 namespace QMGui
 {
@@ -60,6 +62,35 @@ namespace QMGui
 
 		public void LoadQuestionnaireDefinition(ConfigurationReader configReader)
 		{
+			ModulePreferences preferences = QuestionnaireControl.GetModulePreferences;
+
+			definitionVersion = configReader.DefinitionVersion;
+			xmlVersion = configReader.XmlVersion;
+			typeId = configReader.TypeId;
+			typeName = configReader.TypeName;
+			startPage = configReader.StartPage;
+			defaultLanguage = configReader.DefaultLanguage;
+			languageFile = configReader.LanguageFile;
+			homeDirectory = Path.Combine(preferences.QuestionnaireDefDir, configReader.HomeDirectory);
+			printHandler = configReader.Printhandler;
+			noahPrintHandler = configReader.NOAHPrinthandler;
+			specificClasForNoahPrint = configReader.SpecificClasForNoahPrint;
+			helpFilename = configReader.HelpFilename;
+
+			arrSupportedLanguages = new ArrayList();
+			foreach(DirectoryInfo languageDirectory in new DirectoryInfo(homeDirectory).GetDirectories())
+			{
+				if(languageDirectory.Name != "English")
+					arrSupportedLanguages.Add(languageDirectory.Name);
+			}
+
+			arrAddInDictionary = new SortedList();
+			foreach(XmlNode addIn in configReader.AddIns)
+			{
+				AddInDefinition addInDefinition = new AddInDefinition();
+				addInDefinition.Path = Path.Combine(preferences.InstallDir, addIn.SelectSingleNode("Setting").Attributes[ConfigurationNames.Value].Value);
+				arrAddInDictionary.Add(addIn.Attributes["Name"].Value, addInDefinition);
+			}
 		}
 
 		/// <summary>
@@ -69,7 +100,7 @@ namespace QMGui
 		/// <returns>path</returns>
 		public string GetAddInPath(string addInName)
 		{
-			return null;
+			return ((AddInDefinition)arrAddInDictionary[addInName]).Path;
 		}
 
 		/// <summary>
@@ -85,8 +116,7 @@ namespace QMGui
 		}
 
 		/// <summary>
-		/// Returns the internal list itself rather than a copy. It stays null until something
-		/// assigns it.
+		/// Returns the internal list itself rather than a copy.
 		/// </summary>
 		public ArrayList SupportedLanguages
 		{
@@ -269,10 +299,25 @@ namespace QMGui
 		/// </summary>
 		public QuestionnaireDictionary()
 		{
+			this.Initialize();
 		}
 
+		/// <summary>
+		/// Loads every definition folder in QuestionnaireDefDir, keyed by TypeId; a folder whose
+		/// files were changed is reported and not loaded.
+		/// </summary>
 		private void Initialize()
 		{
+			foreach(string directory in Directory.GetDirectories(QuestionnaireControl.GetModulePreferences.QuestionnaireDefDir))
+			{
+				QuestionnaireDefinition qd = new QuestionnaireDefinition();
+				qd.LoadQuestionnaireDefinition(new ConfigurationReader(Path.Combine(directory, ConfigurationNames.FileName)));
+
+				if(IsMD5Correct(qd))
+					this.Add(qd.TypeId, qd);
+				else
+					QuestionnaireControl.ReportError(StringTable.strErrorQuestionnaireFilesModified, qd.HomeDirectory, ModuleErrorCode.QuestionnaireFilesModified);
+			}
 		}
 
 		/// <summary>
@@ -282,7 +327,17 @@ namespace QMGui
 		/// <returns>bool</returns>
 		public static bool IsMD5Correct(QuestionnaireDefinition qd)
 		{
-			return true;
+			string infoFile = Path.Combine(qd.HomeDirectory, MD5Questionnaire.MD5FileName);
+
+			if(!File.Exists(infoFile))
+				return false;
+
+			// The info file lies in the folder it describes: the folder's digests are combined by
+			// XOR, so starting from the info file's own digest leaves the code of the other files.
+			byte[] hash = new MD5CryptoServiceProvider().ComputeHash(File.ReadAllBytes(infoFile));
+			new MD5Questionnaire().RecursiveMD5(qd.HomeDirectory, ref hash);
+
+			return string.Join("", hash) == File.ReadAllText(infoFile).Trim();
 		}
 		
 		/// <summary>
@@ -292,7 +347,7 @@ namespace QMGui
 		/// <returns>QuestionnaireDefinition</returns>
 		public QuestionnaireDefinition GetValueFromKey(string key)
 		{
-			return null;
+			return (QuestionnaireDefinition)this[key];
 		}
 
 		/// <summary>
@@ -302,6 +357,11 @@ namespace QMGui
 		/// <returns>object</returns>
 		private object GetElementFromName(string strName)
 		{
+			foreach(QuestionnaireDefinition qd in this.Values)
+			{
+				if(qd.TypeName == strName)
+					return qd;
+			}
 				return null;
 		}
 
@@ -312,7 +372,7 @@ namespace QMGui
 		/// <returns>QuestionnaireDefinition</returns>
 		public QuestionnaireDefinition GetDefinitionFromName(string name)
 		{
-			return null;
+			return (QuestionnaireDefinition)GetElementFromName(name);
 		}
 
 		/// <summary>
@@ -322,7 +382,7 @@ namespace QMGui
 		/// <returns>string</returns>
 		public string GetKeyFromName(string name)
 		{
-			return null;
+			return (string)this.GetKey(this.IndexOfValue(GetElementFromName(name)));
 		}
 	}
 }

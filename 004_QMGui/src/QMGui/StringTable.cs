@@ -3,15 +3,8 @@ namespace QMGui {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "15.0.0.0")]
     internal class StringTable {
         
-        /// <summary>
-        /// Shared by all callers; never assigned in this class.
-        /// </summary>
         private static global::System.Resources.ResourceManager resourceMan;
 
-        /// <summary>
-        /// Holds the culture used for lookups; stays null because the Culture setter discards its
-        /// value.
-        /// </summary>
         private static global::System.Globalization.CultureInfo resourceCulture;
 
         /// <summary>
@@ -25,564 +18,542 @@ namespace QMGui {
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
-                // Returns the cached manager as it stands; nothing here creates it, so callers get
-                // null until resourceMan is assigned elsewhere, and must check before calling
-                // GetString.
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    resourceMan = new global::System.Resources.ResourceManager("QMGui.StringTable", typeof(StringTable).Assembly);
+                }
                 return resourceMan;
             }
         }
         
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
         internal static global::System.Globalization.CultureInfo Culture {
-            // Reads back the stored culture, which is never changed by the setter below, so
-            // assigning Culture has no effect on what is returned.
             get {
                 return resourceCulture;
             }
-            // Ignores the assigned value, so setting a culture does not switch the language of any
-            // string returned by this class.
             set {
+                resourceCulture = value;
             }
         }
 
-        /// <summary>
-        /// Menu captions share the same rule as the rest of the table: the getter returns null, so
-        /// a menu item built from it gets no text.
-        /// </summary>
         internal static string mnuGeneralInstructions {
             get {
-                return null;
+                return ResourceManager.GetString("mnuGeneralInstructions", resourceCulture);
             }
         }
         
         internal static string mnuModuleHelp {
             get {
-                return null;
+                return ResourceManager.GetString("mnuModuleHelp", resourceCulture);
             }
         }
         
         internal static string mnuPrintQuestionnaire {
             get {
-                return null;
+                return ResourceManager.GetString("mnuPrintQuestionnaire", resourceCulture);
             }
         }
         
         internal static string mnuPrintSubMenuName {
             get {
-                return null;
+                return ResourceManager.GetString("mnuPrintSubMenuName", resourceCulture);
             }
         }
         
         internal static string mnuQuestionnaireSpecific {
             get {
-                return null;
+                return ResourceManager.GetString("mnuQuestionnaireSpecific", resourceCulture);
             }
         }
         
         internal static string mnuUsingQuestionnaire {
             get {
-                return null;
+                return ResourceManager.GetString("mnuUsingQuestionnaire", resourceCulture);
             }
         }
         
-        /// <summary>
-        /// The ResourceString entries are keyed by a number only; their getters return null like
-        /// every other entry.
-        /// </summary>
         internal static string ResourceString1030 {
             get {
-                return null;
+                return ResourceManager.GetString("ResourceString1030", resourceCulture);
             }
         }
         
         internal static string ResourceString1031 {
             get {
-                return null;
+                return ResourceManager.GetString("ResourceString1031", resourceCulture);
             }
         }
         
         internal static string ResourceString1033 {
             get {
-                return null;
+                return ResourceManager.GetString("ResourceString1033", resourceCulture);
             }
         }
         
         internal static string ResourceString1035 {
             get {
-                return null;
+                return ResourceManager.GetString("ResourceString1035", resourceCulture);
             }
         }
         
         internal static string ResourceString1036 {
             get {
-                return null;
+                return ResourceManager.GetString("ResourceString1036", resourceCulture);
             }
         }
         
         internal static string ResourceString1038 {
             get {
-                return null;
+                return ResourceManager.GetString("ResourceString1038", resourceCulture);
             }
         }
         
         internal static string ResourceString1040 {
             get {
-                return null;
+                return ResourceManager.GetString("ResourceString1040", resourceCulture);
             }
         }
         
         internal static string ResourceString1041 {
             get {
-                return null;
+                return ResourceManager.GetString("ResourceString1041", resourceCulture);
             }
         }
         
         internal static string ResourceString1043 {
             get {
-                return null;
+                return ResourceManager.GetString("ResourceString1043", resourceCulture);
             }
         }
         
         internal static string ResourceString1044 {
             get {
-                return null;
+                return ResourceManager.GetString("ResourceString1044", resourceCulture);
             }
         }
         
         internal static string ResourceString1045 {
             get {
-                return null;
+                return ResourceManager.GetString("ResourceString1045", resourceCulture);
             }
         }
         
         internal static string ResourceString1046 {
             get {
-                return null;
+                return ResourceManager.GetString("ResourceString1046", resourceCulture);
             }
         }
         
         internal static string ResourceString1049 {
             get {
-                return null;
+                return ResourceManager.GetString("ResourceString1049", resourceCulture);
             }
         }
         
         internal static string ResourceString1053 {
             get {
-                return null;
+                return ResourceManager.GetString("ResourceString1053", resourceCulture);
             }
         }
         
         internal static string ResourceString2052 {
             get {
-                return null;
+                return ResourceManager.GetString("ResourceString2052", resourceCulture);
             }
         }
         
         internal static string ResourceString2057 {
             get {
-                return null;
+                return ResourceManager.GetString("ResourceString2057", resourceCulture);
             }
         }
         
         internal static string ResourceString2064 {
             get {
-                return null;
+                return ResourceManager.GetString("ResourceString2064", resourceCulture);
             }
         }
         
         internal static string ResourceString2070 {
             get {
-                return null;
+                return ResourceManager.GetString("ResourceString2070", resourceCulture);
             }
         }
         
         internal static string ResourceString3081 {
             get {
-                return null;
+                return ResourceManager.GetString("ResourceString3081", resourceCulture);
             }
         }
         
         internal static string ResourceString3082 {
             get {
-                return null;
+                return ResourceManager.GetString("ResourceString3082", resourceCulture);
             }
         }
         
         internal static string ResourceString3084 {
             get {
-                return null;
+                return ResourceManager.GetString("ResourceString3084", resourceCulture);
             }
         }
         
         internal static string ResourceString4105 {
             get {
-                return null;
+                return ResourceManager.GetString("ResourceString4105", resourceCulture);
             }
         }
         
         internal static string ResourceString4108 {
             get {
-                return null;
+                return ResourceManager.GetString("ResourceString4108", resourceCulture);
             }
         }
         
         internal static string ResourceString5129 {
             get {
-                return null;
+                return ResourceManager.GetString("ResourceString5129", resourceCulture);
             }
         }
         
-        /// <summary>
-        /// The str entries hold message and prompt texts; each getter returns null, so a message
-        /// box built from one shows an empty body or caption.
-        /// </summary>
         internal static string strCloseModule {
             get {
-                return null;
+                return ResourceManager.GetString("strCloseModule", resourceCulture);
             }
         }
         
-        /// <summary>
-        /// Error texts return null as well, so code that reports a failure with one of these shows
-        /// no explanation text.
-        /// </summary>
         internal static string strErrorActionNotRecognized {
             get {
-                return null;
+                return ResourceManager.GetString("strErrorActionNotRecognized", resourceCulture);
             }
         }
         
         internal static string strErrorAddQuestionnaireData {
             get {
-                return null;
+                return ResourceManager.GetString("strErrorAddQuestionnaireData", resourceCulture);
             }
         }
         
         internal static string strErrorContactAddIn {
             get {
-                return null;
+                return ResourceManager.GetString("strErrorContactAddIn", resourceCulture);
             }
         }
         
         internal static string strErrorInstall {
             get {
-                return null;
+                return ResourceManager.GetString("strErrorInstall", resourceCulture);
             }
         }
         
         internal static string strErrorLoadingQuestionnaire {
             get {
-                return null;
+                return ResourceManager.GetString("strErrorLoadingQuestionnaire", resourceCulture);
             }
         }
         
         internal static string strErrorLoadQuestionnaireTypes {
             get {
-                return null;
+                return ResourceManager.GetString("strErrorLoadQuestionnaireTypes", resourceCulture);
             }
         }
         
         internal static string strErrorLogfile {
             get {
-                return null;
+                return ResourceManager.GetString("strErrorLogfile", resourceCulture);
             }
         }
         
         internal static string strErrorNewQuestionnaire {
             get {
-                return null;
+                return ResourceManager.GetString("strErrorNewQuestionnaire", resourceCulture);
             }
         }
         
         internal static string strErrorPrint {
             get {
-                return null;
+                return ResourceManager.GetString("strErrorPrint", resourceCulture);
             }
         }
         
         internal static string strErrorPrintActionPublicData {
             get {
-                return null;
+                return ResourceManager.GetString("strErrorPrintActionPublicData", resourceCulture);
             }
         }
         
         internal static string strErrorPrintLanguage {
             get {
-                return null;
+                return ResourceManager.GetString("strErrorPrintLanguage", resourceCulture);
             }
         }
         
         internal static string strErrorPrintLoadingAddIn {
             get {
-                return null;
+                return ResourceManager.GetString("strErrorPrintLoadingAddIn", resourceCulture);
             }
         }
         
         internal static string strErrorPrintRegister {
             get {
-                return null;
+                return ResourceManager.GetString("strErrorPrintRegister", resourceCulture);
             }
         }
         
         internal static string strErrorPrintUnableToPrint {
             get {
-                return null;
+                return ResourceManager.GetString("strErrorPrintUnableToPrint", resourceCulture);
             }
         }
         
         internal static string strErrorQuestionnaireFilesModified {
             get {
-                return null;
+                return ResourceManager.GetString("strErrorQuestionnaireFilesModified", resourceCulture);
             }
         }
         
         internal static string strErrorQuestionnaireNotInstalled {
             get {
-                return null;
+                return ResourceManager.GetString("strErrorQuestionnaireNotInstalled", resourceCulture);
             }
         }
         
         internal static string strErrorQuestionnaireWrongVersion {
             get {
-                return null;
+                return ResourceManager.GetString("strErrorQuestionnaireWrongVersion", resourceCulture);
             }
         }
         
         internal static string strErrorReadNoahUserSetup {
             get {
-                return null;
+                return ResourceManager.GetString("strErrorReadNoahUserSetup", resourceCulture);
             }
         }
         
         internal static string strErrorRetriveQuestionnaireData {
             get {
-                return null;
+                return ResourceManager.GetString("strErrorRetriveQuestionnaireData", resourceCulture);
             }
         }
         
         internal static string strErrorSaveQuestionnaireData {
             get {
-                return null;
+                return ResourceManager.GetString("strErrorSaveQuestionnaireData", resourceCulture);
             }
         }
         
         internal static string strErrorSaveUserPreferences {
             get {
-                return null;
+                return ResourceManager.GetString("strErrorSaveUserPreferences", resourceCulture);
             }
         }
         
         internal static string strErrorSetDefaultQuestionnaire {
             get {
-                return null;
+                return ResourceManager.GetString("strErrorSetDefaultQuestionnaire", resourceCulture);
             }
         }
         
         internal static string strErrorShowQuestionnaireHelp {
             get {
-                return null;
+                return ResourceManager.GetString("strErrorShowQuestionnaireHelp", resourceCulture);
             }
         }
         
         internal static string strErrorStartModule {
             get {
-                return null;
+                return ResourceManager.GetString("strErrorStartModule", resourceCulture);
             }
         }
         
         internal static string strErrorTranslation {
             get {
-                return null;
+                return ResourceManager.GetString("strErrorTranslation", resourceCulture);
             }
         }
         
         internal static string strErrorUnableToCreateFDV {
             get {
-                return null;
+                return ResourceManager.GetString("strErrorUnableToCreateFDV", resourceCulture);
             }
         }
         
         internal static string strErrorUnhandledException {
             get {
-                return null;
+                return ResourceManager.GetString("strErrorUnhandledException", resourceCulture);
             }
         }
         
         internal static string strErrorUninstall {
             get {
-                return null;
+                return ResourceManager.GetString("strErrorUninstall", resourceCulture);
             }
         }
         
         internal static string strErrorWriteNoahUserSetup {
             get {
-                return null;
+                return ResourceManager.GetString("strErrorWriteNoahUserSetup", resourceCulture);
             }
         }
         
         internal static string strInstallLatestVersionOfQuestionnaire {
             get {
-                return null;
+                return ResourceManager.GetString("strInstallLatestVersionOfQuestionnaire", resourceCulture);
             }
         }
         
         internal static string strInstallQuestionnaire {
             get {
-                return null;
+                return ResourceManager.GetString("strInstallQuestionnaire", resourceCulture);
             }
         }
         
         internal static string strLoading {
             get {
-                return null;
+                return ResourceManager.GetString("strLoading", resourceCulture);
             }
         }
         
         internal static string strNoPrinterInstalled {
             get {
-                return null;
+                return ResourceManager.GetString("strNoPrinterInstalled", resourceCulture);
             }
         }
         
         internal static string strPrintNotAvailable {
             get {
-                return null;
+                return ResourceManager.GetString("strPrintNotAvailable", resourceCulture);
             }
         }
         
         internal static string strQIsReadOnly {
             get {
-                return null;
+                return ResourceManager.GetString("strQIsReadOnly", resourceCulture);
             }
         }
         
         internal static string strQModule {
             get {
-                return null;
+                return ResourceManager.GetString("strQModule", resourceCulture);
             }
         }
         
         internal static string strQuestionnaire {
             get {
-                return null;
+                return ResourceManager.GetString("strQuestionnaire", resourceCulture);
             }
         }
         
         internal static string strQuestionnaireEdit {
             get {
-                return null;
+                return ResourceManager.GetString("strQuestionnaireEdit", resourceCulture);
             }
         }
         
         internal static string strQuestionnaireNew {
             get {
-                return null;
+                return ResourceManager.GetString("strQuestionnaireNew", resourceCulture);
             }
         }
         
         internal static string strQuestionnaireReadOnly {
             get {
-                return null;
+                return ResourceManager.GetString("strQuestionnaireReadOnly", resourceCulture);
             }
         }
         
         internal static string strReEnterChanges {
             get {
-                return null;
+                return ResourceManager.GetString("strReEnterChanges", resourceCulture);
             }
         }
         
         internal static string strReInstallModuleOrQuestionnaire {
             get {
-                return null;
+                return ResourceManager.GetString("strReInstallModuleOrQuestionnaire", resourceCulture);
             }
         }
         
         internal static string strReInstallQuestionnaire {
             get {
-                return null;
+                return ResourceManager.GetString("strReInstallQuestionnaire", resourceCulture);
             }
         }
         
         internal static string strReOpenQuestionnaireModule {
             get {
-                return null;
+                return ResourceManager.GetString("strReOpenQuestionnaireModule", resourceCulture);
             }
         }
         
         internal static string strRestartNoah {
             get {
-                return null;
+                return ResourceManager.GetString("strRestartNoah", resourceCulture);
             }
         }
         
         internal static string strRestartOAS {
             get {
-                return null;
+                return ResourceManager.GetString("strRestartOAS", resourceCulture);
             }
         }
         
         internal static string strSaveChanges {
             get {
-                return null;
+                return ResourceManager.GetString("strSaveChanges", resourceCulture);
             }
         }
         
         internal static string strSavedOK {
             get {
-                return null;
+                return ResourceManager.GetString("strSavedOK", resourceCulture);
             }
         }
         
         internal static string strSelectQuestionnaireCulture {
             get {
-                return null;
+                return ResourceManager.GetString("strSelectQuestionnaireCulture", resourceCulture);
             }
         }
         
         internal static string strSelectQuestionnaireType {
             get {
-                return null;
+                return ResourceManager.GetString("strSelectQuestionnaireType", resourceCulture);
             }
         }
         
         internal static string strShowQuestionnaireHelp {
             get {
-                return null;
+                return ResourceManager.GetString("strShowQuestionnaireHelp", resourceCulture);
             }
         }
         
         internal static string strShowQuestionnaireSpecificHelp {
             get {
-                return null;
+                return ResourceManager.GetString("strShowQuestionnaireSpecificHelp", resourceCulture);
             }
         }
         
         internal static string strTranscriptionOf {
             get {
-                return null;
+                return ResourceManager.GetString("strTranscriptionOf", resourceCulture);
             }
         }
         
         internal static string strTryAgain {
             get {
-                return null;
+                return ResourceManager.GetString("strTryAgain", resourceCulture);
             }
         }
         
         internal static string strUnregisteredClient {
             get {
-                return null;
+                return ResourceManager.GetString("strUnregisteredClient", resourceCulture);
             }
         }
         
-        /// <summary>
-        /// Last entry of the table; the null rule above applies here too.
-        /// </summary>
         internal static string strWarning {
             get {
-                return null;
+                return ResourceManager.GetString("strWarning", resourceCulture);
             }
         }
     }
