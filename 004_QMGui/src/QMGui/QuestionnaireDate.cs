@@ -6,8 +6,8 @@ namespace QMGui
 	/// <summary>
 	/// Class to display today's date.
 	/// Used for displaying data on the Demographics page.
-	/// To display the date in Spanish the key has to be localized to Spanish in the 
-	/// resource file.
+	/// To display the date in Spanish the Month keys have to be localized to Spanish in the 
+	/// questionnaire's language file.
 	/// </summary>
 	public class QuestionnaireDate
 	{
