@@ -13,6 +13,13 @@ namespace mshtml
 		string id { get; }
 		string tagName { get; }
 		object getAttribute(string strAttributeName, int lFlags);
+		void setAttribute(string strAttributeName, object AttributeValue, int lFlags);
+		bool removeAttribute(string strAttributeName, int lFlags);
+	}
+
+	public interface IHTMLDocument3
+	{
+		IHTMLElement getElementById(string v);
 	}
 
 	public interface IHTMLDocument2
@@ -42,13 +49,18 @@ namespace mshtml
 			return attributes.TryGetValue(strAttributeName, out value) ? value : null;
 		}
 
-		internal void setAttribute(string strAttributeName, string value)
+		public void setAttribute(string strAttributeName, object AttributeValue, int lFlags)
 		{
-			attributes[strAttributeName] = value;
+			attributes[strAttributeName] = (string)AttributeValue;
+		}
+
+		public bool removeAttribute(string strAttributeName, int lFlags)
+		{
+			return attributes.Remove(strAttributeName);
 		}
 	}
 
-	public class HTMLDocument : IHTMLDocument2
+	public class HTMLDocument : IHTMLDocument2, IHTMLDocument3
 	{
 		private Dictionary<string, HTMLElement> elements = new Dictionary<string, HTMLElement>();
 
@@ -74,6 +86,12 @@ namespace mshtml
 
 		public IEnumerable<string> ElementIds { get { return elements.Keys; } }
 
+		public IHTMLElement getElementById(string v)
+		{
+			HTMLElement element;
+			return elements.TryGetValue(v, out element) ? element : null;
+		}
+
 		/// <summary>
 		/// The page's click: the element becomes the active element, then the handler set in
 		/// onclick is called through its dispatch id 0, as the browser calls a script binding.
@@ -84,7 +102,7 @@ namespace mshtml
 			if (!elements.TryGetValue(id, out element))
 				throw new ArgumentException("The page has no element " + id);
 			if (value != null)
-				element.setAttribute("value", value);
+				element.setAttribute("value", value, 0);
 			activeElement = element;
 			if (onclick == null)
 				return;

@@ -58,9 +58,9 @@ namespace QMGui
             {
                 return Handler;
             }
-            // Ignores the value, so Handler stays null and Call never invokes anything.
             set
             {
+                Handler = value;
             }
         }
 
@@ -85,16 +85,20 @@ namespace QMGui
         #region Public Events
 
         /// <summary>
-        /// Both accessors discard the delegate, so subscribing to document clicks never wires up a
-        /// handler.
+        /// The page's click handler: the delegate is wrapped so the document calls it through
+        /// dispatch id 0; a document has one click handler at a time.
         /// </summary>
         public event DHtmlEventHandler OnClickDocument
         {
             add
             {
+                DHtmlEventHandlerClass handler = new DHtmlEventHandlerClass(doc);
+                handler.GetHandler = value;
+                ((mshtml.IHTMLDocument2)doc).onclick = handler;
             }
             remove
             {
+                ((mshtml.IHTMLDocument2)doc).onclick = null;
             }
         }
 

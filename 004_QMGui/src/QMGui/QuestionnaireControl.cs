@@ -137,16 +137,17 @@ namespace QMGui
 				// formatting follow the display language.
 				System.Threading.Thread.CurrentThread.CurrentCulture = System.Threading.Thread.CurrentThread.CurrentUICulture;
 
-				// ThisQuestionnaireControl must be assigned before this setter runs, otherwise the
-				// member access throws NullReferenceException. The thread cultures are already
-				// changed by that point.
-				if (ThisQuestionnaireControl.m_ActiveQuestionnaire != null)
+				if (ThisQuestionnaireControl != null && ThisQuestionnaireControl.m_ActiveQuestionnaire != null)
 				{
 					// Store current language id
 					ThisQuestionnaireControl.m_ActiveQuestionnaire.SetModuleLanguageID(value);
 
 					// Refresh the languages in the dictionary
 					ThisQuestionnaireControl.m_ActiveQuestionnaire.GetQuestionnaireLanguages();
+
+					// The add-ins are made for a locale: make them again with the new texts
+					ThisQuestionnaireControl.QMLCID = value;
+					ThisQuestionnaireControl.LoadQuestionnaireTabs();
 				}
 			}
 		}
@@ -161,83 +162,252 @@ namespace QMGui
 
 		public QuestionnaireControl()
 		{
+			ThisQuestionnaireControl = this;
+			InitializeComponent();
+			SetScaleFactor();
 		}
 
 		private static void HandleUnhandled(object sender, System.UnhandledExceptionEventArgs args)
 		{
 		}
 
+		/// <summary>
+		/// Loads the installed questionnaire definitions (a modified one is reported and left out).
+		/// </summary>
 		public static void LoadQuestionnaireList()
 		{
+			theModulePreferences = new ModulePreferences();
+			theQuestionnaireDictionary = new QuestionnaireDictionary();
 		}
 
+		/// <summary>
+		/// One page per add-in of the active questionnaire's definition, behind the questionnaire page.
+		/// </summary>
 		public void LoadQuestionnaireTabs()
 		{
+			while (tabControl.TabPages.Count > 1)
+			{
+				TabPage old = tabControl.TabPages[1];
+				tabControl.TabPages.Remove(old);
+				old.Dispose();
+			}
+			SortedList dictionary = GetLanguageReader();
+			QuestionnaireDefinition qd = m_ActiveQuestionnaire.Definition;
+			foreach (string name in qd.AddInDictionary.Keys)
+			{
+				// The add-in's namespace is its name: <name>.MainControl(int localeID)
+				Control control = (Control)Activator.CreateInstance(System.Reflection.Assembly.LoadFrom(qd.GetAddInPath(name)).GetType(name + ".MainControl"), new object[] { QMLCID });
+				IQuestionnaireAddIn addIn = (IQuestionnaireAddIn)control;
+				addIn.SetDictionary(dictionary);
+				addIn.Patient = CurrentPatient;
+				addIn.QuestionnaireData = m_ActiveQuestionnaire.Xml;
+				TabPage page = new TabPage(addIn.AddInNameX(QMLCID));
+				page.Controls.Add(control);
+				tabControl.TabPages.Add(page);
+			}
+			ResizeTabPages();
 		}
 
 		public void InitializeModule()
 		{
+			try
+			{
+				LoadQuestionnaireList();
+			}
+			catch (Exception e)
+			{
+				m_StartupException = e;
+			}
+			CheckForStartupException();
 		}
 
+		/// <returns>false when the module could not start; the error is reported</returns>
 		private bool CheckForStartupException()
 		{
-			return true;
+			if (m_StartupException != null)
+				ReportError(StringTable.strErrorStartModule, m_StartupException.Message, m_StartupException);
+			return m_StartupException == null;
 		}
 
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing && components != null)
+				components.Dispose();
+			base.Dispose(disposing);
 		}
 
 		private void InitializeComponent()
 		{
+			this.statusBar = new System.Windows.Forms.StatusBar();
+			this.statusBarPanel = new System.Windows.Forms.StatusBarPanel();
+			this.tabControl = new System.Windows.Forms.TabControl();
+			this.questionnaireTabPage = new System.Windows.Forms.TabPage();
+			this.m_AxWebBrowser = new AxSHDocVw.AxWebBrowser();
+			this.m_Loading = new System.Windows.Forms.Label();
+			((System.ComponentModel.ISupportInitialize)(this.statusBarPanel)).BeginInit();
+			this.tabControl.SuspendLayout();
+			this.questionnaireTabPage.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// statusBar
+			// 
+			this.statusBar.Name = "statusBar";
+			this.statusBar.Panels.AddRange(new System.Windows.Forms.StatusBarPanel[] { this.statusBarPanel });
+			this.statusBar.ShowPanels = true;
+			// 
+			// statusBarPanel
+			// 
+			this.statusBarPanel.AutoSize = System.Windows.Forms.StatusBarPanelAutoSize.Spring;
+			// 
+			// tabControl
+			// 
+			this.tabControl.Controls.Add(this.questionnaireTabPage);
+			this.tabControl.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.tabControl.Name = "tabControl";
+			this.tabControl.SelectedIndexChanged += new System.EventHandler(this.TabControl_OnChanged);
+			this.tabControl.Resize += new System.EventHandler(this.tabControl_Resize);
+			// 
+			// questionnaireTabPage
+			// 
+			this.questionnaireTabPage.Controls.Add(this.m_Loading);
+			this.questionnaireTabPage.Controls.Add(this.m_AxWebBrowser);
+			this.questionnaireTabPage.Name = "questionnaireTabPage";
+			// 
+			// m_Loading
+			// 
+			this.m_Loading.Name = "m_Loading";
+			this.m_Loading.Text = StringTable.strLoading;
+			this.m_Loading.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.m_Loading.Visible = false;
+			// 
+			// QuestionnaireControl
+			// 
+			this.Controls.Add(this.tabControl);
+			this.Controls.Add(this.statusBar);
+			this.Name = "QuestionnaireControl";
+			this.Size = new System.Drawing.Size(800, 600);
+			((System.ComponentModel.ISupportInitialize)(this.statusBarPanel)).EndInit();
+			this.questionnaireTabPage.ResumeLayout(false);
+			this.tabControl.ResumeLayout(false);
+			this.ResumeLayout(false);
 		}
 
 		public void SetSize(Size s)
 		{
+			this.Size = s;
 		}
 
+		private static float scaleFactor = 1;
+
+		/// <summary>
+		/// The screen's vertical dots per inch against the 96 the layouts are made for.
+		/// </summary>
 		public static float GetScaleFactor()
 		{
-			return 0;
+			return scaleFactor;
 		}
 
 		private void SetScaleFactor()
 		{
+			using (Graphics g = this.CreateGraphics())
+				scaleFactor = g.DpiY / 96f;
 		}
 
+		/// <summary>
+		/// The browser, the loading label and the add-ins fill their pages.
+		/// </summary>
 		private void ResizeTabPages()
 		{
+			foreach (TabPage page in tabControl.TabPages)
+				foreach (Control control in page.Controls)
+					control.Size = tabControl.DisplayRectangle.Size;
 		}
 
+		/// <summary>
+		/// The active questionnaire's texts (key -> text) in the language QMLCID.
+		/// </summary>
 		private SortedList GetLanguageReader()
 		{
-			return null;
+			QuestionnaireDefinition qd = m_ActiveQuestionnaire.Definition;
+			LanguageReader reader = new LanguageReader();
+			reader.LoadQ(System.IO.Path.Combine(qd.HomeDirectory, qd.LanguageFile), new CultureInfo(QMLCID).Name, QMLCID.ToString());
+			return reader.TranslatedTexts;
 		}
 
+		/// <summary>
+		/// The record's XML goes to the current action's PublicData as UTF-8 bytes, the generated
+		/// data of the add-in that makes it (e.g. APHAB's analysis XML) to PrivateData, also UTF-8.
+		/// </summary>
 		private void OnSaveQuestionnaire()
 		{
+			CurrentAction.Type = CurrentTypeID;
+			CurrentAction.PublicData = System.Text.Encoding.UTF8.GetBytes(m_ActiveQuestionnaire.Xml);
+			IQuestionnaireAddIn addIn = XmlGeneratingAddIn();
+			if (addIn != null)
+			{
+				addIn.QuestionnaireData = m_ActiveQuestionnaire.Xml;
+				addIn.UpdateData();
+				CurrentAction.PrivateData = System.Text.Encoding.UTF8.GetBytes(addIn.GeneratedData);
+			}
+			CurrentAction.SetNotDirty();
 		}
 
+		/// <summary>
+		/// The questionnaire of the current type, with the answers of a saved action (PublicData,
+		/// UTF-8 bytes) or none; an uninstalled type is reported and gives null.
+		/// </summary>
 		private Questionnaire CreateNewActiveQuestionnaire(AxSHDocVw.AxWebBrowser axWebBrowser, QuestionnaireNoahActionModel action)
 		{
-			return null;
+			QuestionnaireDefinition qd = theQuestionnaireDictionary.GetValueFromKey(((int)CurrentTypeID).ToString());
+			if (qd == null)
+			{
+				ReportError(StringTable.strErrorQuestionnaireNotInstalled, CurrentTypeID.ToString(), ModuleErrorCode.QuestionnaireNotInstalled);
+				return null;
+			}
+			Questionnaire questionnaire = new Questionnaire(axWebBrowser, qd, QMLCID, action.PublicData == null ? null : System.Text.Encoding.UTF8.GetString((byte[])action.PublicData));
+			questionnaire.StateEvent += new EventHandler<StateEventArgs>(QuestionnaireControl_StateEvent);
+			return questionnaire;
 		}
 
+		/// <summary>
+		/// Ctrl+N, Ctrl+S and Ctrl+P are handed to the module as OnAcceleratorN, S and P.
+		/// </summary>
 		public void DoAccelerator(uint acceleratorKey)
 		{
+			QMGuiEventHandler handler = null;
+			switch ((Keys)acceleratorKey)
+			{
+				case Keys.N: handler = OnAcceleratorN; break;
+				case Keys.S: handler = OnAcceleratorS; break;
+				case Keys.P: handler = OnAcceleratorP; break;
+			}
+			if (handler != null)
+				handler(this, EventArgs.Empty);
 		}
 
 		public bool ShowHelp()
 		{
-			return true;
+			return ShowQuestionnaireSpecificHelp();
 		}
  
+		/// <summary>
+		/// The add-ins show the patient's new name and birth date.
+		/// </summary>
 		public void RunPatientPropertiesUpdated()
 		{
+			for (int i = 1; i < tabControl.TabPages.Count; i++)
+				((IQuestionnaireAddIn)tabControl.TabPages[i].Controls[0]).Patient = CurrentPatient;
+			TabControl_OnChanged(this, EventArgs.Empty);
 		}
 
+		/// <summary>
+		/// The settings changed: the definitions and the add-ins of the open questionnaire are loaded again.
+		/// </summary>
 		public void ReloadConfigEvent(object sender, System.EventArgs args)
 		{
+			LoadQuestionnaireList();
+			if (m_ActiveQuestionnaire != null)
+				LoadQuestionnaireTabs();
 		}
 
 		///<summary>
@@ -282,24 +452,36 @@ namespace QMGui
 
 		public void HideQuestionnaireControl()
 		{
+			m_ActiveQuestionnaire = null;
+			m_ActiveQ = null;
+			this.Hide();
 		}
 
 		public void Save()
 		{
+			if (m_ActiveQuestionnaire != null)
+				OnSaveQuestionnaire();
 		}
 
 		/// <summary>
-		/// Create new the questionnaire
+		/// Create new the questionnaire, or open the saved one of action (its PublicData); the
+		/// action's answers are kept there on Save.
 		/// </summary>
 		public void NewQuestionnaire(QuestionnaireNoahActionModelType typeID, int LCID, QuestionnaireNoahActionModel action)
 		{
+			CurrentAction = action;
+			if (!OnNewQuestionnaire((int)typeID, LCID))
+				HideQuestionnaireControl();
 		}
 
 		/// <summary>
-		/// Updates Title Text for each TabPage, Updates all menu item strings
+		/// Sets a read-only questionnaire to edit and shows it in the status bar
 		/// </summary>
 		public void SetQuestionnaireStatusEdit()
 		{
+			if (CurrentAction.Mode == QuestionnaireNoahActionModelMode.ReadOnly)
+				CurrentAction.Mode = QuestionnaireNoahActionModelMode.Edit;
+			statusBarPanel.Text = StringTable.strQuestionnaireEdit;
 		}
 
 
@@ -307,15 +489,14 @@ namespace QMGui
 		{
 		}
 
+		/// <returns>the handler's answer: true when the user chose to edit; false without a handler</returns>
 		public static bool UserClickedReadOnlyQuestionnaireForEdit()
 		{
-			// Raising the event directly requires at least one subscriber. With none attached, the
-			// call throws NullReferenceException. Both arguments are passed as null, so handlers
-			// must not read them.
-			ThisQuestionnaireControl.OnUserClickedReadOnlyQuestionnaireForEdit(null, null);
+			if (ThisQuestionnaireControl.OnUserClickedReadOnlyQuestionnaireForEdit == null)
+				return false;
 
-			// Always returns false, whatever the handlers did.
-			return false;
+			// Both arguments are passed as null, so handlers must not read them.
+			return ThisQuestionnaireControl.OnUserClickedReadOnlyQuestionnaireForEdit(null, null);
 		}
 
 		/// <summary>
@@ -325,29 +506,84 @@ namespace QMGui
 		/// <param name="e">StateEventArgs</param>
 		private void QuestionnaireControl_StateEvent(object sender, StateEventArgs e)
 		{
+			qState = e;
+			CurrentAction.IsDirty = true;
 		}
 
+		/// <summary>
+		/// Type None and LCID 0 take the user's default type and culture; the ones opened become
+		/// the user's defaults.
+		/// </summary>
+		/// <returns>false when the questionnaire type is not installed</returns>
 		private bool OnNewQuestionnaire(int typeID, int LCID)
 		{
-			return true;
+			UserSetupHandler userSetup = new UserSetupHandler();
+			userSetup.Load();
+			if (typeID == (int)QuestionnaireNoahActionModelType.None && userSetup.GetDefaultQType != null)
+				typeID = (int)Enum.Parse(typeof(QuestionnaireNoahActionModelType), userSetup.GetDefaultQType);
+			if (LCID == 0 && userSetup.GetDefaultQCulture != null)
+				LCID = new CultureInfo(userSetup.GetDefaultQCulture).LCID;
+			CurrentTypeID = (QuestionnaireNoahActionModelType)typeID;
+			QMLCID = LCID;
+
+			m_Loading.Show();
+			m_ActiveQuestionnaire = m_ActiveQ = CreateNewActiveQuestionnaire(m_AxWebBrowser, CurrentAction);
+			if (m_ActiveQuestionnaire != null)
+			{
+				questionnaireTabPage.Text = m_ActiveQuestionnaire.Definition.TypeName;
+				statusBarPanel.Text = CurrentAction.Mode == QuestionnaireNoahActionModelMode.ReadOnly ? StringTable.strQuestionnaireReadOnly : StringTable.strQuestionnaireEdit;
+				tabControl.SelectedIndex = 0;
+				LoadQuestionnaireTabs();
+				userSetup.GetDefaultQType = CurrentTypeID.ToString();
+				userSetup.GetDefaultQCulture = new CultureInfo(QMLCID).Name;
+				userSetup.Save();
+				this.Show();
+			}
+			m_Loading.Hide();
+			return m_ActiveQuestionnaire != null;
 		}
 
 		public static void ReportError(string errorMessage, string errorDescription, Exception exception)
 		{
+			if (ThisQuestionnaireControl != null && ThisQuestionnaireControl.OnReportError != null)
+				ThisQuestionnaireControl.OnReportError(ThisQuestionnaireControl, new QMGuiEventArgs(errorMessage, errorDescription, exception.HResult.ToString()));
 		}
 
 
+		/// <summary>
+		/// Raises OnReportError with the code as a number, e.g. "8405248".
+		/// </summary>
 		public static void ReportError(string errorMessage, string errorDescription, ModuleErrorCode errorCode)
 		{
+			if (ThisQuestionnaireControl != null && ThisQuestionnaireControl.OnReportError != null)
+				ThisQuestionnaireControl.OnReportError(ThisQuestionnaireControl, new QMGuiEventArgs(errorMessage, errorDescription, ((int)errorCode).ToString()));
 		}
 
+		/// <summary>
+		/// The first add-in that generates data to be saved with the record.
+		/// </summary>
 		private IQuestionnaireAddIn XmlGeneratingAddIn()
 		{
+			for (int i = 1; i < tabControl.TabPages.Count; i++)
+			{
+				IQuestionnaireAddIn addIn = (IQuestionnaireAddIn)tabControl.TabPages[i].Controls[0];
+				if (addIn.CanGenerateData)
+					return addIn;
+			}
 			return null;
 		}
 
+		/// <summary>
+		/// An add-in page shown gets the current answers.
+		/// </summary>
 		private void TabControl_OnChanged(object sender, System.EventArgs e)
 		{
+			if (tabControl.SelectedIndex < 1)
+				return;
+			IQuestionnaireAddIn addIn = (IQuestionnaireAddIn)tabControl.SelectedTab.Controls[0];
+			if (addIn.NeedQuestionnaireData)
+				addIn.QuestionnaireData = m_ActiveQuestionnaire.Xml;
+			addIn.UpdateData();
 		}
 
 		/// <summary>
@@ -374,23 +610,31 @@ namespace QMGui
 			}
 		}
 
+		/// <returns>false when the active questionnaire has no help file</returns>
 		public static bool ShowQuestionnaireSpecificHelp()
 		{
+			if (m_ActiveQ == null || string.IsNullOrEmpty(m_ActiveQ.Definition.HelpFilename))
+				return false;
+			Help.ShowHelp(ThisQuestionnaireControl, System.IO.Path.Combine(m_ActiveQ.Definition.HomeDirectory, m_ActiveQ.Definition.HelpFilename));
 			return true;
 		}
 
 		private void tabControl_Resize(object sender, System.EventArgs e)
 		{
+			ResizeTabPages();
 		}
 
+		/// <summary>
+		/// Not while the open questionnaire has answers that are not saved.
+		/// </summary>
 		public bool CanSwitchPatient()
 		{
-			return true;
+			return CurrentAction == null || !CurrentAction.IsDirty;
 		}
 
 		public bool AcceptToDisconnect()
 		{
-			return true;
+			return CanSwitchPatient();
 		}
 	}
 }

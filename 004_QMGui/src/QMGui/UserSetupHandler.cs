@@ -1,3 +1,4 @@
+using System.Text;
 using QuestionnaireComponents;
 
 
@@ -19,33 +20,41 @@ namespace QMGui
         {
         }
 
-        /// <returns>Always true</returns>
+        /// <summary>
+        /// Reads the type and culture from the current user's setup bytes (UTF-8 "type\nculture").
+        /// </summary>
+        /// <returns>false when there is no user or no setup, leaving the defaults null</returns>
         public bool Load()
         {
-            // Reports success without reading anything, so the defaults keep their current values.
+            if (QuestionnaireControl.CurrentUser == null || QuestionnaireControl.CurrentUser.UserSetup == null)
+                return false;
+            m_binData = QuestionnaireControl.CurrentUser.UserSetup;
+            string[] setup = Encoding.UTF8.GetString(m_binData).Split('\n');
+            defaultQType = setup[0];
+            defaultQCulture = setup[1];
             return true;
         }
 
-        /// <returns>Always true</returns>
+        /// <returns>false when there is no current user to keep the setup</returns>
         public bool Save()
         {
-            // Reports success without writing anything.
+            if (QuestionnaireControl.CurrentUser == null)
+                return false;
+            m_binData = Encoding.UTF8.GetBytes(defaultQType + "\n" + defaultQCulture);
+            QuestionnaireControl.CurrentUser.UserSetup = m_binData;
             return true;
         }
 
         public string GetDefaultQType
         {
             get { return defaultQType; }
-            // Discards the assigned value, so the getter keeps returning the field's current
-            // value, null unless set elsewhere.
-            set { }
+            set { defaultQType = value; }
         }
 
         public string GetDefaultQCulture
         {
             get { return defaultQCulture; }
-            // Discards the assigned value; the culture read back is unchanged.
-            set { }
+            set { defaultQCulture = value; }
         }
     }
 }
