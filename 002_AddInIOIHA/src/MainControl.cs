@@ -425,7 +425,7 @@ namespace AddInIOIHA
         
         public string AddInName
         {
-            get { throw new NotImplementedException(); }
+            get { return this.GetResource("tbNorms"); }
         }
         public string AddInNameX(int LCID)
         {
@@ -490,7 +490,8 @@ namespace AddInIOIHA
         }
         public void UpdateData()
         {
-            // do nothing
+            this.DataChanged();
+            this.Invalidate(true);
         }
         #endregion
 

@@ -189,6 +189,10 @@ namespace AddInIOIHA
         }
         private void InitializeText()
         {
+            this.label2.Text = resourceManager.GetString("label2.Text", cultureInfo);
+            this.labelName.Text = resourceManager.GetString("labelName.Text", cultureInfo);
+            this.labelDateOfHAFitting.Text = resourceManager.GetString("labelDateOfHAFitting.Text", cultureInfo);
+            this.labelDateOfOutcomeMeasure.Text = resourceManager.GetString("labelDateOfOutcomeMeasure.Text", cultureInfo);
         }
 
         public Control LayoutPanel
