@@ -20,7 +20,10 @@ public class VerticalLabel : System.Windows.Forms.Label
 	#region protected method OnPaint()
     protected override void OnPaint(PaintEventArgs e)
 		{
-            return;
+			// The text reads from top to bottom; Flip180 turns it to read from bottom to top.
+			e.Graphics.TranslateTransform(bFlip ? 0 : Width, bFlip ? Height : 0);
+			e.Graphics.RotateTransform(bFlip ? 270 : 90);
+			e.Graphics.DrawString(Text, Font, new System.Drawing.SolidBrush(ForeColor), new System.Drawing.RectangleF(0, 0, Height, Width));
 		}
 
 		#endregion
@@ -28,8 +31,7 @@ public class VerticalLabel : System.Windows.Forms.Label
 	#region properties
 
 	/// <summary>
-	/// Shown in the designer's Appearance category. Writes to this property are ignored, so it
-	/// keeps its default value of false.
+	/// Shown in the designer's Appearance category; false by default.
 	/// </summary>
 	[Description("When this parameter is true the VLabel flips at 180 degrees."),
 	 Category("Appearance")
@@ -37,7 +39,7 @@ public class VerticalLabel : System.Windows.Forms.Label
 	public bool Flip180 
 	{
 		get { return (bFlip);}
-		set {}
+		set { bFlip = value; }
 	}
 
 	#endregion

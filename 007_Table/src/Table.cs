@@ -155,33 +155,20 @@ namespace Table {
             int c = 0;
             float width;
             Alignment alignment;
-            // Starting scale is the even per-column width plus horizontalSpace. The first fill
-            // only uses it if it runs before line 157 changes it.
-            float scale = horizontalSpace + this.Width / (float)(coloumns.Count);
+            // scale is pixels per unit of width share, so the columns together fill the control.
+            float scale = 0;
+            foreach (float w in widths) scale += w;
+            scale = this.Width / scale;
             foreach (string[] s in coloumns)
             {
                 i = 0;
                 width = ((float)widths[c]);
                 alignment = ((Alignment)(alignments[c]));
-                SolidBrush sb = new SolidBrush(ForeColor);
                 foreach (String drawString in s) {
                     if (drawString == null) break;
-                    SolidBrush sb2 = new SolidBrush(ForeColor);
-                    try {
-                        // A missing colour for row i throws and is swallowed, so that row keeps
-                        // ForeColor. Rows past the AddRowColor count are never an error.
-                        sb2 = new SolidBrush((Color)rowColors[i]);
-                    } catch { }
                     if (drawLines && (drawBoxedColoumns || ((drawBoxedFirstRow) && i == 0) || (drawBoxedFirstColoumn && c == 0)))
-                        g.FillRectangle(sb2, x, ((float)(height * (i))), ((float)(scale * width)), height);
+                        g.FillRectangle(new SolidBrush(BackColor), x, ((float)(height * (i))), ((float)(scale * width)), height);
 
-                    width = ((float)widths[c]);
-                    // scale is reassigned here from the current column's width, so the fill and x
-                    // advance of later columns, and every later pass, use the share of the last
-                    // column visited. For example, Width 300, 3 columns, width 0.5 gives scale
-                    // 200, and each 0.5 column advances x by 100.
-                    scale = this.Width / (float)(coloumns.Count * width);
-                    g.DrawString(drawString, this.Font, sb, x, ((float)(height * (i))));
                     i++;
                 }
                 x += ((float)widths[c]) * scale;
@@ -189,9 +176,8 @@ namespace Table {
             }
 
             if (drawLines) {
-                // Vertical lines run for one row per column, not one per row. With 3 columns and a
-                // row height of 17 they end at y 51, less horizontalSpace times the column count.
-                y = height * coloumns.Count;
+                // Vertical lines run down the rows of the first column.
+                y = height * ((string[])coloumns[0]).Length;
                 x = 0;
                 c = 0;
 
@@ -278,9 +264,7 @@ namespace Table {
                 foreach(String drawString in s) {
 		            if(drawString == null) break;
                     if(drawBoxedRows) {
-			            // The bottom edge passed is a single height, not the row's bottom, so only
-			            // row 0 gets a real box.
-			            DrawRectangle(g, p, x, height*(i ), x+width * scale, height);
+			            DrawRectangle(g, p, x, height*(i ), x+width * scale, height*(i + 1));
                     }
                     i++;
                 }
@@ -321,24 +305,23 @@ namespace Table {
 		            if(drawString == null) break;
                     try {
                         // setting the text, first one starting at the middle, the rest with the coloumn's alignment
-                        SolidBrush sb = new SolidBrush(ForeColor);
+                        // Row i takes its colour from AddRowColor, else ForeColor.
+                        SolidBrush sb = new SolidBrush(i < rowColors.Count ? (Color)rowColors[i] : ForeColor);
 
-                        // Entry 0 of each column is the header and is drawn as one line from the
-                        // column centre. Later entries wrap inside the column less 1 unit of
-                        // share, with their own alignment.
+                        // Entry 0 of each column is the header and is drawn as one line centred in
+                        // the column. Later entries wrap inside the column, with their own alignment.
                         if (i != 0 && widths.Count != 0) {
-                            rect.Width = (width - 1) * scale;
+                            rect.Width = width * scale - 1;
                             rect.X = (x);
                             rect.Y = (height * i);
 
-                            // h starts at 0, and DrawMultilineLabel adds one line height before
-                            // drawing. rect.Y is never used there, so wrapped text is placed from
-                            // the top of the control, not from row i.
-                            h = 0;
+                            // DrawMultilineLabel adds one line height before drawing, so the first
+                            // line lands at rect.Y.
+                            h = rect.Y - this.Font.GetHeight();
                         
                             h = DrawMultilineLabel(g, rect, drawString, sb, h, ((Alignment)alignments[c]));
                         } 
-                        else g.DrawString(drawString, Font, sb, x + (width * scale) / 2, (y));
+                        else g.DrawString(drawString, Font, sb, x + (width * scale - g.MeasureString(drawString, Font).Width) / 2, (y));
 
                         
                     } catch {}
