@@ -176,12 +176,13 @@ namespace Table {
             }
 
             if (drawLines) {
-                // Vertical lines run down the rows of the first column.
-                y = height * ((string[])coloumns[0]).Length;
+                // Vertical lines run down the rows of each column.
+                y = 0;
                 x = 0;
                 c = 0;
 
                 foreach (string[] s in coloumns) {
+                    y = height * s.Length;
                     width = ((float)widths[c]);
                     g.DrawLine(p, x, 0, x, y - horizontalSpace * (coloumns.Count));
                     x += scale * width;
