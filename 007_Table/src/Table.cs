@@ -120,7 +120,7 @@ namespace Table {
         public void Draw(System.Drawing.Graphics g, bool adjustSize) {
 
             // Row height is one font line plus 4 pixels. The taller value worked out below is only
-            // used to size the control and is reset at line 132.
+            // used to size the control and is reset before drawing.
             float height = this.Font.GetHeight()+4;
 
             // calculate height to work out the height of the box

@@ -987,11 +987,12 @@ namespace AddInAphabA
         }
 
         /// <summary>
-        /// Print graphs use base dimension 1, against 5 on screen. Slot 1 is the unaided score
-        /// graph and slot 2 the aided one.
+        /// Print graphs use base dimension 5, as on screen: ZedGraph scales fonts by the pane size
+        /// over the base dimension, so the print panes, about the size of the screen ones, need the
+        /// same. Slot 1 is the unaided score graph and slot 2 the aided one.
         /// </summary>
         public void UpdatePrintingGraphs(ZedGraph.ZedGraphControl[] graphs, Table.Table[] tables, System.Drawing.Graphics g) {
-            double newDimension = 1;
+            double newDimension = 5;
 
             // The response graph for printing draws both conditions. Its aided argument only sets
             // the pass order.
@@ -1373,10 +1374,13 @@ namespace AddInAphabA
             if (aided | forPrinting) {
                 LineItem AidedCurve = myPane.AddCurve("Aided Curve", null, responseArray, Color.Black, SymbolType.HDash);
                 AidedCurve.Symbol.IsVisible = false;
+                // The response values are plotted as they are, not by their index on the text axis.
+                AidedCurve.IsOverrideOrdinal = true;
             }
             if (!aided | forPrinting) {
                 LineItem UnaidedCurve = myPane.AddCurve("Unaided Curve", null, unaidedResponseArray, Color.Black, SymbolType.HDash);
                 UnaidedCurve.Symbol.IsVisible = false;
+                UnaidedCurve.IsOverrideOrdinal = true;
             }
             // On screen the loop runs once and marks the curve chosen by aided with "X". For
             // printing it runs twice, and aided is flipped at the start of each pass. Both
