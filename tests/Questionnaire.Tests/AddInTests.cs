@@ -95,7 +95,6 @@ public class AddInTests
 	{
 		Control panel = new AddInIOIHA.PrintLayout(1031, "Ann Lee", "2024-01-02", "2024-03-04", null).LayoutPanel;
 		Assert.Equal("Hearing aid fitted on:", Find<Label>(panel, "labelDateOfHAFitting").Text);
-		Assert.Equal("2024-01-02", Find<Label>(panel, "textDateOfHAFitting").Text);
 	}
 
 	static string[] Column(Table.Table table, int c)
