@@ -120,7 +120,7 @@ namespace Table {
         public void Draw(System.Drawing.Graphics g, bool adjustSize) {
 
             // Row height is one font line plus 4 pixels. The taller value worked out below is only
-            // used to size the control and is reset at line 132.
+            // used to size the control and is reset before drawing.
             float height = this.Font.GetHeight()+4;
 
             // calculate height to work out the height of the box
@@ -176,12 +176,13 @@ namespace Table {
             }
 
             if (drawLines) {
-                // Vertical lines run down the rows of the first column.
-                y = height * ((string[])coloumns[0]).Length;
+                // Vertical lines run down the rows of each column.
+                y = 0;
                 x = 0;
                 c = 0;
 
                 foreach (string[] s in coloumns) {
+                    y = height * s.Length;
                     width = ((float)widths[c]);
                     g.DrawLine(p, x, 0, x, y - horizontalSpace * (coloumns.Count));
                     x += scale * width;
