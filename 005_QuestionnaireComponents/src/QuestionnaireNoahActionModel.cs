@@ -174,6 +174,33 @@ namespace QuestionnaireComponents
         public object PrivateData { get { return _privateData; } set { _privateData = value; } }
         public object PublicData { get { return _publicData; } set { _publicData = value; } }
 
+        // The record as the host files it (Privevex.Noah.Modules.Action).
+        public int ActionID { get; set; }
+        public int ManufacturerID { get; set; }
+        public int GroupID { get; set; }
+        public QuestionnaireNoahUser GroupUser { get; set; }
+        public DateTime TimeStamp { get; set; }
+        public string ObjectID { get; set; }
+        public int ObjectIDType { get; set; }
+        public QuestionnaireActionCompleteness Completeness { get; set; }
+        public int Version { get; set; }
+        public int MethodID { get; set; }
+        public int Modality { get; set; }
+        public string Comment { get; set; }
+        public string Title { get; set; }
+        public bool ForceReadOnly { get; set; }
+        public string Attributes { get; set; }
+        private string _Caption;
+        /// <summary>
+        /// The list's text of the record; until set, its attributes.
+        /// </summary>
+        public string Caption { get { return _Caption ?? Attributes; } set { _Caption = value; } }
+        /// <summary>
+        /// The description and date asked for when saving: the record's comment and time stamp.
+        /// </summary>
+        public string ModelDescription { get { return Comment; } set { Comment = value; } }
+        public DateTime ModelCreateDate { get { return TimeStamp; } set { TimeStamp = value; } }
+
         public QuestionnaireNoahActionModel()
         { }
 

@@ -294,6 +294,27 @@ namespace QuestionnaireModule
 
         #region "Private Methods"
 
+        private const string ExcelButtonImportCaption = "Import";
+        private const string ExcelButtonExportCaption = "Export";
+
+        /// <summary>
+        /// A text of the module's global resources (one resource file per class key).
+        /// </summary>
+        private static T GetGlobalResourceObject<T>(string classKey, string resourceKey)
+        {
+            return (T)new System.Resources.ResourceManager("QuestionnaireModule." + classKey, typeof(ActionListControl).Assembly).GetObject(resourceKey);
+        }
+
+        /// <summary>
+        /// The list's text of a record: the value of its "Caption=" attribute (attributes end with
+        /// ';'), or the text itself when it has none, so a caption already taken out stays as it is.
+        /// </summary>
+        public static string GetAttribute(string attributes)
+        {
+            int i = attributes == null ? -1 : attributes.IndexOf("Caption=");
+            return i < 0 ? attributes : attributes.Substring(i + 8).Split(';')[0];
+        }
+
         private bool CanSwitchAction()
         {
             return true;

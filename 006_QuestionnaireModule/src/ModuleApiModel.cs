@@ -372,6 +372,14 @@ namespace QuestionnaireModule
         }
 
         /// <summary>
+        /// The host's version: that of its module API assembly.
+        /// </summary>
+        public static System.Version GetVersion()
+        {
+            return typeof(Privevex.Noah.Modules.ModuleAPI).Assembly.GetName().Version;
+        }
+
+        /// <summary>
         /// Scans GetActions for indices 0 to 11 and returns the first action with this id, or null.
         /// Indices for which GetActions fails are skipped.
         /// </summary>
@@ -505,7 +513,7 @@ namespace QuestionnaireModule
 
                         // Unlike CreateModuleAPIAction, this keeps the model's manufacturer, group
                         // and time stamp and forces Complete.
-                        Privevex.Noah.Modules.Action update2 = new Privevex.Noah.Modules.Action(tempQ.ActionID, tempQ.ManufacturerID, tempQ.GroupID, tempQ.TimeStamp, tempQ.ObjectID, tempQ.ObjectIDType, Privevex.Noah.Modules.ActionCompleteness.Complete, tempQ.Version, tempQ.Method, tempQ.Modality, tempQ.Comment, tempQ.Title, tempQ.Attributes);
+                        Privevex.Noah.Modules.Action update2 = new Privevex.Noah.Modules.Action(tempQ.ActionID, tempQ.ManufacturerID, tempQ.GroupID, tempQ.TimeStamp, tempQ.ObjectID, tempQ.ObjectIDType, Privevex.Noah.Modules.ActionCompleteness.Complete, tempQ.Version, tempQ.MethodID, tempQ.Modality, tempQ.Comment, tempQ.Title, tempQ.Attributes) { PublicData = tempQ.PublicData };
                         _ModuleAPI.PutAction(update2);
                         NlogLogManager.Instance.Info("   new action deleted");
 
@@ -767,7 +775,8 @@ namespace QuestionnaireModule
                 Comment = src.Comment,
                 Title = src.Title,
                 ForceReadOnly = forceReadOnly,
-                Attributes = src.Attributes
+                Attributes = src.Attributes,
+                PublicData = src.PublicData
             };
         }
 
@@ -815,6 +824,7 @@ namespace QuestionnaireModule
                 qam.Comment = a.Comment;
                 qam.Title = a.Title;
                 qam.Attributes = a.Attributes;
+                qam.PublicData = a.PublicData;
             }
         }
 
@@ -832,7 +842,7 @@ namespace QuestionnaireModule
                                                  _ModuleAPI.GetCurrentUserId(), DateTime.Now, src.ObjectID,
                                                  src.ObjectIDType, (Privevex.Noah.Modules.ActionCompleteness)src.Completeness,
                                                  src.Version, src.MethodID, src.Modality, src.Comment, src.Title,
-                                                 src.Attributes);
+                                                 src.Attributes) { PublicData = src.PublicData };
         }
 
         /// <summary>

@@ -41,6 +41,21 @@ namespace QuestionnaireModule
             this.Y = y;
         }
     }
+    /// <summary>
+    /// A window's placement as user32 reads and writes it.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential)]
+    [Serializable]
+    public struct WINDOWPLACEMENT
+    {
+        public int length;
+        public int flags;
+        public int showCmd;
+        public POINT minPosition;
+        public POINT maxPosition;
+        public RECT normalPosition;
+    }
+
     public static class WindowPlacement
     {
         private static Encoding encoding = new UTF8Encoding();

@@ -1,0 +1,15 @@
+using QuestionnaireModule.ViewModel;
+
+namespace QuestionnaireModule
+{
+    public class MainWindowViewModel : ViewModelBase
+    {
+        public enum QMConnectRes
+        {
+            Ok,
+            Error,
+            Timeout,
+            WrongAdapterVersion
+        }
+    }
+}
