@@ -11,9 +11,7 @@ namespace QuestionnaireModule
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
             string str = value as string;
-            // Conversion result is discarded and the binding always receives null.
-            new ButtonsTextConverter(_executingAssembly).CellTextConvertor(str, "string");
-            return null;
+            return new ButtonsTextConverter(_executingAssembly).CellTextConvertor(str, "string");
         }
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {

@@ -38,13 +38,17 @@ namespace QuestionnaireModule
         }
 
         /// <summary>
-        /// The arguments are currently not used; this constructor behaves like the parameterless
-        /// one.
+        /// New is always offered. A saved record can be copied; it can be edited when it is not
+        /// read-only, this module wrote it, and editing older records is allowed or the current
+        /// user wrote it.
         /// </summary>
         public NewCopyEditAction(QuestionnaireNoahActionModelMode actionMode,
                                  bool editOldActionsAllowed, int actionModuleID, bool isCurrentUser)
         {
             InitializeComponent();
+            tbCaption.Text = "This questionnaire is read-only. What would you like to do?";
+            CopyButton.IsEnabled = actionMode != QuestionnaireNoahActionModelMode.New;
+            EditButton.IsEnabled = actionMode != QuestionnaireNoahActionModelMode.ReadOnly && Utility.ActionHandledByModule(actionModuleID) && (editOldActionsAllowed || isCurrentUser);
         }
 
         #endregion'Constructor'

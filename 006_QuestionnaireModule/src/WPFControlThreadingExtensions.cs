@@ -6,10 +6,14 @@ namespace QuestionnaireModule
     public static class WPFControlThreadingExtensions
     {
         /// <summary>
-        /// Currently does nothing; the action is never run.
+        /// Runs the action on the dispatcher's thread: at once when called there, else through it.
         /// </summary>
         public static void InvokeIfRequired(this Dispatcher disp, Action dotIt, DispatcherPriority priority)
         {
+            if (disp.CheckAccess())
+                dotIt();
+            else
+                disp.Invoke(dotIt, priority);
         }
     }
 }

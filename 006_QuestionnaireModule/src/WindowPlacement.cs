@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows;
@@ -63,21 +64,41 @@ namespace QuestionnaireModule
         /// Created once per type, as XmlSerializer construction is costly.
         /// </summary>
         private static XmlSerializer serializer = new XmlSerializer(typeof(WINDOWPLACEMENT));
+        private const int SW_SHOWNORMAL = 1;
+        private const int SW_SHOWMINIMIZED = 2;
         
         [DllImport("user32.dll")]
         private static extern bool SetWindowPlacement(IntPtr hWnd, [In] ref WINDOWPLACEMENT lpwndpl);
         [DllImport("user32.dll")]
         private static extern bool GetWindowPlacement(IntPtr hWnd, out WINDOWPLACEMENT lpwndpl);
+        /// <summary>
+        /// Nothing is restored without a kept placement; a window kept minimized opens normal.
+        /// </summary>
         public static void SetPlacement(IntPtr windowHandle, string placementXml)
         {
+            if (string.IsNullOrEmpty(placementXml))
+                return;
+            WINDOWPLACEMENT placement;
+            using (MemoryStream ms = new MemoryStream(encoding.GetBytes(placementXml)))
+                placement = (WINDOWPLACEMENT)serializer.Deserialize(ms);
+            placement.length = Marshal.SizeOf(typeof(WINDOWPLACEMENT));
+            placement.flags = 0;
+            placement.showCmd = placement.showCmd == SW_SHOWMINIMIZED ? SW_SHOWNORMAL : placement.showCmd;
+            SetWindowPlacement(windowHandle, ref placement);
         }
         public static string GetPlacement(IntPtr windowHandle)
         {
-            // Returns null for every handle.
-            return null;
+            WINDOWPLACEMENT placement;
+            GetWindowPlacement(windowHandle, out placement);
+            using (MemoryStream ms = new MemoryStream())
+            {
+                serializer.Serialize(ms, placement);
+                return encoding.GetString(ms.ToArray());
+            }
         }
         public static void SetPlacement(this Window window, string placementXml)
         {
+            SetPlacement(new WindowInteropHelper(window).Handle, placementXml);
         }
 
         public static string GetPlacement(this Window window)

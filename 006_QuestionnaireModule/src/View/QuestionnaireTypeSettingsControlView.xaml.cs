@@ -9,11 +9,19 @@ namespace QuestionnaireModule.View
     public partial class QuestionnaireTypeSettingsControlView : UserControl
     {
         /// <summary>
-        /// Settings view. Its XAML declares no content, so only an empty control is created.
+        /// Settings view: the options of the QuestionnaireConfigurationData it is given as DataContext.
         /// </summary>
         public QuestionnaireTypeSettingsControlView()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// Closes the window holding the view with a positive result (Cancel closes it without).
+        /// </summary>
+        private void OnOK_Clicked(object sender, RoutedEventArgs e)
+        {
+            Window.GetWindow(this).DialogResult = true;
         }
     }
 }
