@@ -54,6 +54,8 @@ namespace Privevex.Noah.Modules
 		public static int CurrentUserId = 1;
 		public static int CurrentActionId;
 		public static int RegionCode = 1;
+		// What the host answers a connect with.
+		public static ConnectRes ConnectAnswer = ConnectRes.Ok;
 		public static readonly Dictionary<int, string[]> Staff = new Dictionary<int, string[]> { { 1, new[] { "AU", "User" } } };
 		public static readonly List<Action> Actions = new List<Action>();
 		public static readonly Dictionary<string, byte[]> ManufacturerData = new Dictionary<string, byte[]>();
@@ -76,7 +78,7 @@ namespace Privevex.Noah.Modules
 
 		public ConnectRes Connect(string parameter, Module_MsgLoop msgLoop)
 		{
-			ConnectRes = ConnectRes.Ok;
+			ConnectRes = ConnectAnswer;
 			return ConnectRes;
 		}
 
