@@ -1,6 +1,8 @@
 using System.Collections;
+using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
+using System.Xml;
 using log4net;
 
 namespace QMGui
@@ -47,6 +49,21 @@ namespace QMGui
 		/// </summary>
 		protected void ScaleForm(Control layout)
 		{
+			float factor = System.Math.Min((right - left) / (float)layout.Width, (bottom - top) / (float)layout.Height);
+			layout.Scale(new SizeF(factor, factor));
+			ScaleFonts(layout, factor);
+		}
+
+		/// <summary>
+		/// Children first, so a child that inherits its parent's font is scaled from the unscaled one.
+		/// </summary>
+		private void ScaleFonts(Control control, float factor)
+		{
+			foreach (Control child in control.Controls)
+			{
+				ScaleFonts(child, factor);
+			}
+			control.Font = new Font(control.Font.FontFamily, control.Font.Size * factor, control.Font.Style, control.Font.Unit);
 		}
 
 		/// <summary>
@@ -54,6 +71,50 @@ namespace QMGui
 		/// </summary>
 		protected void ParseControl(Control control)
 		{
+			foreach (Control child in control.Controls)
+			{
+				if (child is CheckBoxWithTag && child.Tag is string)
+				{
+					((CheckBoxWithTag)child).Checked = SelectPublicXml(((string)child.Tag).Split('~')[1]) != null;
+				}
+				else
+				{
+					child.Text = ParseText(child.Text);
+				}
+				ParseControl(child);
+			}
+		}
+
+		/// <summary>
+		/// Replaces a token of the form source~key[~attribute]; any other text stays as it is.
+		/// </summary>
+		private string ParseText(string text)
+		{
+			string[] token = text.Split('~');
+			switch (token[0])
+			{
+				case "replace":
+					return (string)dictionary[token[1]];
+				case "publicXml":
+					XmlElement element = SelectPublicXml(token[1]) as XmlElement;
+					return element == null ? "" : element.GetAttribute(token[2]);
+				case "moduleServer":
+					return Patient == null ? "" : Patient.FirstName + " " + Patient.LastName;
+				default:
+					return text;
+			}
+		}
+
+		private XmlNode SelectPublicXml(string xpath)
+		{
+			if (string.IsNullOrEmpty(xmlDataToPrint))
+			{
+				return null;
+			}
+			XmlDocument xmlDoc = new XmlDocument();
+			xmlDoc.XmlResolver = null;
+			xmlDoc.LoadXml(xmlDataToPrint);
+			return xmlDoc.SelectSingleNode(xpath);
 		}
 	}
 }

@@ -1,0 +1,76 @@
+using System.Collections;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Windows.Forms;
+using PrintHandlerAddIn;
+using QMGui;
+using QuestionnaireComponents;
+using Xunit;
+
+public class PrintTests
+{
+	// Answers B,C,A,E,D,B,C on items 1-7 (score 2+3+1+5+4+2+3 = 20) and D on item 8.
+	const string IoihaRecord =
+		"<Questionnaire><UserInput><GeneralInformations><Information Id='G1.I3' Value='2026-01-02'/></GeneralInformations><Questions>" +
+		"<Question Id='Q1'><Answers><Answer Id='Q1.A1.B' Value='1'/></Answers></Question>" +
+		"<Question Id='Q2'><Answers><Answer Id='Q2.A1.C' Value='1'/></Answers></Question>" +
+		"<Question Id='Q3'><Answers><Answer Id='Q3.A1.A' Value='1'/></Answers></Question>" +
+		"<Question Id='Q4'><Answers><Answer Id='Q4.A1.E' Value='1'/></Answers></Question>" +
+		"<Question Id='Q5'><Answers><Answer Id='Q5.A1.D' Value='1'/></Answers></Question>" +
+		"<Question Id='Q6'><Answers><Answer Id='Q6.A1.B' Value='1'/></Answers></Question>" +
+		"<Question Id='Q7'><Answers><Answer Id='Q7.A1.C' Value='1'/></Answers></Question>" +
+		"<Question Id='Q8'><Answers><Answer Id='Q8.A1.D' Value='1'/></Answers></Question>" +
+		"</Questions></UserInput></Questionnaire>";
+
+	/// <summary>Keeps the filled layout and draws it with the real engine.</summary>
+	class RecordingEngine : IPrintEngine
+	{
+		public Control Layout;
+		PrintEngine engine = new PrintEngine();
+		public void Initialize(Control layoutControl) { Layout = layoutControl; engine.Initialize(layoutControl); }
+		public void Print(ref Graphics g, int left, int top, int right, int bottom) { engine.Print(ref g, left, top, right, bottom); }
+	}
+
+	static Control Find(Control layout, string name)
+	{
+		Control[] found = layout.Controls.Find(name, true);
+		return found.Length == 0 ? null : found[0];
+	}
+
+	static Control PrintLayout(IQuestionnairePrintAddIn handler, string xml, Bitmap page)
+	{
+		RecordingEngine engine = new RecordingEngine();
+		handler.PrintEngine = engine;
+		handler.Xml = xml;
+		handler.Patient = new QMGuiPatient { FirstName = "Ann", LastName = "Smith" };
+		SortedList dictionary = new SortedList();
+		dictionary["TextString1"] = "Hearing aid outcome";
+		handler.SetDictionary(dictionary);
+		handler.AreaBounds(50, 50, 700, 1000);
+		handler.Print(new PrintPageEventArgs(Graphics.FromImage(page), new Rectangle(50, 50, 650, 950), new Rectangle(0, 0, 750, 1050), null));
+		return engine.Layout;
+	}
+
+	[Theory]
+	[InlineData(true, 1033)]
+	[InlineData(false, 1031)]
+	public void IoihaFormTicksTheAnswersAndPrintsTheScoreWhenSet(bool includeScore, int localeId)
+	{
+		QuestionnaireConfigurationData.Instance = new QuestionnaireConfigurationData { PrintIncludeIOIHAScore = includeScore };
+		Bitmap page = new Bitmap(750, 1050);
+		Control layout = PrintLayout(new IOIHAPrintHandler(localeId), IoihaRecord, page);
+
+		string answers = "BCAEDBCD";
+		Assert.Equal(localeId == 1033, Find(layout, "checkBox8D") != null);
+		for (int item = 1; item <= (localeId == 1033 ? 8 : 7); item++)
+			foreach (char letter in "ABCDE")
+				Assert.Equal(answers[item - 1] == letter, ((CheckBox)Find(layout, "checkBox" + item + letter)).Checked);
+		Assert.Equal(includeScore ? "20" : null, Find(layout, "textBoxScore")?.Text);
+		Assert.Equal("Hearing aid outcome", Find(layout, "labelHeader").Text);
+		Assert.Equal("Ann Smith", Find(layout, "textBoxUserName").Text);
+		Assert.Equal("2026-01-02", Find(layout, "textBoxDateFit").Text);
+		Assert.Equal("", Find(layout, "textBoxDateOut").Text);
+		Assert.True(layout.Height <= 950 && layout.Width <= 650);
+		page.Save("/tmp/ioiha" + localeId + ".png");
+	}
+}
