@@ -245,6 +245,7 @@ namespace QMGui
 		///</summary>
 		public void PrintActionFromSB()
 		{
+			new QuestionnairePrint().PrintFromSB(CurrentAction);
 		}
 
 		/// <summary>
@@ -254,11 +255,22 @@ namespace QMGui
 		/// <returns>TabPage at index</returns>
 		private TabPage GetPrintTabPage(int index)
 		{
-			return null;
+			return tabControl.TabPages[index];
 		}
 
+		/// <summary>
+		/// The add-in of the tab page when it prints itself; null for the questionnaire page, which
+		/// prints through the definition's print handler.
+		/// </summary>
 		private Control GetPrintTabControl(int index)
 		{
+			foreach (Control control in GetPrintTabPage(index).Controls)
+			{
+				if (control is IQuestionnairePrintAddIn)
+				{
+					return control;
+				}
+			}
 			return null;
 		}
 
@@ -268,7 +280,7 @@ namespace QMGui
 		/// <returns>Count of tab pages</returns>
 		public int GetPrintTabCount()
 		{
-			return 0;
+			return tabControl.TabPages.Count;
 		}
 
 		/// <summary>
@@ -277,8 +289,14 @@ namespace QMGui
 		/// <returns>next highest tab name, or null if there is no available tab</returns>
 		public string GetNextPrintTabName()
 		{
+			if (printTabNameIndex < GetPrintTabCount())
+			{
+				return GetPrintTabPage(printTabNameIndex++).Text;
+			}
+			printTabNameIndex = 0;
 			return null;
 		}
+		private int printTabNameIndex = 0;
 
 		public void HideQuestionnaireControl()
 		{

@@ -1,8 +1,11 @@
 using System;
 using System.Collections;
 using System.Drawing.Printing;
+using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Resources;
+using System.Xml;
 
 using QuestionnaireComponents;
 
@@ -64,6 +67,11 @@ namespace QMGui
 		/// <param name="typeId"></param>
 		private void Initialize(Object printAddIn, string xmlData, string culture, string typeId)
 		{
+			this.printEngine = new PrintEngine();
+			this.xmlData = xmlData;
+			this.culture = culture;
+			this.typeId = typeId;
+			this.printModule = printAddIn as IQuestionnairePrintAddIn;
 		}
 
 		/// <summary>
@@ -72,6 +80,14 @@ namespace QMGui
 		/// <param name="action"></param>
 		public void PrintFromSB(QuestionnaireNoahActionModel action)
 		{
+			if (GetLanguageFromAction(action) && GetQuestionnaireInfoAndContents(action))
+			{
+				this.Initialize(null, xmlData, culture, typeId);
+				if (GetPrintInterface(typeId, true))
+				{
+					PrintQuestionnaire();
+				}
+			}
 		}
 
 		/// <summary>
@@ -80,7 +96,10 @@ namespace QMGui
 		/// <returns>SortedList containing resource strings</returns>
 		public SortedList GetTranslatedStrings()
 		{
-			return null;
+			QuestionnaireDefinition questionnaireDefinition = QuestionnaireDefinitionFromID();
+			languageReader = new LanguageReader();
+			languageReader.LoadQ(Path.Combine(questionnaireDefinition.HomeDirectory, questionnaireDefinition.LanguageFile), culture, culture);
+			return languageReader.TranslatedTexts;
 		} 
 
 		/// <summary>
@@ -89,6 +108,10 @@ namespace QMGui
 		/// <param name="patient"></param>
 		private void SetupPrintModule(QMGuiPatient patient)
 		{
+			printModule.PrintEngine = printEngine;
+			printModule.SetDictionary(GetTranslatedStrings());
+			printModule.Patient = patient;
+			printModule.Xml = xmlData;
 		}
 
 		/// <summary>
@@ -97,7 +120,16 @@ namespace QMGui
 		/// </summary>
 		private bool GetPrintInterface(string typeId, bool isPrintFromSB)
 		{		
-			return true;
+			bool errorMessageShown = false;
+			if (printModule != null || GetPrintModule(QuestionnaireDefinitionFromID(), ref printModule, ref errorMessageShown, isPrintFromSB))
+			{
+				return true;
+			}
+			if (!errorMessageShown)
+			{
+				QuestionnaireControl.ReportError(StringTable.strPrintNotAvailable, typeId, ModuleErrorCode.LoadingPrintAddIn);
+			}
+			return false;
 		}
 
 		/// <summary>
@@ -105,6 +137,25 @@ namespace QMGui
 		/// </summary>
 		public void PrintQuestionnaire()
 		{
+			if (!GetPrintInterface(typeId, false))
+			{
+				return;
+			}
+			SetupPrintModule(QuestionnaireControl.CurrentPatient);
+			PrintDocument printDocument = new PrintDocument();
+			printDocument.PrintPage += new PrintPageEventHandler(printDocument_PrintPage);
+			try
+			{
+				printDocument.Print();
+			}
+			catch (InvalidPrinterException ex)
+			{
+				QuestionnaireControl.ReportError(StringTable.strNoPrinterInstalled, ex.Message, ex);
+			}
+			catch (Exception ex)
+			{
+				QuestionnaireControl.ReportError(StringTable.strErrorPrint, ex.Message, ex);
+			}
 		}
 
 		private bool GetLanguageFromAction(QuestionnaireNoahActionModel noahAction)
@@ -112,9 +163,22 @@ namespace QMGui
 			return true;
 		}
 
+		/// <summary>
+		/// The record XML is held as a string or as UTF-8 bytes.
+		/// </summary>
 		private bool GetQuestionnaireInfoAndContents(QuestionnaireNoahActionModel noahAction)
 		{
-			return true;
+			try
+			{
+				xmlData = noahAction.PublicData as string ?? new StreamReader(new MemoryStream((byte[])noahAction.PublicData)).ReadToEnd();
+				typeId = ((int)noahAction.Type).ToString();
+				return true;
+			}
+			catch (Exception ex)
+			{
+				QuestionnaireControl.ReportError(StringTable.strErrorPrintActionPublicData, ex.Message, ModuleErrorCode.ActionPublicData);
+				return false;
+			}
 		}
 
 		/// <summary>
@@ -123,7 +187,23 @@ namespace QMGui
 		/// <returns>Error status</returns>
 		private bool GetPrintModule(QuestionnaireDefinition questionnaireDefinition, ref IQuestionnairePrintAddIn printHandler, ref bool errorMessageShown, bool isPrintFromSB)
 		{
-			return true;
+			string assemblyName = questionnaireDefinition == null ? null : isPrintFromSB ? questionnaireDefinition.NOAHPrintHandler : questionnaireDefinition.PrintHandler;
+			if (string.IsNullOrEmpty(assemblyName))
+			{
+				return false;
+			}
+			try
+			{
+				Assembly assembly = Assembly.LoadFrom(Path.Combine(QuestionnaireControl.GetModulePreferences.InstallDir, assemblyName));
+				printHandler = (IQuestionnairePrintAddIn)Activator.CreateInstance(assembly.GetType(questionnaireDefinition.SpecificClasForNoahPrint, true), Convert.ToInt32(culture));
+				return true;
+			}
+			catch (Exception ex)
+			{
+				QuestionnaireControl.ReportError(StringTable.strErrorPrintLoadingAddIn, ex.Message, ex);
+				errorMessageShown = true;
+				return false;
+			}
 		}
 
 		/// <summary>
@@ -131,7 +211,7 @@ namespace QMGui
 		/// </summary>
 		private QuestionnaireDefinition QuestionnaireDefinitionFromID()
 		{
-			return null;
+			return QuestionnaireControl.GetQuestionnaireTypes.GetValueFromKey(typeId);
 		}
 
 		/// <summary>
@@ -140,6 +220,8 @@ namespace QMGui
 		/// </summary>
 		private void printDocument_PrintPage(object sender, PrintPageEventArgs ev)
 		{
+			printModule.AreaBounds(ev.MarginBounds.Left, ev.MarginBounds.Top, ev.MarginBounds.Right, ev.MarginBounds.Bottom);
+			printModule.Print(ev);
 		}
 	}
 }
