@@ -73,4 +73,17 @@ public class PrintTests
 		Assert.True(layout.Height <= 950 && layout.Width <= 650);
 		page.Save("/tmp/ioiha" + localeId + ".png");
 	}
+
+	[Fact]
+	public void SavedActionPrintsThroughItsPrintHandler()
+	{
+		QuestionnaireConfigurationData.Instance = new QuestionnaireConfigurationData { PrintIncludeIOIHAScore = true };
+		System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(1033);
+		if (QuestionnaireControl.theModulePreferences == null)
+			QuestionnaireControl.theModulePreferences = new ModulePreferences();
+		QuestionnaireControl.theQuestionnaireDictionary = new QuestionnaireDictionary();
+		QuestionnaireControl.CurrentPatient = new QMGuiPatient { FirstName = "Ann", LastName = "Smith" };
+		QuestionnaireNoahActionModel action = new QuestionnaireNoahActionModel { Type = QuestionnaireNoahActionModelType.IOIHA, PublicData = System.Text.Encoding.UTF8.GetBytes(IoihaRecord) };
+		new QuestionnairePrint().PrintFromSB(action);
+	}
 }

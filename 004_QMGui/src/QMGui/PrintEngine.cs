@@ -21,10 +21,15 @@ namespace QMGui
 		{
 			float scale = Math.Min((right - left) / (float)layout.Width, (bottom - top) / (float)layout.Height);
 			GraphicsState state = g.Save();
-			g.TranslateTransform(left, top);
-			g.ScaleTransform(scale, scale);
+			GraphicsUnit unit = g.PageUnit;
+			// The bounds are in hundredths of an inch. Mono's printer graphics draw text in points
+			// whatever the page unit, so the layout is drawn in points.
+			g.PageUnit = GraphicsUnit.Point;
+			g.TranslateTransform(left * .72f, top * .72f);
+			g.ScaleTransform(scale * .72f, scale * .72f);
 			DrawControl(g, layout);
 			g.Restore(state);
+			g.PageUnit = unit;
 		}
 
 		/// <summary>

@@ -158,8 +158,13 @@ namespace QMGui
 			}
 		}
 
+		/// <summary>
+		/// A record does not keep the language it was filled in with: it prints in the module's
+		/// language.
+		/// </summary>
 		private bool GetLanguageFromAction(QuestionnaireNoahActionModel noahAction)
 		{
+			culture = QuestionnaireControl.LanguageID.ToString();
 			return true;
 		}
 
