@@ -45,6 +45,7 @@ public class PrintTests
 		handler.Patient = new QMGuiPatient { FirstName = "Ann", LastName = "Smith" };
 		SortedList dictionary = new SortedList();
 		dictionary["TextString1"] = "Hearing aid outcome";
+		dictionary["TextString93"] = "Copyright line";
 		handler.SetDictionary(dictionary);
 		handler.AreaBounds(50, 50, 700, 1000);
 		handler.Print(new PrintPageEventArgs(Graphics.FromImage(page), new Rectangle(50, 50, 650, 950), new Rectangle(0, 0, 750, 1050), null));
@@ -72,6 +73,26 @@ public class PrintTests
 		Assert.Equal("", Find(layout, "textBoxDateOut").Text);
 		Assert.True(layout.Height <= 950 && layout.Width <= 650);
 		page.Save("/tmp/ioiha" + localeId + ".png");
+	}
+
+	[Fact]
+	public void AddInsPrintTheirOwnPages()
+	{
+		string aphab = "<Questionnaire><UserInput><Questions>";
+		for (int n = 1; n <= 24; n++)
+			aphab += "<Question Id='Q" + n + "'><Answers><Answer Id=\"Q" + n + ".A1." + "ABCDEFG"[n % 7] + "\" Value='1'/><Answer Id=\"Q" + n + ".A2." + "ABCDEFG"[n % 3] + "\" Value='1'/></Answers></Question>";
+		aphab += "</Questions></UserInput></Questionnaire>";
+		Bitmap page = new Bitmap(750, 1050);
+		Control report = PrintLayout(new AddInAphabA.MainControl(1033), aphab, page);
+		Assert.Equal("Ann Smith", Find(report, "textName").Text);
+		Assert.NotEmpty(((ZedGraph.ZedGraphControl)Find(report, "zedUnaided")).GraphPane.CurveList);
+		page.Save("/tmp/aphab.png");
+
+		page = new Bitmap(750, 1050);
+		Control norms = PrintLayout(new AddInIOIHA.MainControl(1033), IoihaRecord, page);
+		Assert.Equal("Ann Smith", Find(norms, "textName").Text);
+		Assert.NotNull(((PictureBox)Find(norms, "pictureBoxGraph")).Image);
+		page.Save("/tmp/norms.png");
 	}
 
 	[Fact]
