@@ -503,8 +503,16 @@ namespace QMGui
 		}
 
 
+		/// <summary>
+		/// Prints the selected tab page: the questionnaire through its definition's print handler,
+		/// an add-in page through the add-in.
+		/// </summary>
 		public void Print()
 		{
+			if (m_ActiveQuestionnaire != null)
+			{
+				new QuestionnairePrint(GetPrintTabControl(tabControl.SelectedIndex), m_ActiveQuestionnaire.Xml, QMLCID.ToString(), m_ActiveQuestionnaire.Definition.TypeId).PrintQuestionnaire();
+			}
 		}
 
 		/// <returns>the handler's answer: true when the user chose to edit; false without a handler</returns>
