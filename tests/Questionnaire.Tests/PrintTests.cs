@@ -1,12 +1,19 @@
+using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Threading;
 using System.Drawing.Printing;
 using System.Windows.Forms;
+using AxSHDocVw;
 using PrintHandlerAddIn;
 using QMGui;
 using QuestionnaireComponents;
 using Xunit;
 
+[Collection("QuestionnaireControl")]
 public class PrintTests
 {
 	// Answers B,C,A,E,D,B,C on items 1-7 (score 2+3+1+5+4+2+3 = 20) and D on item 8.
@@ -95,16 +102,44 @@ public class PrintTests
 		page.Save("/tmp/norms.png");
 	}
 
+	/// <summary>True once the PDF printer has written a file since the given time.</summary>
+	static bool Printed(DateTime since)
+	{
+		string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+		for (int i = 0; i < 150; i++, Thread.Sleep(200))
+			if (Directory.Exists(folder) && Directory.GetFiles(folder, "*.pdf").Any(f => File.GetLastWriteTime(f) >= since))
+				return true;
+		return false;
+	}
+
 	[Fact]
-	public void SavedActionPrintsThroughItsPrintHandler()
+	public void OpenAndSavedRecordsPrintOnThePrinterAndFaultsAreReported()
 	{
 		QuestionnaireConfigurationData.Instance = new QuestionnaireConfigurationData { PrintIncludeIOIHAScore = true };
-		System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(1033);
-		if (QuestionnaireControl.theModulePreferences == null)
-			QuestionnaireControl.theModulePreferences = new ModulePreferences();
-		QuestionnaireControl.theQuestionnaireDictionary = new QuestionnaireDictionary();
 		QuestionnaireControl.CurrentPatient = new QMGuiPatient { FirstName = "Ann", LastName = "Smith" };
-		QuestionnaireNoahActionModel action = new QuestionnaireNoahActionModel { Type = QuestionnaireNoahActionModelType.IOIHA, PublicData = System.Text.Encoding.UTF8.GetBytes(IoihaRecord) };
-		new QuestionnairePrint().PrintFromSB(action);
+		QuestionnaireControl control = new QuestionnaireControl();
+		List<string> errors = new List<string>();
+		control.OnReportError += (sender, e) => { errors.Add(((QMGuiEventArgs)e).ErrorCode); return true; };
+		control.InitializeModule();
+		QuestionnaireControl.LanguageID = 1033;    // as the module sets its language
+		QuestionnaireNoahActionModel action = new QuestionnaireNoahActionModel();
+		control.NewQuestionnaire(QuestionnaireNoahActionModelType.IOIHA, 1033, action);
+		AxWebBrowser browser = control.tabControl.TabPages[0].Controls.OfType<AxWebBrowser>().Single();
+		for (int item = 1; item <= 7; item++)
+			browser.ClickElement("Q" + item + ".A1." + "BCAEDBC"[item - 1]);
+		control.Save();
+
+		DateTime start = DateTime.Now.AddSeconds(-1);
+		control.Print();
+		Assert.True(Printed(start));
+		start = DateTime.Now;
+		Thread.Sleep(1000);
+		control.PrintActionFromSB();
+		Assert.True(Printed(start));
+		Assert.Empty(errors);
+
+		new QuestionnairePrint().PrintFromSB(new QuestionnaireNoahActionModel { Type = QuestionnaireNoahActionModelType.IOIHA });
+		new QuestionnairePrint().PrintFromSB(new QuestionnaireNoahActionModel { Type = QuestionnaireNoahActionModelType.COSI, PublicData = action.PublicData });
+		Assert.Equal(new[] { ((int)ModuleErrorCode.ActionPublicData).ToString(), ((int)ModuleErrorCode.LoadingPrintAddIn).ToString() }, errors);
 	}
 }
