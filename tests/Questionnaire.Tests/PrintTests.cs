@@ -44,7 +44,7 @@ public class PrintTests
 		return found.Length == 0 ? null : found[0];
 	}
 
-	static Control PrintLayout(IQuestionnairePrintAddIn handler, string xml, Bitmap page)
+	static Control PrintLayout(IQuestionnairePrintAddIn handler, string xml)
 	{
 		RecordingEngine engine = new RecordingEngine();
 		handler.PrintEngine = engine;
@@ -55,7 +55,7 @@ public class PrintTests
 		dictionary["TextString93"] = "Copyright line";
 		handler.SetDictionary(dictionary);
 		handler.AreaBounds(50, 50, 700, 1000);
-		handler.Print(new PrintPageEventArgs(Graphics.FromImage(page), new Rectangle(50, 50, 650, 950), new Rectangle(0, 0, 750, 1050), null));
+		handler.Print(new PrintPageEventArgs(Graphics.FromImage(new Bitmap(750, 1050)), new Rectangle(50, 50, 650, 950), new Rectangle(0, 0, 750, 1050), null));
 		return engine.Layout;
 	}
 
@@ -65,8 +65,7 @@ public class PrintTests
 	public void IoihaFormTicksTheAnswersAndPrintsTheScoreWhenSet(bool includeScore, int localeId)
 	{
 		QuestionnaireConfigurationData.Instance = new QuestionnaireConfigurationData { PrintIncludeIOIHAScore = includeScore };
-		Bitmap page = new Bitmap(750, 1050);
-		Control layout = PrintLayout(new IOIHAPrintHandler(localeId), IoihaRecord, page);
+		Control layout = PrintLayout(new IOIHAPrintHandler(localeId), IoihaRecord);
 
 		string answers = "BCAEDBCD";
 		Assert.Equal(localeId == 1033, Find(layout, "checkBox8D") != null);
@@ -79,7 +78,6 @@ public class PrintTests
 		Assert.Equal("2026-01-02", Find(layout, "textBoxDateFit").Text);
 		Assert.Equal("", Find(layout, "textBoxDateOut").Text);
 		Assert.True(layout.Height <= 950 && layout.Width <= 650);
-		page.Save("/tmp/ioiha" + localeId + ".png");
 	}
 
 	[Fact]
@@ -89,17 +87,13 @@ public class PrintTests
 		for (int n = 1; n <= 24; n++)
 			aphab += "<Question Id='Q" + n + "'><Answers><Answer Id=\"Q" + n + ".A1." + "ABCDEFG"[n % 7] + "\" Value='1'/><Answer Id=\"Q" + n + ".A2." + "ABCDEFG"[n % 3] + "\" Value='1'/></Answers></Question>";
 		aphab += "</Questions></UserInput></Questionnaire>";
-		Bitmap page = new Bitmap(750, 1050);
-		Control report = PrintLayout(new AddInAphabA.MainControl(1033), aphab, page);
+		Control report = PrintLayout(new AddInAphabA.MainControl(1033), aphab);
 		Assert.Equal("Ann Smith", Find(report, "textName").Text);
 		Assert.NotEmpty(((ZedGraph.ZedGraphControl)Find(report, "zedUnaided")).GraphPane.CurveList);
-		page.Save("/tmp/aphab.png");
 
-		page = new Bitmap(750, 1050);
-		Control norms = PrintLayout(new AddInIOIHA.MainControl(1033), IoihaRecord, page);
+		Control norms = PrintLayout(new AddInIOIHA.MainControl(1033), IoihaRecord);
 		Assert.Equal("Ann Smith", Find(norms, "textName").Text);
 		Assert.NotNull(((PictureBox)Find(norms, "pictureBoxGraph")).Image);
-		page.Save("/tmp/norms.png");
 	}
 
 	/// <summary>True once the PDF printer has written a file since the given time.</summary>
@@ -132,8 +126,8 @@ public class PrintTests
 		DateTime start = DateTime.Now.AddSeconds(-1);
 		control.Print();
 		Assert.True(Printed(start));
-		start = DateTime.Now;
 		Thread.Sleep(1000);
+		start = DateTime.Now;
 		control.PrintActionFromSB();
 		Assert.True(Printed(start));
 		Assert.Empty(errors);

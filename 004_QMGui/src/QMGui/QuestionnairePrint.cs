@@ -141,11 +141,11 @@ namespace QMGui
 			{
 				return;
 			}
-			SetupPrintModule(QuestionnaireControl.CurrentPatient);
 			PrintDocument printDocument = new PrintDocument();
 			printDocument.PrintPage += new PrintPageEventHandler(printDocument_PrintPage);
 			try
 			{
+				SetupPrintModule(QuestionnaireControl.CurrentPatient);
 				printDocument.Print();
 			}
 			catch (InvalidPrinterException ex)
