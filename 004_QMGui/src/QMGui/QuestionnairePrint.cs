@@ -17,8 +17,8 @@ namespace QMGui
 	public class QuestionnairePrint
 	{
 		/// <summary>
-		/// These fields are filled only by Initialize, so an instance made with the parameterless
-		/// constructor keeps them at their defaults.
+		/// These fields are filled by Initialize; an instance made with the parameterless
+		/// constructor gets them from the action it prints (PrintFromSB).
 		/// </summary>
 		private PrintEngine printEngine = null;
 		private ResourceManager m_ResourceManager = null;
