@@ -415,6 +415,7 @@ namespace QMGui
 		///</summary>
 		public void PrintActionFromSB()
 		{
+			new QuestionnairePrint().PrintFromSB(CurrentAction);
 		}
 
 		/// <summary>
@@ -424,11 +425,22 @@ namespace QMGui
 		/// <returns>TabPage at index</returns>
 		private TabPage GetPrintTabPage(int index)
 		{
-			return null;
+			return tabControl.TabPages[index];
 		}
 
+		/// <summary>
+		/// The add-in of the tab page when it prints itself; null for the questionnaire page, which
+		/// prints through the definition's print handler.
+		/// </summary>
 		private Control GetPrintTabControl(int index)
 		{
+			foreach (Control control in GetPrintTabPage(index).Controls)
+			{
+				if (control is IQuestionnairePrintAddIn)
+				{
+					return control;
+				}
+			}
 			return null;
 		}
 
@@ -438,7 +450,7 @@ namespace QMGui
 		/// <returns>Count of tab pages</returns>
 		public int GetPrintTabCount()
 		{
-			return 0;
+			return tabControl.TabPages.Count;
 		}
 
 		/// <summary>
@@ -447,8 +459,14 @@ namespace QMGui
 		/// <returns>next highest tab name, or null if there is no available tab</returns>
 		public string GetNextPrintTabName()
 		{
+			if (printTabNameIndex < GetPrintTabCount())
+			{
+				return GetPrintTabPage(printTabNameIndex++).Text;
+			}
+			printTabNameIndex = 0;
 			return null;
 		}
+		private int printTabNameIndex = 0;
 
 		public void HideQuestionnaireControl()
 		{
@@ -485,8 +503,16 @@ namespace QMGui
 		}
 
 
+		/// <summary>
+		/// Prints the selected tab page: the questionnaire through its definition's print handler,
+		/// an add-in page through the add-in.
+		/// </summary>
 		public void Print()
 		{
+			if (m_ActiveQuestionnaire != null)
+			{
+				new QuestionnairePrint(GetPrintTabControl(tabControl.SelectedIndex), m_ActiveQuestionnaire.Xml, QMLCID.ToString(), m_ActiveQuestionnaire.Definition.TypeId).PrintQuestionnaire();
+			}
 		}
 
 		/// <returns>the handler's answer: true when the user chose to edit; false without a handler</returns>
