@@ -26,6 +26,7 @@ namespace QuestionnaireModule
             InitializeComponent();
             ctrl = QCtrl;
             ctrl.Control.OnReportError += (s, e) => { ControlsErrorHandler(s, e); return true; };
+            ctrl.Control.InitializeModule();
 
             ViewModel = new MainWindowViewModel { Control = ctrl.Control };
             DataContext = ViewModel;
@@ -68,6 +69,7 @@ namespace QuestionnaireModule
             SharedViewModel.Instance.LanguageID = ViewModel.LanguageID;
             SharedViewModel.Instance.ManufacturerDataAccess = ViewModel.Model;
             QuestionnaireConfigurationData.Instance.ReloadConfig += (s, e) => BuildNewMenu();
+            QuestionnaireConfigurationData.Instance.ReloadConfig += ctrl.Control.ReloadConfigEvent;
             BuildNewMenu();
             return true;
         }

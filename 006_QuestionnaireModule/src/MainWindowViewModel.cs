@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
@@ -195,8 +196,10 @@ namespace QuestionnaireModule
                 foreach (QMGui.QuestionnaireDefinition d in QMGui.QuestionnaireControl.GetQuestionnaireTypes.Values)
                 {
                     QuestionnaireNoahActionModelType t;
+                    // A definition's languages are its language folders, named in English ("German"):
+                    // each stands for its language's main culture, the default language first.
                     if (Enum.TryParse(d.TypeId, true, out t) && t == q.type && d.SupportedLanguages != null)
-                        q.lcid.AddRange(d.SupportedLanguages.Cast<object>().Select(l => Convert.ToInt32(l)));
+                        q.lcid.AddRange(d.SupportedLanguages.Cast<string>().Prepend(d.DefaultLanguage).Select(l => CultureInfo.CreateSpecificCulture(CultureInfo.GetCultures(CultureTypes.NeutralCultures).First(c => c.EnglishName == l).Name).LCID));
                 }
             }
             return list;
