@@ -6,6 +6,10 @@ using QuestionnaireComponents;
 using QuestionnaireModule;
 using Xunit;
 
+// Mono's libgdiplus draws text through cairo and pango, which crash when two threads draw at
+// once: the test classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 // The host stand-in keeps its data in static fields: the tests that use it run one after another.
 [CollectionDefinition("Host", DisableParallelization = true)]
 public class HostCollection { }
