@@ -146,8 +146,18 @@ namespace QuestionnaireModule
 
             LoadSettings();
             QMGui.QuestionnaireControl.CurrentUser = Model.GetCurrentUser();
+            SetCurrentPatient();
             NoahActions = Model.GetQuestionnaireActions(0);
             return res;
+        }
+
+        /// <summary>
+        /// The host's current patient, whom the add-ins and printing show.
+        /// </summary>
+        private void SetCurrentPatient()
+        {
+            Privevex.Noah.InternalComponents.Patient patient = Model.GetCurrentPatient();
+            QMGui.QuestionnaireControl.CurrentPatient = new QMGui.QMGuiPatient { FirstName = patient.FirstName, LastName = patient.LastName, BirthDate = patient.BirthDate };
         }
 
         /// <summary>
@@ -384,11 +394,18 @@ namespace QuestionnaireModule
         }
 
         /// <summary>
-        /// The host reports a change (patient or records): the list is read again on the window's thread.
+        /// The host reports a change (patient or records): on the window's thread the patient is
+        /// taken again, the add-ins show it, and the list is read again.
         /// </summary>
         private void OnModuleApiEvent(Privevex.Noah.InternalComponents.ModuleMethodArgs args)
         {
-            Application.Current.Dispatcher.InvokeIfRequired(() => NoahActions = Model.GetQuestionnaireActions(0), DispatcherPriority.Normal);
+            Application.Current.Dispatcher.InvokeIfRequired(() =>
+            {
+                SetCurrentPatient();
+                if (Control != null)
+                    Control.RunPatientPropertiesUpdated();
+                NoahActions = Model.GetQuestionnaireActions(0);
+            }, DispatcherPriority.Normal);
         }
         #endregion
     }

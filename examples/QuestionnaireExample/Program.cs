@@ -2,8 +2,9 @@
 // control for a patient, a new questionnaire or a saved record, the user's clicks played through
 // the browser stand-in, an add-in tab shown, the record saved. The arguments are steps done in order:
 //   patient=First,Last,1950-04-02   new=IOIHA,1033   open=APHAB,1033,record.xml
-//   click=Q1.A1.B   click=G1.I3,2024-01-05   tab=1   save=record.xml   print   printsaved   quit
-// print prints the tab shown (the questionnaire or an add-in's page), printsaved the saved record.
+//   click=Q1.A1.B   click=G1.I3,2024-01-05   tab=1   save=record.xml   print   printsaved   help   quit
+// print prints the tab shown (the questionnaire or an add-in's page), printsaved the saved record,
+// help shows the questionnaire's help page (as F1 in the module) and prints whether there is one.
 using System;
 using System.IO;
 using System.Linq;
@@ -43,6 +44,7 @@ static class Program
 					case "save": control.Save(); File.WriteAllBytes(v[0], (byte[])action.PublicData); break;
 					case "print": control.Print(); break;
 					case "printsaved": control.PrintActionFromSB(); break;
+					case "help": Console.WriteLine(control.ShowHelp()); break;
 					case "quit": form.BeginInvoke(new Action(form.Close)); break;
 				}
 			}

@@ -1,5 +1,6 @@
 // Stand-in for MsHtmHstInterop, the browser's host interfaces: the declarations that
-// QMGui.DocHostUIHandlerImplementation implements and takes. Nothing here calls them.
+// QMGui.DocHostUIHandlerImplementation implements and takes, and ICustomDoc through which a
+// document is given its UI handler. Nothing here calls them.
 using System;
 
 namespace MsHtmHstInterop
@@ -33,5 +34,10 @@ namespace MsHtmHstInterop
 		void GetExternal(out object ppDispatch);
 		void TranslateUrl(uint dwTranslate, ref ushort pchURLIn, IntPtr ppchURLOut);
 		void FilterDataObject(IDataObject pDO, out IDataObject ppDORet);
+	}
+
+	public interface ICustomDoc
+	{
+		void SetUIHandler(IDocHostUIHandler pUIHandler);
 	}
 }

@@ -1,5 +1,6 @@
 // Stand-in for mshtml, the browser's document object model: a plain document that knows the ids
-// of its page's elements, the element last clicked and the click handler of the page.
+// of its page's elements, the element last clicked, the click handler of the page and the UI
+// handler its host gives it (kept, never called: this browser takes no keys).
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -60,7 +61,7 @@ namespace mshtml
 		}
 	}
 
-	public class HTMLDocument : IHTMLDocument2, IHTMLDocument3
+	public class HTMLDocument : IHTMLDocument2, IHTMLDocument3, MsHtmHstInterop.ICustomDoc
 	{
 		private Dictionary<string, HTMLElement> elements = new Dictionary<string, HTMLElement>();
 
@@ -85,6 +86,13 @@ namespace mshtml
 		public IHTMLElement activeElement { get; private set; }
 
 		public IEnumerable<string> ElementIds { get { return elements.Keys; } }
+
+		public MsHtmHstInterop.IDocHostUIHandler UIHandler { get; private set; }
+
+		public void SetUIHandler(MsHtmHstInterop.IDocHostUIHandler pUIHandler)
+		{
+			UIHandler = pUIHandler;
+		}
 
 		public IHTMLElement getElementById(string v)
 		{

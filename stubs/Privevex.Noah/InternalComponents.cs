@@ -12,6 +12,10 @@ namespace Privevex.Noah.InternalComponents
 	{
 		public Patient(int patientID) { PatientID = patientID; }
 		public int PatientID { get; private set; }
+		// As the host has them; set by whoever sets up the host.
+		public string FirstName { get; set; }
+		public string LastName { get; set; }
+		public DateTime BirthDate { get; set; }
 	}
 
 	public class PrintConfig

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using QMGui;
@@ -82,5 +83,20 @@ public class DefinitionTests
 
 		Assert.Equal("05 March 2024", new QuestionnaireDate(reader.TranslatedTexts).ConstructDate(5, 3, 2024));
 		Assert.Equal("12 December 1950", new QuestionnaireDate(reader.TranslatedTexts).ConstructDate(12, 12, 1950));
+	}
+
+	[Fact]
+	public void AppDomainUpdaterReadsTheBaseDirectoryOfItsDomain()
+	{
+		string folder = Path.Combine(Path.GetTempPath(), "appbase");
+		AppDomain domain = AppDomain.CreateDomain("updater", null, new AppDomainSetup { ApplicationBase = folder });
+		try
+		{
+			Assert.Equal(folder, new AppDomainUpdater(domain).BaseDirectory);
+		}
+		finally
+		{
+			AppDomain.Unload(domain);
+		}
 	}
 }

@@ -33,6 +33,7 @@ public class MainWindowViewModelTests : IDisposable
 	{
 		ModuleApiModelTests.Put(vm.Model, Own, "saved", DateTime.Now);
 		ModuleAPI.ManufacturerData["QuestionnaireConfigurationData"] = new QuestionnaireConfigurationData { ShowCOSIInNewMenu = false }.Save();
+		ModuleAPI.CurrentPatient = new Privevex.Noah.InternalComponents.Patient(1) { FirstName = "Eva", LastName = "Holm", BirthDate = new DateTime(1962, 9, 17) };
 
 		ModuleAPI.ConnectAnswer = ConnectRes.WrongAdapterVersion;
 		Assert.Equal(MainWindowViewModel.QMConnectRes.WrongAdapterVersion, vm.Connect());
@@ -42,6 +43,8 @@ public class MainWindowViewModelTests : IDisposable
 		Assert.Equal(MainWindowViewModel.QMConnectRes.Ok, vm.Connect());
 		Assert.Equal("saved", Assert.Single(vm.NoahActions).ObjectID);
 		Assert.Equal(new[] { QuestionnaireNoahActionModelType.APHAB, QuestionnaireNoahActionModelType.IOIHA }, vm.GetNewMenuQuestionnaires().Select(q => q.type).ToArray());
+		QMGui.QMGuiPatient patient = QMGui.QuestionnaireControl.CurrentPatient;
+		Assert.Equal(("Eva", "Holm", new DateTime(1962, 9, 17)), (patient.FirstName, patient.LastName, patient.BirthDate));
 	}
 
 	[Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 
 namespace QMGui
 {
@@ -8,12 +9,13 @@ namespace QMGui
 	public class AppDomainUpdater
 	{
 		/// <summary>
-		/// This field is only assigned in the declaration, so it holds null unless set elsewhere.
+		/// The domain whose data slots are read and written.
 		/// </summary>
 		private AppDomain _ad;
 
 		public AppDomainUpdater(AppDomain ad)
 		{
+			_ad = ad;
 		}
 	
 		/// <summary>
@@ -38,7 +40,7 @@ namespace QMGui
 		/// </summary>
 		private static object CallInstanceMethod(object obj, string methodName, params object[] args)
 		{
-			return null;
+			return obj.GetType().InvokeMember(methodName, BindingFlags.InvokeMethod | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, obj, args);
 		}
 
 		private static object CallStaticMethod(Type t, string methodName, params object[] args)

@@ -191,8 +191,16 @@ namespace QMGui
 
         #region Public Overrides
 
+        private const uint WM_KEYDOWN = 0x0100;
+        private const int VK_CONTROL = 0x11;
+
+        /// <summary>
+        /// A key pressed while Ctrl is down goes to the questionnaire control (Ctrl+N, S, P).
+        /// </summary>
         public void TranslateAccelerator(ref tagMSG lpmsg, ref Guid pguidCmdGroup, uint nCmdID)
         {
+            if (lpmsg.message == WM_KEYDOWN && (GetAsyncKeyState(VK_CONTROL) & 0x8000) != 0)
+                QuestionnaireControl.ThisQuestionnaireControl.DoAccelerator((uint)lpmsg.wParam.ToInt32());
         }
 
         public void FilterDataObject(IDataObject pDO, out IDataObject ppDORet)

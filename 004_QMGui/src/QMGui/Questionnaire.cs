@@ -82,6 +82,8 @@ namespace QMGui
 		{
 			m_Browser.DocumentComplete -= new AxSHDocVw.DWebBrowserEvents2_DocumentCompleteEventHandler(OnDocumentComplete);
 			new DHtmlSetupEvent(m_Browser.Document).OnClickDocument += new DHtmlEventHandler(OnClickDocument);
+			// The browser hands the keys pressed in the page to the host through its UI handler.
+			((MsHtmHstInterop.ICustomDoc)m_Browser.Document).SetUIHandler(new DocHostUIHandlerImplementation(null));
 			foreach (XmlElement node in m_Xml.SelectNodes("//Answer | //Information"))
 				Show(node, true);
 		}
