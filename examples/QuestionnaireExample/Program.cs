@@ -3,8 +3,10 @@
 // the browser stand-in, an add-in tab shown, the record saved. The arguments are steps done in order:
 //   patient=First,Last,1950-04-02   new=IOIHA,1033   open=APHAB,1033,record.xml
 //   click=Q1.A1.B   click=G1.I3,2024-01-05   tab=1   save=record.xml   print   printsaved   help   quit
+//   set=ShowIOIHANorms,false   set=PrintIncludeIOIHANorms,true
 // print prints the tab shown (the questionnaire or an add-in's page), printsaved the saved record,
-// help shows the questionnaire's help page (as F1 in the module) and prints whether there is one.
+// help shows the questionnaire's help page (as F1 in the module) and prints whether there is one,
+// set changes a setting as the settings view does.
 using System;
 using System.IO;
 using System.Linq;
@@ -26,6 +28,8 @@ static class Program
 		QuestionnaireNoahActionModel action = new QuestionnaireNoahActionModel();
 		// The module loads the settings from the host; here the IOI-HA print includes its score.
 		QuestionnaireConfigurationData.Instance = new QuestionnaireConfigurationData { PrintIncludeIOIHAScore = true };
+		// A changed setting reloads the control as in the module.
+		QuestionnaireConfigurationData.Instance.ReloadConfig += control.ReloadConfigEvent;
 		AxWebBrowser browser = control.tabControl.TabPages[0].Controls.OfType<AxWebBrowser>().First();
 
 		form.Shown += (sender, e) =>
@@ -45,6 +49,7 @@ static class Program
 					case "print": control.Print(); break;
 					case "printsaved": control.PrintActionFromSB(); break;
 					case "help": Console.WriteLine(control.ShowHelp()); break;
+					case "set": typeof(QuestionnaireConfigurationData).GetProperty(v[0]).SetValue(QuestionnaireConfigurationData.Instance, bool.Parse(v[1])); break;
 					case "quit": form.BeginInvoke(new Action(form.Close)); break;
 				}
 			}

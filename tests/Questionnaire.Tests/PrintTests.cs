@@ -4,6 +4,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Drawing.Printing;
 using System.Windows.Forms;
@@ -96,14 +98,18 @@ public class PrintTests
 		Assert.NotNull(((PictureBox)Find(norms, "pictureBoxGraph")).Image);
 	}
 
-	/// <summary>True once the PDF printer has written a file since the given time.</summary>
-	static bool Printed(DateTime since)
+	/// <summary>The pages of the PDF file the printer has written whole since the given time; 0 when none.</summary>
+	static int PrintedPages(DateTime since)
 	{
 		string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
 		for (int i = 0; i < 150; i++, Thread.Sleep(200))
-			if (Directory.Exists(folder) && Directory.GetFiles(folder, "*.pdf").Any(f => File.GetLastWriteTime(f) >= since))
-				return true;
-		return false;
+		{
+			string file = Directory.Exists(folder) ? Directory.GetFiles(folder, "*.pdf").FirstOrDefault(f => File.GetLastWriteTime(f) >= since) : null;
+			string pdf = file == null ? "" : File.ReadAllText(file, Encoding.GetEncoding("iso-8859-1"));
+			if (pdf.TrimEnd().EndsWith("%%EOF"))
+				return Regex.Matches(pdf, @"/Type\s*/Page\b").Count;
+		}
+		return 0;
 	}
 
 	[Fact]
@@ -125,11 +131,17 @@ public class PrintTests
 
 		DateTime start = DateTime.Now.AddSeconds(-1);
 		control.Print();
-		Assert.True(Printed(start));
+		Assert.Equal(1, PrintedPages(start));
 		Thread.Sleep(1000);
 		start = DateTime.Now;
 		control.PrintActionFromSB();
-		Assert.True(Printed(start));
+		Assert.Equal(1, PrintedPages(start));
+		// The settings print the norms: the norms add-in's page follows as page 2.
+		QuestionnaireConfigurationData.Instance.PrintIncludeIOIHANorms = true;
+		Thread.Sleep(1000);
+		start = DateTime.Now;
+		control.Print();
+		Assert.Equal(2, PrintedPages(start));
 		Assert.Empty(errors);
 
 		new QuestionnairePrint().PrintFromSB(new QuestionnaireNoahActionModel { Type = QuestionnaireNoahActionModelType.IOIHA });

@@ -14,6 +14,7 @@ public class QuestionnaireControlTests
 	static QuestionnaireControl Open(QuestionnaireNoahActionModelType type, QuestionnaireNoahActionModel action)
 	{
 		QuestionnaireControl.CurrentPatient = new QMGuiPatient { FirstName = "Ann", LastName = "Lee", BirthDate = new DateTime(1950, 4, 2) };
+		QuestionnaireConfigurationData.Instance = new QuestionnaireConfigurationData();    // no setting stored
 		QuestionnaireControl control = new QuestionnaireControl();
 		control.InitializeModule();
 		control.NewQuestionnaire(type, 1033, action);
@@ -63,6 +64,11 @@ public class QuestionnaireControlTests
 		IQuestionnaireAddIn norms = (IQuestionnaireAddIn)control.tabControl.SelectedTab.Controls[0];
 		Assert.IsType<AddInIOIHA.MainControl>(norms);
 		Assert.Equal(saved.OuterXml, norms.QuestionnaireData);
+
+		// The settings hide the norms: reloaded as in the module, the record has only its questionnaire tab.
+		QuestionnaireConfigurationData.Instance.ReloadConfig += control.ReloadConfigEvent;
+		QuestionnaireConfigurationData.Instance.ShowIOIHANorms = false;
+		Assert.Equal(1, control.tabControl.TabPages.Count);
 	}
 
 	[Fact]

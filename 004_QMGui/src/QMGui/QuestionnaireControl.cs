@@ -181,7 +181,13 @@ namespace QMGui
 		}
 
 		/// <summary>
-		/// One page per add-in of the active questionnaire's definition, behind the questionnaire page.
+		/// The add-in that draws the IOI-HA norms, shown and printed as the settings say.
+		/// </summary>
+		public const string IOIHANormsAddIn = "AddInIOIHA";
+
+		/// <summary>
+		/// One page per add-in of the active questionnaire's definition, behind the questionnaire
+		/// page; the IOI-HA norms only when the settings do not hide them.
 		/// </summary>
 		public void LoadQuestionnaireTabs()
 		{
@@ -195,8 +201,9 @@ namespace QMGui
 			QuestionnaireDefinition qd = m_ActiveQuestionnaire.Definition;
 			foreach (string name in qd.AddInDictionary.Keys)
 			{
-				// The add-in's namespace is its name: <name>.MainControl(int localeID)
-				Control control = (Control)Activator.CreateInstance(System.Reflection.Assembly.LoadFrom(qd.GetAddInPath(name)).GetType(name + ".MainControl"), new object[] { QMLCID });
+				if (name == IOIHANormsAddIn && QuestionnaireConfigurationData.Instance.ShowIOIHANorms == false)
+					continue;
+				Control control = CreateAddIn(qd, name, QMLCID);
 				IQuestionnaireAddIn addIn = (IQuestionnaireAddIn)control;
 				addIn.SetDictionary(dictionary);
 				addIn.Patient = CurrentPatient;
@@ -206,6 +213,15 @@ namespace QMGui
 				tabControl.TabPages.Add(page);
 			}
 			ResizeTabPages();
+		}
+
+		/// <summary>
+		/// The add-in of the definition, made for the locale; its namespace is its name:
+		/// &lt;name&gt;.MainControl(int localeID).
+		/// </summary>
+		internal static Control CreateAddIn(QuestionnaireDefinition qd, string name, int localeID)
+		{
+			return (Control)Activator.CreateInstance(System.Reflection.Assembly.LoadFrom(qd.GetAddInPath(name)).GetType(name + ".MainControl"), new object[] { localeID });
 		}
 
 		public void InitializeModule()

@@ -27,6 +27,8 @@ namespace QMGui
 		private string culture;
 		private string typeId;
 		private IQuestionnairePrintAddIn printModule;
+		// The IOI-HA norms add-in, printed as the page after the print handler's when set to.
+		private IQuestionnairePrintAddIn normsPage;
 
 		public QuestionnairePrint()
 		{
@@ -108,10 +110,14 @@ namespace QMGui
 		/// <param name="patient"></param>
 		private void SetupPrintModule(QMGuiPatient patient)
 		{
-			printModule.PrintEngine = printEngine;
-			printModule.SetDictionary(GetTranslatedStrings());
-			printModule.Patient = patient;
-			printModule.Xml = xmlData;
+			SortedList dictionary = GetTranslatedStrings();
+			foreach (IQuestionnairePrintAddIn module in normsPage == null ? new[] { printModule } : new[] { printModule, normsPage })
+			{
+				module.PrintEngine = printEngine;
+				module.SetDictionary(dictionary);
+				module.Patient = patient;
+				module.Xml = xmlData;
+			}
 		}
 
 		/// <summary>
@@ -187,7 +193,8 @@ namespace QMGui
 		}
 
 		/// <summary>
-		/// Passes back an IQuestionnairePrintAddIn loading the addIn if necessary
+		/// Passes back an IQuestionnairePrintAddIn loading the addIn if necessary, and makes the
+		/// IOI-HA norms page when the settings print it
 		/// </summary>
 		/// <returns>Error status</returns>
 		private bool GetPrintModule(QuestionnaireDefinition questionnaireDefinition, ref IQuestionnairePrintAddIn printHandler, ref bool errorMessageShown, bool isPrintFromSB)
@@ -201,6 +208,10 @@ namespace QMGui
 			{
 				Assembly assembly = Assembly.LoadFrom(Path.Combine(QuestionnaireControl.GetModulePreferences.InstallDir, assemblyName));
 				printHandler = (IQuestionnairePrintAddIn)Activator.CreateInstance(assembly.GetType(questionnaireDefinition.SpecificClasForNoahPrint, true), Convert.ToInt32(culture));
+				if (QuestionnaireConfigurationData.Instance.PrintIncludeIOIHANorms == true && questionnaireDefinition.AddInDictionary.Contains(QuestionnaireControl.IOIHANormsAddIn))
+				{
+					normsPage = (IQuestionnairePrintAddIn)QuestionnaireControl.CreateAddIn(questionnaireDefinition, QuestionnaireControl.IOIHANormsAddIn, Convert.ToInt32(culture));
+				}
 				return true;
 			}
 			catch (Exception ex)
@@ -221,12 +232,19 @@ namespace QMGui
 
 		/// <summary>
 		/// This handler runs once per printed page, and the PrintPageEventArgs it receives carries
-		/// the graphics surface and margins for that page.
+		/// the graphics surface and margins for that page. The norms page, when there is one,
+		/// follows as the next page.
 		/// </summary>
 		private void printDocument_PrintPage(object sender, PrintPageEventArgs ev)
 		{
 			printModule.AreaBounds(ev.MarginBounds.Left, ev.MarginBounds.Top, ev.MarginBounds.Right, ev.MarginBounds.Bottom);
 			printModule.Print(ev);
+			if (normsPage != null)
+			{
+				printModule = normsPage;
+				normsPage = null;
+				ev.HasMorePages = true;
+			}
 		}
 	}
 }
