@@ -226,12 +226,12 @@ namespace QuestionnaireModule
                 IsCheckedMixedView = true;
                 IsCheckedDetailView = false;
 
-                // Choosing Mixed runs DetailViewCommand, and choosing Detail runs
-                // MixedViewCommand. CanExecute is queried with null, but Execute receives the new
+                // Choosing Mixed runs MixedViewCommand, and choosing Detail runs
+                // DetailViewCommand. CanExecute is queried with null, but Execute receives the new
                 // view type.
-                if (DetailViewCommand?.CanExecute(null) == true)
+                if (MixedViewCommand?.CanExecute(null) == true)
                 {
-                    DetailViewCommand.Execute(viewType);
+                    MixedViewCommand.Execute(viewType);
                 }
             }
             else
@@ -239,9 +239,9 @@ namespace QuestionnaireModule
                 IsCheckedDetailView = true;
                 IsCheckedMixedView = false;
 
-                if (MixedViewCommand?.CanExecute(null) == true)
+                if (DetailViewCommand?.CanExecute(null) == true)
                 {
-                    MixedViewCommand.Execute(viewType);
+                    DetailViewCommand.Execute(viewType);
                 }
             }
         }

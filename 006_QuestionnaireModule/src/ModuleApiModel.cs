@@ -441,9 +441,9 @@ namespace QuestionnaireModule
 
         /// <summary>
         /// Saves a questionnaire record; tempQ is the caller's model, so its ActionID and
-        /// Attributes change in place. For a new record written by another process, the existing
+        /// Attributes change in place. For a new record written by another module, the existing
         /// action holding the object is overwritten as Complete, subject to CanUpdateAction2. For a
-        /// new record of this process, the id and attributes are taken from the action that holds
+        /// new record of this module, the id and attributes are taken from the action that holds
         /// the object. All other cases go through CreateModuleAPIAction.
         /// </summary>
         public bool PutNoahAction(QuestionnaireNoahActionModel actionViewModel)
@@ -459,9 +459,9 @@ namespace QuestionnaireModule
             {
                 NlogLogManager.Instance.Info("   action.ManufacturerID = " + tempQ.ManufacturerID);
 
-                // The process id serves as manufacturer id of this instance's records;
+                // The module's manufacturer id marks its records;
                 // CreateModuleAPIAction stamps it the same way.
-                if (tempQ.ManufacturerID != System.Diagnostics.Process.GetCurrentProcess().Id)
+                if (tempQ.ManufacturerID != Utility.ManufactureID)
                 {
                     NlogLogManager.Instance.Info("   ActionID refers to another instance");
 
@@ -706,7 +706,7 @@ namespace QuestionnaireModule
         }
 
         /// <summary>
-        /// Deletes only actions written by this process that nothing references and whose object id
+        /// Deletes only actions written by this module that nothing references and whose object id
         /// is not also one of the current patient's image object ids. Returns false for id 0, an
         /// unknown id, or a refusal.
         /// </summary>
@@ -720,7 +720,7 @@ namespace QuestionnaireModule
             if (action == null)
                 return false;
 
-            if (action.ManufacturerID != System.Diagnostics.Process.GetCurrentProcess().Id)
+            if (action.ManufacturerID != Utility.ManufactureID)
                 return false;
 
             // Loschen eines Actions geht nur wenn es nicht schon referenziert ist (egal von wem)
@@ -805,11 +805,13 @@ namespace QuestionnaireModule
 
         /// <summary>
         /// Copies the host's current values into the given model in place, so holders of that
-        /// object see them. ActionID and ForceReadOnly are kept.
+        /// object see them. ActionID and ForceReadOnly are kept; a record the host does not hold
+        /// leaves the model as it is.
         /// </summary>
         public void ReloadAction(QuestionnaireNoahActionModel qam)
         {
             QuestionnaireNoahActionModel a = CreateQuestionnaireNoahActionModel(FindAction(qam.ActionID), qam.ForceReadOnly);
+            if (a != null)
             {
                 qam.ManufacturerID = a.ManufacturerID;
                 qam.GroupID = a.GroupID;
@@ -829,7 +831,7 @@ namespace QuestionnaireModule
         }
 
         /// <summary>
-        /// The manufacturer is the current process id, the group the current user and the time
+        /// The manufacturer is the module's manufacturer id, the group the current user and the time
         /// stamp now, so every save records who wrote it and when.
         /// </summary>
         private Privevex.Noah.Modules.Action CreateModuleAPIAction(QuestionnaireNoahActionModel src)
@@ -838,7 +840,7 @@ namespace QuestionnaireModule
             NlogLogManager.Instance.Info("   CreateModuleAPIAction: ActionID = " + src.ActionID);
             NlogLogManager.Instance.Info("   attr      = " + src.Attributes);
 
-            return new Privevex.Noah.Modules.Action(src.ActionID, System.Diagnostics.Process.GetCurrentProcess().Id,
+            return new Privevex.Noah.Modules.Action(src.ActionID, Utility.ManufactureID,
                                                  _ModuleAPI.GetCurrentUserId(), DateTime.Now, src.ObjectID,
                                                  src.ObjectIDType, (Privevex.Noah.Modules.ActionCompleteness)src.Completeness,
                                                  src.Version, src.MethodID, src.Modality, src.Comment, src.Title,
@@ -846,18 +848,17 @@ namespace QuestionnaireModule
         }
 
         /// <summary>
-        /// Lists this process's records across all modalities, leaving out Cancelled and
+        /// Lists this module's records across all modalities, leaving out Cancelled and
         /// NonspecificImage ones. All are read-only when editing older actions is not allowed. The
         /// message loop and app name are switched for these calls and restored before returning the
-        /// list. Any exception gives null.
+        /// list, or before giving null on any exception.
         /// </summary>
         public ObservableCollection<QuestionnaireNoahActionModel> GetQuestionnaireActions(int forceSelectedID)
         {
+            Privevex.Noah.Modules.Module_MessageLoop oldMsgLoop = _ModuleAPI.MsgLoop;
+            string oldAppName = _ModuleAPI.AppName;
             try
             {
-                Privevex.Noah.Modules.Module_MessageLoop oldMsgLoop = _ModuleAPI.MsgLoop;
-                string oldAppName = _ModuleAPI.AppName;
-
                 _ModuleAPI.MsgLoop = Privevex.Noah.Modules.Module_MessageLoop.mml_Synchronous;
                 _ModuleAPI.AppName = "QuestionnaireNoahAdapter"; // workaround because this internally changes main menu items (Core/MainLib/MainWindow.cs, line: 12170)
 
@@ -876,7 +877,7 @@ namespace QuestionnaireModule
 
                     foreach (Privevex.Noah.Modules.Action a in actions)
                     {
-                        if (a.ManufacturerID != System.Diagnostics.Process.GetCurrentProcess().Id)
+                        if (a.ManufacturerID != Utility.ManufactureID)
                             continue;
 
                         if (a.Completeness == Privevex.Noah.Modules.ActionCompleteness.Cancelled)
@@ -916,7 +917,7 @@ namespace QuestionnaireModule
                         }
                     }
 
-                    // A selected action not in the filtered list is added even if another process
+                    // A selected action not in the filtered list is added even if another module
                     // wrote it.
                     if (!found)
                     {
@@ -937,6 +938,8 @@ namespace QuestionnaireModule
             catch (Exception e)
             {
                 NlogLogManager.Instance.Error("GetActions Error:" + e.ToString());
+                _ModuleAPI.MsgLoop = oldMsgLoop;
+                _ModuleAPI.AppName = oldAppName;
                 return null;
             }
         }

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Linq;
 using System.Text;
 using Privevex.Noah.Modules;
@@ -10,7 +9,7 @@ using Xunit;
 [Collection("Host")]
 public class MainWindowViewModelTests : IDisposable
 {
-	static readonly int Own = Process.GetCurrentProcess().Id;
+	const int Own = ModuleApiModelTests.Own;
 	readonly MainWindowViewModel vm;
 
 	public MainWindowViewModelTests()

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Linq;
 using Privevex.Noah.Modules;
 using QuestionnaireComponents;
@@ -17,7 +16,8 @@ public class HostCollection { }
 [Collection("Host")]
 public class ModuleApiModelTests : IDisposable
 {
-	static readonly int Own = Process.GetCurrentProcess().Id;
+	// The module's manufacturer id: its records of earlier runs are its own too.
+	internal const int Own = 1;
 	readonly ModuleApiModel model;
 
 	public ModuleApiModelTests()
@@ -39,7 +39,7 @@ public class ModuleApiModelTests : IDisposable
 	}
 
 	[Fact]
-	public void SavedRecordIsListedBackWithOnlyThisProcesssOpenRecordsNewestFirst()
+	public void SavedRecordIsListedBackWithOnlyThisModulesOpenRecordsNewestFirst()
 	{
 		Put(model, Own, "old", new DateTime(2020, 1, 1));
 		Put(model, Own, "cancelled", new DateTime(2021, 1, 1), ActionCompleteness.Cancelled);
@@ -74,6 +74,10 @@ public class ModuleApiModelTests : IDisposable
 		Assert.False(model.DeleteAction(foreign.ActionID));
 		Assert.True(model.DeleteAction(free.ActionID));
 		Assert.Equal(new[] { "referenced", "report", "foreign" }, ModuleAPI.Actions.Select(a => a.ObjectID));
+		// A record the host no longer holds reloads as it was.
+		var deleted = new QuestionnaireNoahActionModel { ActionID = free.ActionID, ObjectID = "free" };
+		model.ReloadAction(deleted);
+		Assert.Equal("free", deleted.ObjectID);
 	}
 
 	[Fact]

@@ -10,9 +10,9 @@ namespace Privevex.Noah.CommonControls
         {
             DateTime date;
 
-            // Same test as DateConverter, but both branches return date, so the result never
-            // depends on the parameter.
-            if (DateTime.TryParse(value.ToString(), out date)
+            // Both branches return date, so the result never depends on the parameter. A null
+            // value does not parse.
+            if (DateTime.TryParse(value?.ToString(), out date)
                 && !parameter.Equals(DateInputType.BirthDate)
                 || (parameter.Equals(DateInputType.BirthDate)
                 && !date.Equals(AgeControlDefault.MaxBirthDate)
@@ -21,7 +21,8 @@ namespace Privevex.Noah.CommonControls
                 return date;
             }
 
-            // A failed parse still returns a value here: DateTime.MinValue rather than null.
+            // A failed parse, or a null value, still returns a value here: DateTime.MinValue rather
+            // than null.
             return date;
         }
 

@@ -10,20 +10,19 @@ namespace Privevex.Noah.CommonControls
         {
             DateTime date;
 
-            // Because && binds tighter than ||, a parsed date is returned for any non-birth-date
-            // parameter, while a birth date must also differ from both sentinel limits. If parsing
-            // fails, date stays DateTime.MinValue.
-            if (DateTime.TryParse(value.ToString(), out date)
-                && !parameter.Equals(DateInputType.BirthDate)
+            // A parsed date is returned for any non-birth-date parameter, while a birth date must
+            // also differ from both sentinel limits. A null value does not parse.
+            if (DateTime.TryParse(value?.ToString(), out date)
+                && (!parameter.Equals(DateInputType.BirthDate)
                 || (parameter.Equals(DateInputType.BirthDate)
                 && !date.Equals(AgeControlDefault.MaxBirthDate)
-                && !date.Equals(AgeControlDefault.MinBirthDate)))
+                && !date.Equals(AgeControlDefault.MinBirthDate))))
             {
                 return date;
             }
 
-            // Unparsable input or a birth date equal to a sentinel limit yields null, which leaves
-            // the field empty.
+            // Null, unparsable input or a birth date equal to a sentinel limit yields null, which
+            // leaves the field empty.
             return null;
         }
 
