@@ -87,13 +87,14 @@ namespace Table {
             size = g.MeasureString(drawText, font);
             // The 2-pixel margin must match the loop test below and the centring offset, or
             // centred text shifts against the measured width.
-            if (size.Width > rect.Width - 2) { // it doesn't fit, recursive call
+            // A text with no space can't be cut and is drawn on one line even when it doesn't fit.
+            if (size.Width > rect.Width - 2 && drawText.IndexOf(' ') >= 0) { // it doesn't fit, recursive call
                 String str1 = drawText;
                 String str2 = drawText;
-                while (size.Width > rect.Width - 2) {
+                while (size.Width > rect.Width - 2 && str1.IndexOf(' ') >= 0) {
                     // Cuts the last word, re-measures, and keeps the remainder in str2; str2 skips
-                    // the one space at the cut. A string with no space that is still too wide
-                    // makes LastIndexOf return -1, and Substring(0, -1) throws.
+                    // the one space at the cut. A first word that is still too wide goes on its
+                    // own line.
                     str1 = str1.Substring(0, str1.LastIndexOf(' '));
                     size = g.MeasureString(str1, font);
                     str2 = drawText.Substring(str1.Length+1);
@@ -131,7 +132,7 @@ namespace Table {
                     int k = 0;
                     float totalHeight = 0;
                     while (k < s.Length && s[k] != null) {
-                        totalHeight += this.Font.GetHeight();
+                        totalHeight += this.Font.GetHeight() + 4;
                         k++;
                     }
                     if (totalHeight > height) {
@@ -167,16 +168,17 @@ namespace Table {
                 foreach (String drawString in s) {
                     if (drawString == null) break;
                     if (drawLines && (drawBoxedColoumns || ((drawBoxedFirstRow) && i == 0) || (drawBoxedFirstColoumn && c == 0)))
-                        g.FillRectangle(new SolidBrush(BackColor), x, ((float)(height * (i))), ((float)(scale * width)), height);
+                        using (SolidBrush fill = new SolidBrush(BackColor))
+                            g.FillRectangle(fill, x, ((float)(height * (i))), ((float)(scale * width)), height);
 
                     i++;
                 }
-                x += ((float)widths[c]) * scale;
+                x += ((float)widths[c]) * scale + horizontalSpace;
                 c++;
             }
 
             if (drawLines) {
-                // Vertical lines run down the rows of each column.
+                // Vertical lines run down the rows of each column, on both sides of its spacing.
                 y = 0;
                 x = 0;
                 c = 0;
@@ -184,12 +186,13 @@ namespace Table {
                 foreach (string[] s in coloumns) {
                     y = height * s.Length;
                     width = ((float)widths[c]);
-                    g.DrawLine(p, x, 0, x, y - horizontalSpace * (coloumns.Count));
+                    g.DrawLine(p, x, 0, x, y);
                     x += scale * width;
-                    g.DrawLine(p, x - 1, 0, x - 1, y - horizontalSpace * (coloumns.Count));
+                    g.DrawLine(p, x - 1, 0, x - 1, y);
+                    x += horizontalSpace;
                     c++;
                 }
-                g.DrawLine(p, 0, 0, 0, y - horizontalSpace*(coloumns.Count));
+                g.DrawLine(p, 0, 0, 0, y);
 
                 x = 0;
                 y = 0;
@@ -252,7 +255,7 @@ namespace Table {
                     DrawRectangle(g, p, x, 0, width * scale, height);
                 }
                 c++;
-                x += scale * width;
+                x += scale * width + horizontalSpace;
             }
 
             x = 0;
@@ -270,7 +273,7 @@ namespace Table {
                     i++;
                 }
                 c++;
-                x += scale * width;
+                x += scale * width + horizontalSpace;
             }
 
             x = 0;
@@ -288,7 +291,7 @@ namespace Table {
                     i++;
                 }
                 c++;
-                x += scale * width;
+                x += scale * width + horizontalSpace;
             }
             
             RectangleF rect = new RectangleF(0,0,0,0);
@@ -323,6 +326,7 @@ namespace Table {
                             h = DrawMultilineLabel(g, rect, drawString, sb, h, ((Alignment)alignments[c]));
                         } 
                         else g.DrawString(drawString, Font, sb, x + (width * scale - g.MeasureString(drawString, Font).Width) / 2, (y));
+                        sb.Dispose();
 
                         
                     } catch {}
@@ -333,6 +337,7 @@ namespace Table {
                 x += scale*width + horizontalSpace;
                 y = 0;
             }
+            p.Dispose();
 
 
             #endregion

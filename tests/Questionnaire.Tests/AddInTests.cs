@@ -178,6 +178,31 @@ public class AddInTests
 	}
 
 	[Fact]
+	public void TableKeepsItsGridWithSpacingAWordWiderThanItsColumnAndAnAdjustedSize()
+	{
+		Table.Table table = new Table.Table();
+		table.Size = new Size(300, 120);
+		table.HorizontalSpace(20);
+		table.AddColoumn(1F, new string[] { "A", "Wordwordwordwordwordword", "2", "3", "4" }, Table.Table.Alignment.Center);
+		table.AddColoumn(2F, new string[] { "B", "5", "6", "7", "8" }, Table.Table.Alignment.Center);
+		Bitmap bmp = new Bitmap(300, 120);
+		using (Graphics g = Graphics.FromImage(bmp))
+		{
+			g.Clear(Color.White);
+			table.Draw(g);
+		}
+		float row = table.Font.GetHeight() + 4;
+		// The second column starts after the spacing, where its left line runs down all five rows.
+		Assert.Equal(Color.Black.ToArgb(), bmp.GetPixel(120, (int)(row * 4.5f)).ToArgb());
+		// The word that can't be cut is drawn in its own row.
+		Assert.Contains(from x in Enumerable.Range(5, 90) from y in Enumerable.Range((int)row + 2, (int)row - 4)
+			select bmp.GetPixel(x, y).GetBrightness(), b => b < 0.5f);
+		// The resized control holds all five rows.
+		table.Draw(Graphics.FromImage(new Bitmap(300, 120)), true);
+		Assert.True(table.Height >= 5 * row);
+	}
+
+	[Fact]
 	public void VerticalLabelDrawsDownwardsAndFlip180TurnsIt()
 	{
 		foreach (bool flip in new[] { false, true })
