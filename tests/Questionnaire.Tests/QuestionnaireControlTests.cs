@@ -155,4 +155,14 @@ public class QuestionnaireControlTests
 		Assert.Equal(QuestionnaireNoahActionModelType.APHAB, QuestionnaireControl.CurrentTypeID);
 		Assert.Equal(1033, control.QMLCID);
 	}
+
+	[Fact]
+	public void TestFormReleasesItsWindowWhenDisposed()
+	{
+		TestForm form = new TestForm();
+		form.Show();
+		form.Dispose();
+		Assert.True(form.IsDisposed);
+		Assert.False(form.IsHandleCreated);
+	}
 }

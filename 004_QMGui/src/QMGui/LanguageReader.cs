@@ -55,30 +55,36 @@ namespace QMGui
 			StreamReader r = new StreamReader(this.m_FileName);
 			string line;
 
-			while((line=r.ReadLine())!=null)
+			// The file is closed also when a row throws.
+			try
 			{
-				string[] values = this.Split(line);
-
-				if(values.Length == 0)
-					continue;
-				
-				if(values[this.m_CultureIndex] == type)
+				while((line=r.ReadLine())!=null)
 				{
-					try
+					string[] values = this.Split(line);
+
+					if(values.Length == 0)
+						continue;
+				
+					if(values[this.m_CultureIndex] == type)
 					{
-						// SortedList rejects a duplicate key with ArgumentException, and that
-						// exception is passed on to the caller. A row with fewer than four cells
-						// throws IndexOutOfRangeException.
-						this.m_LanguageDictionary.Add(values[2], values[3]);
-					}
-					catch(Exception e)
-					{
-						throw e;
+						try
+						{
+							// SortedList rejects a duplicate key with ArgumentException, and that
+							// exception is passed on to the caller. A row with fewer than four cells
+							// throws IndexOutOfRangeException.
+							this.m_LanguageDictionary.Add(values[2], values[3]);
+						}
+						catch(Exception e)
+						{
+							throw e;
+						}
 					}
 				}
 			}
-		
-			r.Close();
+			finally
+			{
+				r.Close();
+			}
 		}
 
 		public void Close()

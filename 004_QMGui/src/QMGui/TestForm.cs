@@ -30,11 +30,11 @@ namespace QMGui
 		}
 
 		/// <summary>
-		/// Does not call base.Dispose, so the form's own cleanup does not run when the window is
-		/// disposed.
+		/// components stays null, so the form's own cleanup is all there is to run.
 		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
+			base.Dispose( disposing );
 		}
 
 		#region Windows Form Designer generated code
