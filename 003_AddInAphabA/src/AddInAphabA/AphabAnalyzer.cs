@@ -426,7 +426,7 @@ namespace AddInAphabA
             for (int i = 0; i < aphabQuestions; i++)
             {
                 // Stored answers are already 1-7 with 0 for missing, so this returns 2-8 and 1 for
-                // missing.
+                // missing: the places of the labels None, A-G on the response graph's text axis.
                 r[i] = (answerArray[i, index] + 1);
             }
 

@@ -537,7 +537,8 @@ namespace AddInAphabA
         public void UpdateData() {
             theAphabAnalyzer.Analyze();
             UpdateHeaderAndGraphText();
-            UpdateGraphs(this.CreateGraphics());
+            using (Graphics g = this.CreateGraphics())
+                UpdateGraphs(g);
             this.Invalidate(true);
         }
 
@@ -791,7 +792,8 @@ namespace AddInAphabA
             currentSelectedNorm = AphabAnalyzer.Norm.Linear;
             // Graphs are redrawn before the captions are updated. Invalidate then repaints
             // everything.
-            UpdateGraphs(this.CreateGraphics());
+            using (Graphics g = this.CreateGraphics())
+                UpdateGraphs(g);
             if (String.Compare(QueryInformationXml(idHearingAid), "True", true) == 0) {
                 labelUnaidedTable.Text = m_ResourceManager.GetString("strComparedToRegularWearers", cultureInfo);
                 labelAidedTable.Text = m_ResourceManager.GetString("strComparedToRegularWearers", cultureInfo);
@@ -807,7 +809,8 @@ namespace AddInAphabA
         private void buttonYoung_Click(object sender, System.EventArgs e) {
             SetButtonColor((Button)sender);
             currentSelectedNorm = AphabAnalyzer.Norm.Young;
-            UpdateGraphs(this.CreateGraphics());
+            using (Graphics g = this.CreateGraphics())
+                UpdateGraphs(g);
             if (String.Compare(QueryInformationXml(idHearingAid), "True", true) == 0) {
                 labelUnaidedTable.Text = m_ResourceManager.GetString("strComparedToYoungHearingAid", cultureInfo);
                 labelAidedTable.Text = m_ResourceManager.GetString("strComparedToYoungHearingAid", cultureInfo);
@@ -823,7 +826,8 @@ namespace AddInAphabA
         private void buttonElderly_Click(object sender, System.EventArgs e) {
             SetButtonColor((Button)sender);
             currentSelectedNorm = AphabAnalyzer.Norm.Elderly;
-            UpdateGraphs(this.CreateGraphics());
+            using (Graphics g = this.CreateGraphics())
+                UpdateGraphs(g);
             if (String.Compare(QueryInformationXml(idHearingAid), "True", true) == 0) {
                 labelUnaidedTable.Text = m_ResourceManager.GetString("strComparedToElderlyHearingAid", cultureInfo);
                 labelAidedTable.Text = m_ResourceManager.GetString("strComparedToElderlyHearingAid", cultureInfo);
@@ -839,7 +843,8 @@ namespace AddInAphabA
         private void buttonWDRC_Click(object sender, System.EventArgs e) {
             SetButtonColor((Button)sender);
             currentSelectedNorm = AphabAnalyzer.Norm.WDRC;
-            UpdateGraphs(this.CreateGraphics());
+            using (Graphics g = this.CreateGraphics())
+                UpdateGraphs(g);
             if (String.Compare(QueryInformationXml(idHearingAid), "True", true) == 0) {
                 labelUnaidedTable.Text = m_ResourceManager.GetString("strComparedToWDRCWearers", cultureInfo);
                 labelAidedTable.Text = m_ResourceManager.GetString("strComparedToWDRCWearers", cultureInfo);
@@ -1639,7 +1644,7 @@ namespace AddInAphabA
             // The unaided bars are green and the aided bars are blue. These match the row colours
             // that BenefitTable sets.
             CurveItem curve = myPane.AddBar("SubscaleScore unaided", null, scoreArray, Color.Green);
-            curve = myPane.AddBar("SubscaleScore aided", null, aidedScoreArray, Color.Blue);
+            CurveItem aidedCurve = myPane.AddBar("SubscaleScore aided", null, aidedScoreArray, Color.Blue);
 
             // Make the scores invisible when everything is zeroed.
             if (isZero) {
@@ -1647,7 +1652,7 @@ namespace AddInAphabA
             }
             // Make the scores invisible when everything is zeroed.
             if (aidedIsZero) {
-                curve.IsVisible = false;
+                aidedCurve.IsVisible = false;
             }
 
 
