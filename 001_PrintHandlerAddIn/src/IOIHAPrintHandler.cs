@@ -131,9 +131,10 @@ namespace PrintHandlerAddIn
             try
             {
                 // Score failures are logged and swallowed so the form still prints, only without a
-                // total.
+                // total. Each print works out its own score, so an earlier total is never printed.
                 try
                 {
+                    scoreValue = "";
                     if (!string.IsNullOrEmpty(this.xmlDataToPrint))
                     {
                         xmlDoc = new XmlDocument();
@@ -162,6 +163,7 @@ namespace PrintHandlerAddIn
             catch (Exception ex)
             {
                 log.ErrorFormat("IOIHAPrintHandler.PrintPage: Exception {0}", ex.ToString());
+                throw;
             }
         }
 
@@ -182,6 +184,8 @@ namespace PrintHandlerAddIn
                 size = Convert.ToInt32(graphics.MeasureString(retVal, font).Width);
                 percentage = Convert.ToDouble(maxSizeInPixels) / Convert.ToDouble(size);
             }
+            graphics.Dispose();
+            lbl.Dispose();
 
             return retVal;
         }

@@ -143,10 +143,11 @@ namespace AddInIOIHA
             string text3 = GetResource("IOIHANormsText3");
 
             List<string> lines = new List<string>();
-            lines.AddRange(this.FitTextToWidth(text1, gs.Font, width - gs.RightMarging, g));
-            lines.AddRange(this.FitTextToWidth(text2, gs.Font, width - gs.RightMarging, g));
+            // The lines start at the left margin and end at the right one.
+            lines.AddRange(this.FitTextToWidth(text1, gs.Font, width - gs.LeftMarging - gs.RightMarging, g));
+            lines.AddRange(this.FitTextToWidth(text2, gs.Font, width - gs.LeftMarging - gs.RightMarging, g));
             lines.Add("");
-            lines.AddRange(this.FitTextToWidth(text3, gs.Font, width - gs.RightMarging, g));
+            lines.AddRange(this.FitTextToWidth(text3, gs.Font, width - gs.LeftMarging - gs.RightMarging, g));
 
             for (int i = 0; i < lines.Count; i++)
             {
@@ -191,10 +192,12 @@ namespace AddInIOIHA
             bool redraw = true;
             while (redraw)
             {
+                // The bitmap of a pass that must be painted again is released.
+                bmp?.Dispose();
                 bmp = new Bitmap(width, height + 100);
                 bmp.SetResolution(resolution, resolution);
-                Graphics g = Graphics.FromImage(bmp);
-                this.PaintGraphAndText(g, width, height, gs, ref redraw);
+                using (Graphics g = Graphics.FromImage(bmp))
+                    this.PaintGraphAndText(g, width, height, gs, ref redraw);
             }
             return bmp;
         }
@@ -228,6 +231,7 @@ namespace AddInIOIHA
                 // line.
                 g.DrawLine(p, gs.LeftMarging, gs.TopMarging + i * cellHeight, rightMargin, gs.TopMarging + i * cellHeight);
             }
+            p.Dispose();
         }
 
         private void DrawCell(int x, int y, Graphics g, int width, int height, GraphSettings gs)
@@ -236,8 +240,8 @@ namespace AddInIOIHA
             int cellHeight = (height - gs.TopMarging - gs.BottomMarging) / 4;
             // Y counts up from the bottom, so row 3 is drawn in the top band.
             Rectangle rect = new Rectangle(gs.LeftMarging + x * cellWidth, gs.TopMarging + (3 - y) * cellHeight, cellWidth, cellHeight);
-            Brush fill = new System.Drawing.Drawing2D.HatchBrush(HatchStyle.BackwardDiagonal, System.Drawing.Color.Black, System.Drawing.Color.LightGreen);
-            g.FillRectangle(fill, rect);
+            using (Brush fill = new System.Drawing.Drawing2D.HatchBrush(HatchStyle.BackwardDiagonal, System.Drawing.Color.Black, System.Drawing.Color.LightGreen))
+                g.FillRectangle(fill, rect);
         }
 
         private void DrawCircle(int x, int y, Graphics g, int width, int height, GraphSettings gs)
@@ -382,6 +386,9 @@ namespace AddInIOIHA
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
             doc.LoadXml(this.QuestionnaireData);
+            // A record without a date has none: the dates of an earlier record are not kept.
+            _dateOfHAFitting = "";
+            _dateOfOutcomeMeasure = "";
             foreach (XmlElement node in doc.GetElementsByTagName("Information"))
             {
                 // Look for G1.I3 (HA fitting date)
@@ -416,7 +423,8 @@ namespace AddInIOIHA
             {
                 this.printHandler.DateOfHAFitting = this._dateOfHAFitting;
                 this.printHandler.DateOfOutcomeMeasure = this._dateOfOutcomeMeasure;
-                // At 600 dpi, 3000 x 2000 pixels is 5 x 3.33 inches.
+                // At 600 dpi, 3000 x 2000 pixels is 5 x 3.33 inches. The bitmap it replaces is released.
+                this.printHandler.GraphBitmap?.Dispose();
                 this.printHandler.GraphBitmap = this.GraphAsBitmap(3000, 2000, 600, _printGraphSettings);
             }
         }
@@ -437,7 +445,7 @@ namespace AddInIOIHA
             else {
                 cult = new CultureInfo(LCID, true);
             }
-            return this.GetResource("tbNorms"); 
+            return StringLoader.GetText("tbNorms", cult.LCID);
         }
         public string GeneratedData
         {

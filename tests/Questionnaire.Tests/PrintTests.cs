@@ -67,7 +67,8 @@ public class PrintTests
 	public void IoihaFormTicksTheAnswersAndPrintsTheScoreWhenSet(bool includeScore, int localeId)
 	{
 		QuestionnaireConfigurationData.Instance = new QuestionnaireConfigurationData { PrintIncludeIOIHAScore = includeScore };
-		Control layout = PrintLayout(new IOIHAPrintHandler(localeId), IoihaRecord);
+		IOIHAPrintHandler handler = new IOIHAPrintHandler(localeId);
+		Control layout = PrintLayout(handler, IoihaRecord);
 
 		string answers = "BCAEDBCD";
 		Assert.Equal(localeId == 1033, Find(layout, "checkBox8D") != null);
@@ -80,6 +81,8 @@ public class PrintTests
 		Assert.Equal("2026-01-02", Find(layout, "textBoxDateFit").Text);
 		Assert.Equal("", Find(layout, "textBoxDateOut").Text);
 		Assert.True(layout.Height <= 950 && layout.Width <= 650);
+		// The same handler then prints a record with item 3 unanswered: no total.
+		Assert.Equal(includeScore ? "" : null, Find(PrintLayout(handler, IoihaRecord.Replace("Q3.A1.A", "Q3.A1.X")), "textBoxScore")?.Text);
 	}
 
 	[Fact]
@@ -93,9 +96,13 @@ public class PrintTests
 		Assert.Equal("Ann Smith", Find(report, "textName").Text);
 		Assert.NotEmpty(((ZedGraph.ZedGraphControl)Find(report, "zedUnaided")).GraphPane.CurveList);
 
-		Control norms = PrintLayout(new AddInIOIHA.MainControl(1033), IoihaRecord);
+		AddInIOIHA.MainControl ioiha = new AddInIOIHA.MainControl(1033);
+		Control norms = PrintLayout(ioiha, IoihaRecord);
 		Assert.Equal("Ann Smith", Find(norms, "textName").Text);
 		Assert.NotNull(((PictureBox)Find(norms, "pictureBoxGraph")).Image);
+		Assert.Equal("2026-01-02", Find(norms, "textDateOfHAFitting").Text);
+		// A later record without a fitting date prints none.
+		Assert.Equal("", Find(PrintLayout(ioiha, IoihaRecord.Replace("G1.I3", "G1.I9")), "textDateOfHAFitting").Text);
 	}
 
 	/// <summary>The pages of the PDF file the printer has written whole since the given time; 0 when none.</summary>
