@@ -144,10 +144,11 @@ namespace AddInIOIHA
 
             List<string> lines = new List<string>();
             // The lines start at the left margin and end at the right one.
-            lines.AddRange(this.FitTextToWidth(text1, gs.Font, width - gs.LeftMarging - gs.RightMarging, g));
-            lines.AddRange(this.FitTextToWidth(text2, gs.Font, width - gs.LeftMarging - gs.RightMarging, g));
+            int textWidth = width - gs.LeftMarging - gs.RightMarging;
+            lines.AddRange(this.FitTextToWidth(text1, gs.Font, textWidth, g));
+            lines.AddRange(this.FitTextToWidth(text2, gs.Font, textWidth, g));
             lines.Add("");
-            lines.AddRange(this.FitTextToWidth(text3, gs.Font, width - gs.LeftMarging - gs.RightMarging, g));
+            lines.AddRange(this.FitTextToWidth(text3, gs.Font, textWidth, g));
 
             for (int i = 0; i < lines.Count; i++)
             {

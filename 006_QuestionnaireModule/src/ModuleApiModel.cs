@@ -930,17 +930,17 @@ namespace QuestionnaireModule
                 List<QuestionnaireNoahActionModel> sorted = (from x in Actions orderby x.TimeStamp descending select x).ToList();
                 ObservableCollection<QuestionnaireNoahActionModel> ret = new ObservableCollection<QuestionnaireNoahActionModel>(sorted);
 
-                _ModuleAPI.MsgLoop = oldMsgLoop;
-                _ModuleAPI.AppName = oldAppName;
-
                 return ret;
             }
             catch (Exception e)
             {
                 NlogLogManager.Instance.Error("GetActions Error:" + e.ToString());
+                return null;
+            }
+            finally
+            {
                 _ModuleAPI.MsgLoop = oldMsgLoop;
                 _ModuleAPI.AppName = oldAppName;
-                return null;
             }
         }
 
