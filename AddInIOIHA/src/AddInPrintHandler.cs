@@ -20,7 +20,7 @@ namespace AddInIOIHA
         public AddInPrintHandler(int LocaleId)
         {
             
-            if (l.log.IsDebugEnabled) l.log.DebugFormat("AddInPrintHandler.AddInPrintHandler: ");
+            if (log.IsDebugEnabled) log.DebugFormat("AddInPrintHandler.AddInPrintHandler: ");
             
             form = new PrintLayout(LocaleId, GetNameFromModuleServer(), this.DateOfHAFitting, this.DateOfOutcomeMeasure, this.GraphBitmap);
             localeId = LocaleId;

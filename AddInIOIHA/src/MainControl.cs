@@ -23,6 +23,7 @@ namespace AddInIOIHA
         private AddInPrintHandler printHandler;
         private System.ComponentModel.IContainer components = null;
         private Label labelNoGraph;
+        private static readonly ILog log = LogManager.GetLogger(typeof(MainControl));
 
         public MainControl()
         {
@@ -30,7 +31,7 @@ namespace AddInIOIHA
         }
         public MainControl(int localeID)
         {
-            if (l.log.IsDebugEnabled) l.log.DebugFormat("MainControl.MainControl: ");
+            if (log.IsDebugEnabled) log.DebugFormat("MainControl.MainControl: ");
 
             // Locale 0 falls back to 1033, and 2070 is served with the 1046 culture. The same
             // mapping is used in PrintLayout.

@@ -24,11 +24,12 @@ namespace AddInIOIHA
         private PictureBox pictureBoxGraph;
         private Label label2;
         private Panel layoutPanel;
+        private static readonly ILog log = LogManager.GetLogger(typeof(PrintLayout));
 
         public PrintLayout(int localeId, String name, String dateOfHAFitting, String dateOfOutcomeMeasure, Bitmap graphBitmap)
         {
             
-            if (l.log.IsDebugEnabled) l.log.DebugFormat("PrintLayout.PrintLayout: ");
+            if (log.IsDebugEnabled) log.DebugFormat("PrintLayout.PrintLayout: ");
 
             if (localeId == 0)
             {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using log4net;
 using QMGui;
 using QuestionnaireComponents;
-using static log4net.l;
 
 namespace PrintHandlerAddIn
 {
@@ -13,6 +12,8 @@ namespace PrintHandlerAddIn
 	/// </summary>
 	public class IOIHAForm : System.Windows.Forms.Form
 	{
+		private static readonly ILog log = LogManager.GetLogger(typeof(IOIHAForm));
+
 		private System.Windows.Forms.Panel panelHeader;
 		private System.Windows.Forms.Label labelHeader;
 		private System.Windows.Forms.TextBox textBoxUserName;

@@ -23,7 +23,7 @@ namespace AddInAphabA
         #region Constructor
         public AddInPrintHandler(int LocaleId)
         {
-            if (log4net.l.log.IsDebugEnabled) log4net.l.log.DebugFormat("AddInPrintHandler.AddInPrintHandler: ");
+            if (log.IsDebugEnabled) log.DebugFormat("AddInPrintHandler.AddInPrintHandler: ");
             this.form = new PrintLayout(LocaleId);
             this.localeId = LocaleId;
         }

@@ -42,11 +42,12 @@ namespace AddInAphabA {
     // resource of strings
     private PrintLayout resourceManager;
     private CultureInfo cultureInfo;
+    private static readonly ILog log = LogManager.GetLogger(typeof(PrintLayout));
 
     public PrintLayout(int localeId) {
 
-  	  if(l.log.IsDebugEnabled) {
-		    l.log.DebugFormat("PrintLayout.PrintLayout: ");
+  	  if(log.IsDebugEnabled) {
+		    log.DebugFormat("PrintLayout.PrintLayout: ");
       };
 
       // Take care of the locale-id.
