@@ -10,7 +10,7 @@ namespace QuestionnaireComponents
         /// The type of a record's questionnaire, read from its public blob (the Schemas.Questionnaire
         /// XML): /Questionnaire/HeaderInformation/TypeId, a number or name of the type. None when the blob holds no type.
         /// </summary>
-        public static QuestionnaireNoahActionModelType GetQuestionnnaireTypeInPublicBlob(byte[] PublicBlob)
+        public static QuestionnaireNoahActionModelType GetQuestionnaireTypeInPublicBlob(byte[] PublicBlob)
         {
             XmlDocument doc = new XmlDocument();
             doc.Load(new MemoryStream(PublicBlob));

@@ -183,7 +183,7 @@ namespace QuestionnaireModule
             }
             #endregion
 
-            return QuestionnaireAction.GetQuestionnnaireTypeInPublicBlob(PublicBlob);
+            return QuestionnaireAction.GetQuestionnaireTypeInPublicBlob(PublicBlob);
         }
         #endregion
 
