@@ -13,7 +13,7 @@ namespace QuestionnaireComponents
         /// Resources come from the entry assembly's file, loaded once when the class is first used.
         /// A host that has no managed entry assembly would make GetEntryAssembly return null here.
         /// </summary>
-        static System.Reflection.Assembly ExecutingAssembly = System.Reflection.Assembly.LoadFile(Assembly.GetEntryAssembly().Location);
+        static System.Reflection.Assembly EntryAssembly = System.Reflection.Assembly.LoadFile(Assembly.GetEntryAssembly().Location);
 
         /// <summary>
         /// 1033 is the LCID for US English. It is the culture GetText(string) uses.
@@ -25,7 +25,7 @@ namespace QuestionnaireComponents
         public static string GetText(string TextID, int lcid)
         {
             System.Resources.ResourceManager rs = 
-                new System.Resources.ResourceManager(ModuleName, ExecutingAssembly);
+                new System.Resources.ResourceManager(ModuleName, EntryAssembly);
 
             // An ArgumentException, for example an unsupported LCID in CultureInfo, is caught
             // once. The retry uses the same lcid, so it can throw again.
@@ -36,7 +36,7 @@ namespace QuestionnaireComponents
             catch (ArgumentException)
             {
                 rs = new System.Resources.ResourceManager(
-                    ModuleName, ExecutingAssembly);
+                    ModuleName, EntryAssembly);
             }
 
             return rs.GetString(TextID, new System.Globalization.CultureInfo(lcid));
