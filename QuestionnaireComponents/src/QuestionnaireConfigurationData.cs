@@ -17,12 +17,12 @@ namespace QuestionnaireComponents
         /// XmlSerializer writes only the public properties, so these backing fields stay out of the
         /// XML and the property names are the element names.
         /// </summary>
-        bool? ShowIOIHANew;
-        bool? ShowIOIHANormss;
-        bool? PrintIncludeIOIHAScoree;
-        bool? PrintIncludeIOIHANormss;
-        bool? ShowCOSINew;
-        bool? ShowAPHABNew;
+        bool? _ShowIOIHAInNewMenu;
+        bool? _ShowIOIHANorms;
+        bool? _PrintIncludeIOIHAScore;
+        bool? _PrintIncludeIOIHANorms;
+        bool? _ShowCOSIInNewMenu;
+        bool? _ShowAPHABInNewMenu;
 
         /// <summary>
         /// Never assigned in this class, so it stays null until other code sets it.
@@ -33,21 +33,20 @@ namespace QuestionnaireComponents
         {
             get
             {
-                return ShowIOIHANew;
+                return _ShowIOIHAInNewMenu;
             }
             set
             {
                 // The old value is held so ReloadConfig fires only on a real change, including a
                 // change to or from null.
-                bool? OldVal = ShowIOIHANew;
-                bool? NewVal = value;
-                ShowIOIHANew = value;
+                bool? OldVal = _ShowIOIHAInNewMenu;
+                _ShowIOIHAInNewMenu = value;
 
-                if (OldVal != NewVal)
+                if (OldVal != value)
                 {
                     // The delegate is copied to a local first so a handler removed between the
                     // null check and the call cannot cause a null call.
-                    EventHandler handler = this._ReloadConfig;
+                    EventHandler handler = this.ReloadConfig;
                     if (handler != null)
                     {
                         handler(this, new EventArgs());
@@ -59,17 +58,16 @@ namespace QuestionnaireComponents
         {
             get
             {
-                return ShowIOIHANormss;
+                return _ShowIOIHANorms;
             }
             set
             {
-                bool? OldVal = ShowIOIHANormss;
-                bool? NewVal = value;
-                ShowIOIHANormss = value;
+                bool? OldVal = _ShowIOIHANorms;
+                _ShowIOIHANorms = value;
 
-                if (OldVal != NewVal)
+                if (OldVal != value)
                 {
-                    EventHandler handler = this._ReloadConfig;
+                    EventHandler handler = this.ReloadConfig;
                     if (handler != null)
                     {
                         handler(this, new EventArgs());
@@ -85,39 +83,38 @@ namespace QuestionnaireComponents
         {
             get
             {
-                return PrintIncludeIOIHAScoree;
+                return _PrintIncludeIOIHAScore;
             }
             set
             {
-                PrintIncludeIOIHAScoree = value;
+                _PrintIncludeIOIHAScore = value;
             }
         }
         public bool? PrintIncludeIOIHANorms
         {
             get
             {
-                return PrintIncludeIOIHANormss;
+                return _PrintIncludeIOIHANorms;
             }
             set
             {
-                PrintIncludeIOIHANormss = value;
+                _PrintIncludeIOIHANorms = value;
             }
         }
         public bool? ShowCOSIInNewMenu 
         {
             get 
             {
-                return ShowCOSINew;
+                return _ShowCOSIInNewMenu;
             }
             set 
             {
-                bool? OldVal = ShowCOSINew;
-                bool? NewVal = value;
-                ShowCOSINew = value;
+                bool? OldVal = _ShowCOSIInNewMenu;
+                _ShowCOSIInNewMenu = value;
 
-                if (OldVal != NewVal)
+                if (OldVal != value)
                 {
-                    EventHandler handler = this._ReloadConfig;
+                    EventHandler handler = this.ReloadConfig;
                     if (handler != null)
                     {
                         handler(this, new EventArgs());
@@ -130,17 +127,16 @@ namespace QuestionnaireComponents
         {
             get
             {
-                return ShowAPHABNew;
+                return _ShowAPHABInNewMenu;
             }
             set
             {
-                bool? OldVal = ShowAPHABNew;
-                bool? NewVal = value;
-                ShowAPHABNew = value;
+                bool? OldVal = _ShowAPHABInNewMenu;
+                _ShowAPHABInNewMenu = value;
 
-                if (OldVal != NewVal)
+                if (OldVal != value)
                 {
-                    EventHandler handler = this._ReloadConfig;
+                    EventHandler handler = this.ReloadConfig;
                     if (handler != null)
                     {
                         handler(this, new EventArgs());
@@ -150,23 +146,7 @@ namespace QuestionnaireComponents
             }
         }
 
-        private EventHandler _ReloadConfig;
-
-        /// <summary>
-        /// Explicit accessors are used because the property setters raise the private delegate
-        /// directly.
-        /// </summary>
-        public event EventHandler ReloadConfig
-        {
-            add
-            {
-                this._ReloadConfig = (EventHandler)Delegate.Combine(this._ReloadConfig, value);
-            }
-            remove
-            {
-                this._ReloadConfig = (EventHandler)Delegate.Remove(this._ReloadConfig, value);
-            }
-        }
+        public event EventHandler ReloadConfig;
 
         public string Key { get { return "QuestionnaireConfigurationData"; } }
         /// <summary>
@@ -178,14 +158,14 @@ namespace QuestionnaireComponents
         {
             // Throws InvalidOperationException on malformed XML. A null array fails inside
             // MemoryStream before any setting changes.
-            QuestionnaireConfigurationData DCV = (QuestionnaireConfigurationData)DecodeObjectXMLByteArray(bytes, typeof(QuestionnaireConfigurationData));
+            QuestionnaireConfigurationData loaded = (QuestionnaireConfigurationData)DecodeObjectXMLByteArray(bytes, typeof(QuestionnaireConfigurationData));
 
-            this.PrintIncludeIOIHANorms = DCV.PrintIncludeIOIHANorms;
-            this.PrintIncludeIOIHAScore = DCV.PrintIncludeIOIHAScore;
-            this.ShowCOSIInNewMenu = DCV.ShowCOSIInNewMenu;
-            this.ShowIOIHANorms = DCV.ShowIOIHANorms;
-            this.ShowIOIHAInNewMenu = DCV.ShowIOIHAInNewMenu;
-            this.ShowAPHABInNewMenu = DCV.ShowAPHABInNewMenu;
+            this.PrintIncludeIOIHANorms = loaded.PrintIncludeIOIHANorms;
+            this.PrintIncludeIOIHAScore = loaded.PrintIncludeIOIHAScore;
+            this.ShowCOSIInNewMenu = loaded.ShowCOSIInNewMenu;
+            this.ShowIOIHANorms = loaded.ShowIOIHANorms;
+            this.ShowIOIHAInNewMenu = loaded.ShowIOIHAInNewMenu;
+            this.ShowAPHABInNewMenu = loaded.ShowAPHABInNewMenu;
         }
         public byte[] Save()
         {
