@@ -81,12 +81,12 @@ namespace QuestionnaireComponents
         private object _publicData;
 
 
-        bool ErrorPBlob;
-        bool? SaveSuccessful;
+        bool _ErrorParsingPublicBlob;
+        bool? _SaveAttemptWasSuccess;
         public Nullable<bool> SaveAttemptWasSuccess
         {
-            get { return SaveSuccessful; }
-            set { SaveSuccessful = value; }
+            get { return _SaveAttemptWasSuccess; }
+            set { _SaveAttemptWasSuccess = value; }
         }
         /// <summary>
         /// Reading this resets it, so the error is reported once. A second read returns false until
@@ -96,15 +96,15 @@ namespace QuestionnaireComponents
         {
             get
             {
-                if(ErrorPBlob == true)
+                if(_ErrorParsingPublicBlob == true)
                 {
-                    ErrorPBlob = false;
+                    _ErrorParsingPublicBlob = false;
                     return true;
                 }
 
                 return false;
             }
-            set { ErrorPBlob = value; }
+            set { _ErrorParsingPublicBlob = value; }
         }
 
 
@@ -280,7 +280,7 @@ namespace QuestionnaireComponents
             if (Enum.IsDefined(typeof(QuestionnaireNoahActionModelType), src.Type) == true)
             {
                 this.Type = (QuestionnaireNoahActionModelType)src.Type;
-                this.TypeText = GetQuestionnaireTextFromType((QuestionnaireNoahActionModelType)Enum.ToObject(typeof(QuestionnaireNoahActionModelType), src.Type));
+                this.TypeText = GetQuestionnaireTextFromType((QuestionnaireNoahActionModelType)src.Type);
             }
 
             else
@@ -328,14 +328,14 @@ namespace QuestionnaireComponents
             // runs.
             if (type != null)
             {
-                this.Type = (QuestionnaireNoahActionModelType)type;
-                this.TypeText = GetQuestionnaireTextFromType((QuestionnaireNoahActionModelType)Enum.ToObject(typeof(QuestionnaireNoahActionModelType), type));
+                this.Type = type;
+                this.TypeText = GetQuestionnaireTextFromType(type);
             }
 
             else
             {
                 this.Type = 0;
-                this.TypeText = GetQuestionnaireTextFromType((QuestionnaireNoahActionModelType)Enum.ToObject(typeof(QuestionnaireNoahActionModelType), 0));
+                this.TypeText = GetQuestionnaireTextFromType(0);
 
             }
 
@@ -382,21 +382,21 @@ namespace QuestionnaireComponents
         {
             if (Src == null)
             { return null; }
-            byte[] NA = new byte[Src.Length];
+            byte[] copy = new byte[Src.Length];
 
-            Array.Copy(Src, NA, (int)Src.Length);
+            Array.Copy(Src, copy, Src.Length);
 
-            return NA;
+            return copy;
         }
         int[] CopyInt(int[] Src)
         {
             if (Src == null)
             { return null; }
 
-            int[] NA = new int[Src.Length];
+            int[] copy = new int[Src.Length];
 
-            Array.Copy(Src, NA, Src.Length);
-            return NA;
+            Array.Copy(Src, copy, Src.Length);
+            return copy;
         }
 
     }
