@@ -169,7 +169,7 @@ namespace Table {
                     if (drawString == null) break;
                     if (drawLines && (drawBoxedColoumns || ((drawBoxedFirstRow) && i == 0) || (drawBoxedFirstColoumn && c == 0)))
                         using (SolidBrush fill = new SolidBrush(BackColor))
-                            g.FillRectangle(fill, x, ((float)(height * (i))), ((float)(scale * width)), height);
+                            g.FillRectangle(fill, x, height * i, scale * width, height);
 
                     i++;
                 }
@@ -345,14 +345,14 @@ namespace Table {
         }
 
         /// <summary>
-        /// x and y are the top-left corner and width and height are the right and bottom edges. The
-        /// box is inset 1 pixel so it stays inside the fill.
+        /// x and y are the top-left corner, right and bottom the right and bottom edges. The box is
+        /// inset 1 pixel so it stays inside the fill.
         /// </summary>
-        private void DrawRectangle(System.Drawing.Graphics g, Pen p, float x, float y, float width, float height) {
-            g.DrawLine(p, x+1, y+1, width-1, y+1);
-            g.DrawLine(p, x+1, height - 1, width-1, height-1);
-            g.DrawLine(p, x+1, y+1, x + 1, height-1);
-            g.DrawLine(p, width-1, y+1, width-1, height-1);
+        private void DrawRectangle(System.Drawing.Graphics g, Pen p, float x, float y, float right, float bottom) {
+            g.DrawLine(p, x+1, y+1, right-1, y+1);
+            g.DrawLine(p, x+1, bottom - 1, right-1, bottom-1);
+            g.DrawLine(p, x+1, y+1, x + 1, bottom-1);
+            g.DrawLine(p, right-1, y+1, right-1, bottom-1);
         }
 
         private void Table_Paint(object sender, System.Windows.Forms.PaintEventArgs e) {
