@@ -39,8 +39,6 @@ namespace AddInAphabA {
     private System.ComponentModel.Container components;
     #endregion
 
-    // resource of strings
-    private PrintLayout resourceManager;
     private CultureInfo cultureInfo;
     private static readonly ILog log = LogManager.GetLogger(typeof(PrintLayout));
 
@@ -66,9 +64,6 @@ namespace AddInAphabA {
           cultureInfo = new CultureInfo(localeId, true);
       }
 
-      // This must be set before InitializeText runs, because that method reads its strings through
-      // this field.
-      resourceManager = this;
       InitializeComponent();
 
       tableBenefit.HorizontalSpace(0);
@@ -348,12 +343,12 @@ namespace AddInAphabA {
     /// text.
     /// </summary>
     private void InitializeText() {
-      labelName.Text=resourceManager.GetString("strName", cultureInfo);
-      labelPrinted.Text=resourceManager.GetString("strPrinted", cultureInfo);
-      labelExperience.Text=resourceManager.GetString("strHearingAidExperience", cultureInfo);
-      labelUse.Text=resourceManager.GetString("strDailyHearingAidUse", cultureInfo);
-      labelBirthOfDate.Text=resourceManager.GetString("strDateOfBirth", cultureInfo);
-      labelForm.Text=resourceManager.GetString("strForm", cultureInfo);
+      labelName.Text=GetString("strName", cultureInfo);
+      labelPrinted.Text=GetString("strPrinted", cultureInfo);
+      labelExperience.Text=GetString("strHearingAidExperience", cultureInfo);
+      labelUse.Text=GetString("strDailyHearingAidUse", cultureInfo);
+      labelBirthOfDate.Text=GetString("strDateOfBirth", cultureInfo);
+      labelForm.Text=GetString("strForm", cultureInfo);
     }
 
     public Label[] Header {
