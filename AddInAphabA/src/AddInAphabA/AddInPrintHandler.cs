@@ -53,7 +53,7 @@ namespace AddInAphabA
             // panel, so the engine sees the final texts.
             ScaleForm(layoutPanel);
             ParseControl(layoutPanel);
-            RemoveLineBreakInNotes(layoutPanel);
+            RestoreLineBreaksInNotes(layoutPanel);
             PrintEngine.Initialize(layoutPanel);
             PrintEngine.Print(ref paper, this.left, this.top, this.right, this.bottom);
 
@@ -77,7 +77,7 @@ namespace AddInAphabA
         /// the packaging (serialized and deserialized)
         /// </summary>
 
-        private void RemoveLineBreakInNotes(Control mainControl)
+        private void RestoreLineBreaksInNotes(Control mainControl)
         {
             // Walks the control tree depth-first and rewrites the encoded line breaks in labels
             // named "textNote".
@@ -109,7 +109,7 @@ namespace AddInAphabA
                 }
                 // Descends into every child, including labels, so notes nested at any depth are
                 // reached.
-                RemoveLineBreakInNotes(ctrl);
+                RestoreLineBreaksInNotes(ctrl);
             }
         }
 
