@@ -93,7 +93,7 @@ namespace AddInAphabA
 
 
         // to retirieve the scores and avoid cutoffs
-        double[] wheigts = { .99, .87, .75, .5, .25, .12, .01 };
+        double[] weights = { .99, .87, .75, .5, .25, .12, .01 };
 
         /// <summary>
         /// Rows are percentiles 95 down to 5 in column 0; columns 1-4 hold the EC, RV, BN and AV
@@ -524,7 +524,7 @@ namespace AddInAphabA
                         // Each answer contributes a fixed weight; weights run .99 down to .01 so a
                         // subscale mean stays strictly inside 0..1 and never hits the table
                         // cutoffs.
-                        scoreForScale[subscale, time] += wheigts[ra];
+                        scoreForScale[subscale, time] += weights[ra];
 
                         numberOfQuestions[subscale, time] += 1;
                     }
