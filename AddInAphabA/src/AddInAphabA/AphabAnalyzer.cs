@@ -196,8 +196,7 @@ namespace AddInAphabA
 
         public double[] GetNormativePercentiles(Norm n, bool aided)
         {
-            double[,] targetMatrix = normsLinearAided;
-            targetMatrix = GetTargetMatrix(n, aided);
+            double[,] targetMatrix = GetTargetMatrix(n, aided);
             double[] z = new double[4];
 
             int b = aided ? aidedIndex : unaidedIndex;
@@ -318,9 +317,7 @@ namespace AddInAphabA
                 return null;
             }
 
-            double[,] targetMatrix = normsLinearAided;
-
-            targetMatrix = GetTargetMatrix(n, aided);
+            double[,] targetMatrix = GetTargetMatrix(n, aided);
             double[] points = new double[NumberOfSubscales];
             for (int subscale = 0; subscale < points.Length; subscale++)
             {
