@@ -28,7 +28,7 @@ namespace AddInAphabA
             set { id = value; }
         }
 
-        double[] points = new double[4];
+        double[] points = new double[AphabAnalyzer.NumberOfSubscales];
     }
 
     public class AphabAnalyzer
@@ -197,7 +197,7 @@ namespace AddInAphabA
         public double[] GetNormativePercentiles(Norm n, bool aided)
         {
             double[,] targetMatrix = GetTargetMatrix(n, aided);
-            double[] z = new double[4];
+            double[] z = new double[NumberOfSubscales];
 
             int b = aided ? aidedIndex : unaidedIndex;
 
@@ -414,10 +414,10 @@ namespace AddInAphabA
 
         public double[] Responses(bool aided)
         {
-            int index = 0;
+            int index = unaidedIndex;
             if (aided)
             {
-                index = 1;
+                index = aidedIndex;
             }
             double[] r = new double[aphabQuestions];
             for (int i = 0; i < aphabQuestions; i++)
@@ -439,7 +439,7 @@ namespace AddInAphabA
         {
             for (int ci = 0; ci < NumberOfSubscales; ci++)
             {
-                for (int i = 0; i < 2; i++)
+                for (int i = 0; i < aidedAndUnaided; i++)
                 {
                     scoreForScale[ci, i] = 0;
                     numberOfQuestions[ci, i] = 0;
@@ -636,7 +636,7 @@ namespace AddInAphabA
 
                 // The global score is always flagged specified, even when it is 0.
                 apd.Unaided_HearingAid1.GBLSpecified = true;
-                apd.Unaided_HearingAid1.GBL = 100 * benefit[0, 0];
+                apd.Unaided_HearingAid1.GBL = 100 * benefit[unaidedIndex, 0];
 
                 double[] u = GetScores(false); // unaided
 
@@ -688,7 +688,7 @@ namespace AddInAphabA
 
                 apd.Aided_HearingAid2.GBLSpecified = true;
 
-                apd.Aided_HearingAid2.GBL = 100 * benefit[1, 0];
+                apd.Aided_HearingAid2.GBL = 100 * benefit[aidedIndex, 0];
 
                 double[] a = GetScores(true); // Aided
 
@@ -737,7 +737,7 @@ namespace AddInAphabA
                 apd.Aided_HearingAid2.Table.Young.AV = ayoung[avScale];
 
                 apd.Benefit_Difference.GBLSpecified = true;
-                apd.Benefit_Difference.GBL = 100 * benefit[2, 0];
+                apd.Benefit_Difference.GBL = 100 * benefit[benefitIndex, 0];
 
                 // Benefit is only marked specified when both conditions had answers for that
                 // subscale.
@@ -747,13 +747,13 @@ namespace AddInAphabA
                 bool av = unaidedAv && aidedAv;
 
                 apd.Benefit_Difference.Graph.ECSpecified = ec;
-                apd.Benefit_Difference.Graph.EC = 100 * benefit[2, ecScale + 1];
+                apd.Benefit_Difference.Graph.EC = 100 * benefit[benefitIndex, ecScale + 1];
                 apd.Benefit_Difference.Graph.RVSpecified = rv;
-                apd.Benefit_Difference.Graph.RV = 100 * benefit[2, rvScale + 1];
+                apd.Benefit_Difference.Graph.RV = 100 * benefit[benefitIndex, rvScale + 1];
                 apd.Benefit_Difference.Graph.BNSpecified = bn;
-                apd.Benefit_Difference.Graph.BN = 100 * benefit[2, bnScale + 1];
+                apd.Benefit_Difference.Graph.BN = 100 * benefit[benefitIndex, bnScale + 1];
                 apd.Benefit_Difference.Graph.AVSpecified = av;
-                apd.Benefit_Difference.Graph.AV = 100 * benefit[2, avScale + 1];
+                apd.Benefit_Difference.Graph.AV = 100 * benefit[benefitIndex, avScale + 1];
 
 
                 // UTF-8 without a byte-order mark, so the decoded string has no leading BOM
