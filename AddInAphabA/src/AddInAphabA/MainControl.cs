@@ -454,7 +454,7 @@ namespace AddInAphabA
             string str = "";
             try
             {
-                str = StringLoader.GetText(s, System.Convert.ToInt32(info.LCID));
+                str = StringLoader.GetText(s, info.LCID);
             }
             catch (Exception)
             {

@@ -88,7 +88,7 @@ namespace AddInAphabA {
     }
 
     private string GetString(string s, CultureInfo info) {
-        return QuestionnaireComponents.StringLoader.GetText(s, Convert.ToInt32(info.LCID));
+        return QuestionnaireComponents.StringLoader.GetText(s, info.LCID);
     }
 
     #region Windows Form Designer generated code
