@@ -1113,10 +1113,10 @@ namespace AddInAphabA
             t.DrawBoxedRows = true;
             // The table is built column-wise. Each AddColoumn call takes one matrix row, so the
             // header row becomes the first column.
-            t.AddColoumn(3F, (string[])matrix[0], Table.Table.Alignment.Left);
+            t.AddColoumn(3F, matrix[0], Table.Table.Alignment.Left);
 
             for(int i = 1; i < matrix.Length; i++)
-                t.AddColoumn(2F, (string[])matrix[i], Table.Table.Alignment.Left);
+                t.AddColoumn(2F, matrix[i], Table.Table.Alignment.Left);
 
             // Five row colours are set, one for each table row shown. Green, blue and red go to
             // the unaided/first, aided/second and benefit rows.
