@@ -464,35 +464,33 @@ namespace AddInAphabA
 
         void InitializeText()
         {
-            MainControl innerInstance = this; // main control
+            this.buttonWDRC.Text = GetString("buttonWDRC.Text", cultureInfo);
+            this.buttonLinear.Text = GetString("buttonLinear.Text", cultureInfo);
+            this.buttonYoung.Text = GetString("buttonYoung.Text", cultureInfo);
+            this.buttonElderly.Text = GetString("buttonElderly.Text", cultureInfo);
+            this.textName.Text = GetString("textName.Text", cultureInfo);
+            this.textBirthDate.Text = GetString("textBirthDate.Text", cultureInfo);
+            this.textAudiologist.Text = GetString("textAudiologist.Text", cultureInfo);
+            this.textDate1.Text = GetString("textDate1.Text", cultureInfo);
+            this.textDate2.Text = GetString("textDate2.Text", cultureInfo);
+            this.label1.Text = GetString("label1.Text", cultureInfo);
+            this.label2.Text = GetString("label2.Text", cultureInfo);
+            this.label3.Text = GetString("label3.Text", cultureInfo);
+            this.label4.Text = GetString("label4.Text", cultureInfo);
+            this.label5.Text = GetString("label5.Text", cultureInfo);
+            this.radioUnaidedAided.Text = GetString("radioUnaidedAided.Text", cultureInfo);
+            this.radioHearingAids.Text = GetString("radioHearingAids.Text", cultureInfo);
+            this.groupBox1.Text = GetString("groupBox1.Text", cultureInfo);
+            this.groupBox3.Text = GetString("groupBox3.Text", cultureInfo);
+            this.labelUnaidedTable.Text = GetString("labelUnaidedTable.Text", cultureInfo);
+            this.labelAidedTable.Text = GetString("labelAidedTable.Text", cultureInfo);
 
-            this.buttonWDRC.Text =innerInstance.GetString("buttonWDRC.Text", cultureInfo);
-            this.buttonLinear.Text =innerInstance.GetString("buttonLinear.Text", cultureInfo);
-            this.buttonYoung.Text =innerInstance.GetString("buttonYoung.Text", cultureInfo);
-            this.buttonElderly.Text =innerInstance.GetString("buttonElderly.Text", cultureInfo);
-            this.textName.Text =innerInstance.GetString("textName.Text", cultureInfo);
-            this.textBirthDate.Text =innerInstance.GetString("textBirthDate.Text", cultureInfo);
-            this.textAudiologist.Text =innerInstance.GetString("textAudiologist.Text", cultureInfo);
-            this.textDate1.Text =innerInstance.GetString("textDate1.Text", cultureInfo);
-            this.textDate2.Text =innerInstance.GetString("textDate2.Text", cultureInfo);
-            this.label1.Text =innerInstance.GetString("label1.Text", cultureInfo);
-            this.label2.Text = innerInstance.GetString("label2.Text", cultureInfo);
-            this.label3.Text =innerInstance.GetString("label3.Text", cultureInfo);
-            this.label4.Text =innerInstance.GetString("label4.Text", cultureInfo);
-            this.label5.Text =innerInstance.GetString("label5.Text", cultureInfo);
-            this.radioUnaidedAided.Text = innerInstance.GetString("radioUnaidedAided.Text", cultureInfo);
-            this.radioHearingAids.Text = innerInstance.GetString("radioHearingAids.Text", cultureInfo);
-            this.groupBox1.Text = innerInstance.GetString("groupBox1.Text", cultureInfo);
-            this.groupBox3.Text = innerInstance.GetString("groupBox3.Text", cultureInfo);
-            this.labelUnaidedTable.Text = innerInstance.GetString("labelUnaidedTable.Text", cultureInfo);
-            this.labelAidedTable.Text = innerInstance.GetString("labelAidedTable.Text", cultureInfo);
-
-            this.labelNormType.Text = innerInstance.GetString("strNormStandardOthers", cultureInfo);
+            this.labelNormType.Text = GetString("strNormStandardOthers", cultureInfo);
 
 
             // Extra text.
-            this.textCopyright.Text = innerInstance.GetString("textCopyright.Text", cultureInfo);
-            this.textNormDisclaimer.Text = innerInstance.GetString("textNormDisclaimer.Text", cultureInfo);
+            this.textCopyright.Text = GetString("textCopyright.Text", cultureInfo);
+            this.textNormDisclaimer.Text = GetString("textNormDisclaimer.Text", cultureInfo);
         }
         #region QMGUI.IQuestionnaireAddIn
         public string AddInName {
