@@ -1505,7 +1505,7 @@ namespace AddInAphabA
                     if (forPrinting) nColor = Color.Gray;
                     else nColor = normColors[normCurveCounter];
 
-                    LineItem c = myPane.AddCurve("" + normativeCurve.Id, null, normativeCurve.Points, nColor, SymbolType.Diamond);
+                    myPane.AddCurve("" + normativeCurve.Id, null, normativeCurve.Points, nColor, SymbolType.Diamond);
                     TextObj l1 = new TextObj(" " + Convert.ToString((int)(normativeCurve.Id)) + "%", 4, (float)normativeCurve.Points[3]);
                     l1.FontSpec.FontColor = nColor;
                     l1.Location.AlignH = AlignH.Left;
@@ -1522,7 +1522,7 @@ namespace AddInAphabA
                     if (forPrinting) nColor = Color.Gray;
                     else nColor = normColors[normCurveCounter];
 
-                    LineItem c = myPane.AddCurve("" + normativeCurve.Id, null, normativeCurve.Points, nColor, SymbolType.Diamond);
+                    myPane.AddCurve("" + normativeCurve.Id, null, normativeCurve.Points, nColor, SymbolType.Diamond);
                     TextObj l1 = new TextObj(" " + Convert.ToString((int)(normativeCurve.Id)) + "%", 4, (float)normativeCurve.Points[3]);
                     l1.FontSpec.FontColor = nColor;
                     l1.Location.AlignH = AlignH.Left;
