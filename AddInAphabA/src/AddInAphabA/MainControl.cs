@@ -1031,13 +1031,13 @@ namespace AddInAphabA
             string strHA1 = QueryInformationXml(idHearingAid1);
             string strHA2 = QueryInformationXml(idHearingAid2);
             if (strHA1.Length == 0) {
-                strHA1 = m_ResourceManager.GetString("strTableH1", cultureInfo);;
+                strHA1 = m_ResourceManager.GetString("strTableH1", cultureInfo);
             }
             else {
                 strHA1 = FormatBenefitTableString(strHA1);
             }
             if (strHA2.Length == 0) {
-                strHA2 = m_ResourceManager.GetString("strTableH2", cultureInfo);;
+                strHA2 = m_ResourceManager.GetString("strTableH2", cultureInfo);
             }
             else {
                 strHA2 = FormatBenefitTableString(strHA2);
@@ -1135,13 +1135,13 @@ namespace AddInAphabA
             string strHA2 = QueryInformationXml(idHearingAid2);
 
             if (strHA1.Length == 0) {
-                strHA1 = m_ResourceManager.GetString("strHearingAid1", cultureInfo);;
+                strHA1 = m_ResourceManager.GetString("strHearingAid1", cultureInfo);
             }
             else {
                 strHA1 = FormatString(strHA1);
             }
             if (strHA2.Length == 0) {
-                strHA2 = m_ResourceManager.GetString("strHearingAid2", cultureInfo);;
+                strHA2 = m_ResourceManager.GetString("strHearingAid2", cultureInfo);
             }
             else {
                 strHA2 = FormatString(strHA2);
