@@ -1070,7 +1070,7 @@ namespace AddInAphabA
             
             
             //Fill the numbers in the table
-            for (int j = 0; j < 4; j++) {
+            for (int j = 0; j < AphabAnalyzer.NumberOfSubscales; j++) {
               // Item counts fill rows 2 to 5 (EC to AV) out of six items each. For example, 5
               // gives "5/6". The GBL row has no count.
               matrix[j+2][1] = String.Format("{0}/6", numberOfItems[j]);
@@ -1171,7 +1171,7 @@ namespace AddInAphabA
             double[] numberOfItems = theAphabAnalyzer.GetNumberOfItems();
             // The print table's rows 1 to 4 are EC to AV, so the counts go to row j+1 here instead
             // of j+2.
-            for (int j = 0; j < 4; j++) {
+            for (int j = 0; j < AphabAnalyzer.NumberOfSubscales; j++) {
                 matrix[j + 1][1] = String.Format("{0}/6", numberOfItems[j]);
             }
             // The print table has no GBL row, so the loop starts at matrix column 1 (EC) and
@@ -1223,7 +1223,7 @@ namespace AddInAphabA
 
             // Percentiles of exactly 0 or 100 are shown as being outside the 5/95 band instead of
             // as bare numbers. For example, 37.5 gives "37.5" fewer and "62.5" more.
-            for (int i = 0; i < 4; i++) {
+            for (int i = 0; i < AphabAnalyzer.NumberOfSubscales; i++) {
               if (percentile[i] == 0) {
                 normativeFew[i + 1] = "< 5";
                 normativeMore[i + 1] = "> 95";
@@ -1323,7 +1323,7 @@ namespace AddInAphabA
                 patientCurve.Symbol.IsVisible = false;
             }
             else {
-                for (int i = 0; i < 4; i++) {
+                for (int i = 0; i < AphabAnalyzer.NumberOfSubscales; i++) {
                     // The "S" markers sit at x = 1 to 4, one on each subscale, at the patient's
                     // score.
                     TextObj l1 = new TextObj("S", i + 1F, (float)scoreArray[i]);
