@@ -77,17 +77,17 @@ namespace AddInAphabA
         /// the packaging (serialized and deserialized)
         /// </summary>
 
-        private void RestoreLineBreaksInNotes(Control mainControl)
+        private void RestoreLineBreaksInNotes(Control container)
         {
             // Walks the control tree depth-first and rewrites the encoded line breaks in labels
             // named "textNote".
-            int cnt0 = mainControl.Controls.Count;
+            int cnt0 = container.Controls.Count;
             if (cnt0 == 0)
                 return;
             int cntCorrected = 0;
             for (int i = 0; i < cnt0; i++)
             {
-                Control ctrl = mainControl.Controls[i];
+                Control ctrl = container.Controls[i];
                 // Matches on the type name text, so any type whose name contains "Label" passes
                 // this test.
                 if (ctrl.GetType().ToString().IndexOf(typeLabel) >= 0)
