@@ -81,11 +81,11 @@ namespace AddInAphabA
         {
             // Walks the control tree depth-first and rewrites the encoded line breaks in labels
             // named "textNote".
-            int cnt0 = container.Controls.Count;
-            if (cnt0 == 0)
+            int childCount = container.Controls.Count;
+            if (childCount == 0)
                 return;
             int cntCorrected = 0;
-            for (int i = 0; i < cnt0; i++)
+            for (int i = 0; i < childCount; i++)
             {
                 Control ctrl = container.Controls[i];
                 // Matches on the type name text, so any type whose name contains "Label" passes
