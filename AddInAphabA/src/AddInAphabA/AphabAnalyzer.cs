@@ -373,9 +373,9 @@ namespace AddInAphabA
                 // non-zero.
                 case benefitIndex:
                     {
-                        bool b = IsValueSupplied(subscale, aidedIndex);
+                        bool a = IsValueSupplied(subscale, aidedIndex);
                         bool u = IsValueSupplied(subscale, unaidedIndex);
-                        if (b && u)
+                        if (a && u)
                         {
                             isSupplied = true;
                         }
