@@ -17,7 +17,7 @@ namespace AddInAphabA {
     private ZedGraph.ZedGraphControl zedUnaided;
     private ZedGraph.ZedGraphControl zedAided;
 
-    private System.Windows.Forms.Label label1;
+    private System.Windows.Forms.Label labelTitle;
     private Table.Table tableBenefit;
     private System.Windows.Forms.Label labelName;
     private System.Windows.Forms.Label textName;
@@ -98,7 +98,7 @@ namespace AddInAphabA {
     /// </summary>
     private void InitializeComponent() {
       this.labelName = new System.Windows.Forms.Label();
-      this.label1 = new System.Windows.Forms.Label();
+      this.labelTitle = new System.Windows.Forms.Label();
       this.labelPrinted = new System.Windows.Forms.Label();
       this.labelForm = new System.Windows.Forms.Label();
       this.labelExperience = new System.Windows.Forms.Label();
@@ -131,15 +131,15 @@ namespace AddInAphabA {
       this.labelName.TabIndex = 4;
       this.labelName.Text = "Name:";
       // 
-      // label1
+      // labelTitle
       // 
-      this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-      this.label1.Location = new System.Drawing.Point(0, 12);
-      this.label1.Name = "label1";
-      this.label1.Size = new System.Drawing.Size(592, 32);
-      this.label1.TabIndex = 6;
-      this.label1.Text = "Abbreviated Profile of Hearing Aid Benefit (APHAB)";
-      this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+      this.labelTitle.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.labelTitle.Location = new System.Drawing.Point(0, 12);
+      this.labelTitle.Name = "labelTitle";
+      this.labelTitle.Size = new System.Drawing.Size(592, 32);
+      this.labelTitle.TabIndex = 6;
+      this.labelTitle.Text = "Abbreviated Profile of Hearing Aid Benefit (APHAB)";
+      this.labelTitle.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
       // 
       // labelPrinted
       // 
@@ -271,7 +271,7 @@ namespace AddInAphabA {
       this.layoutPanel.Controls.Add(this.textNote);
       this.layoutPanel.Controls.Add(this.zedUnaided);
       this.layoutPanel.Controls.Add(this.labelName);
-      this.layoutPanel.Controls.Add(this.label1);
+      this.layoutPanel.Controls.Add(this.labelTitle);
       this.layoutPanel.Controls.Add(this.tableBenefit);
       this.layoutPanel.Controls.Add(this.labelPrinted);
       this.layoutPanel.Controls.Add(this.textNormDisclaimer);
