@@ -1291,11 +1291,11 @@ namespace AddInAphabA
             int curveCounter = 0;
             AphabAnalyzer.Norm norm = currentSelectedNorm;
 
-            bool aidedMode = String.Compare(QueryInformationXml(idHearingAid), "True", true) == 0;
+            bool hearingAidMode = String.Compare(QueryInformationXml(idHearingAid), "True", true) == 0;
             // In hearing-aid comparison mode both graphs draw the aided normative curves, whatever
             // the aided argument is; only the unaided/aided mode picks curves by the aided
             // argument.
-            while (null != (normativeCurve = theAphabAnalyzer.GetNormativeCurve(norm, aidedMode ? true : aided, curveCounter))) {
+            while (null != (normativeCurve = theAphabAnalyzer.GetNormativeCurve(norm, hearingAidMode ? true : aided, curveCounter))) {
                 Color nColor;
                 if (forPrinting) nColor = Color.Gray;
                 else nColor = normColors[curveCounter];
@@ -1495,11 +1495,11 @@ namespace AddInAphabA
 
             NormativeCurve normativeCurve;
             int normCurveCounter = 0;
-            bool aidedMode = String.Compare(QueryInformationXml(idHearingAid), "True", true) == 0;
+            bool hearingAidMode = String.Compare(QueryInformationXml(idHearingAid), "True", true) == 0;
             // Benefit normative curves appear only in unaided/aided mode with the Linear or WDRC
             // norm. The Young and Elderly norms, and hearing-aid comparisons, show only the
             // patient line.
-            if (currentSelectedNorm == Norm.Linear && !aidedMode) {
+            if (currentSelectedNorm == Norm.Linear && !hearingAidMode) {
                 while (null != (normativeCurve = theAphabAnalyzer.GetNormativeCurve(Norm.Benefit, false, normCurveCounter))) {
                     Color nColor;
                     if (forPrinting) nColor = Color.Gray;
@@ -1516,7 +1516,7 @@ namespace AddInAphabA
                     normCurveCounter++;
                 }
             }
-            if (currentSelectedNorm == Norm.WDRC && !aidedMode) {
+            if (currentSelectedNorm == Norm.WDRC && !hearingAidMode) {
                 while (null != (normativeCurve = theAphabAnalyzer.GetNormativeCurve(Norm.WDRCBenefit, false, normCurveCounter))) {
                     Color nColor;
                     if (forPrinting) nColor = Color.Gray;
