@@ -74,7 +74,7 @@ namespace AddInAphabA
         // the numerical parts to provide a proper formatted print layout
         SortedList dictionary;
 
-        // the resource manager
+        // this control itself, whose GetString gives the translated texts
         MainControl m_ResourceManager;
         AddInPrintHandler printHandler;
 
