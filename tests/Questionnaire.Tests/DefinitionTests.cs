@@ -29,7 +29,7 @@ public class DefinitionTests
 		QuestionnaireDefinition ioiha = dictionary.GetDefinitionFromName("IOI-HA");
 		Assert.Equal("2", ioiha.TypeId);
 		Assert.Equal("2", dictionary.GetKeyFromName("IOI-HA"));
-		Assert.Equal("PrintHandlerAddIn.IOIHAPrintHandler", ioiha.SpecificClasForNoahPrint);
+		Assert.Equal("PrintHandlerAddIn.IOIHAPrintHandler", ioiha.SpecificClassForNoahPrint);
 		Assert.True(File.Exists(Path.Combine(QuestionnaireControl.theModulePreferences.InstallDir, ioiha.NOAHPrintHandler)));
 		Assert.True(File.Exists(ioiha.GetAddInPath("AddInIOIHA")));
 		Assert.True(File.Exists(dictionary.GetValueFromKey("0").GetAddInPath("AddInAphabA")));

@@ -119,7 +119,7 @@ namespace QMGui
 			}
 		}
 
-		public string SpecificClasForNoahPrint
+		public string SpecificClassForNoahPrint
 		{
 			get
 			{

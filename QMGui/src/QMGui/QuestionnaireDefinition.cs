@@ -45,7 +45,7 @@ namespace QMGui
 		private string homeDirectory;
 		private string printHandler;
 		private string noahPrintHandler;
-		private string specificClasForNoahPrint;
+		private string specificClassForNoahPrint;
 		private string helpFilename; 
 
 		// Array should contain strings for each supported language
@@ -74,7 +74,7 @@ namespace QMGui
 			homeDirectory = Path.Combine(preferences.QuestionnaireDefDir, configReader.HomeDirectory);
 			printHandler = configReader.Printhandler;
 			noahPrintHandler = configReader.NOAHPrinthandler;
-			specificClasForNoahPrint = configReader.SpecificClasForNoahPrint;
+			specificClassForNoahPrint = configReader.SpecificClassForNoahPrint;
 			helpFilename = configReader.HelpFilename;
 
 			arrSupportedLanguages = new ArrayList();
@@ -260,19 +260,19 @@ namespace QMGui
 		}
 
 		/// <summary>
-		/// The member name is spelled SpecificClasForNoahPrint. Renaming it changes the public
-		/// property name seen by callers.
+		/// The full name of the print handler's class, made by reflection from the print handler's
+		/// assembly.
 		/// </summary>
-		public string SpecificClasForNoahPrint
+		public string SpecificClassForNoahPrint
 		{
 			get
 			{
-				return specificClasForNoahPrint;
+				return specificClassForNoahPrint;
 			}
 
 			set
 			{
-				specificClasForNoahPrint = value;
+				specificClassForNoahPrint = value;
 			}
 		}
 		

@@ -207,7 +207,7 @@ namespace QMGui
 			try
 			{
 				Assembly assembly = Assembly.LoadFrom(Path.Combine(QuestionnaireControl.GetModulePreferences.InstallDir, assemblyName));
-				printHandler = (IQuestionnairePrintAddIn)Activator.CreateInstance(assembly.GetType(questionnaireDefinition.SpecificClasForNoahPrint, true), Convert.ToInt32(culture));
+				printHandler = (IQuestionnairePrintAddIn)Activator.CreateInstance(assembly.GetType(questionnaireDefinition.SpecificClassForNoahPrint, true), Convert.ToInt32(culture));
 				if (QuestionnaireConfigurationData.Instance.PrintIncludeIOIHANorms == true && questionnaireDefinition.AddInDictionary.Contains(QuestionnaireControl.IOIHANormsAddIn))
 				{
 					normsPage = (IQuestionnairePrintAddIn)QuestionnaireControl.CreateAddIn(questionnaireDefinition, QuestionnaireControl.IOIHANormsAddIn, Convert.ToInt32(culture));
