@@ -95,7 +95,7 @@ namespace QMGui
 			}
 		}
 
-		public string Printhandler
+		public string PrintHandler
 		{
 			get
 			{
@@ -111,7 +111,7 @@ namespace QMGui
 			}
 		}
 
-		public string NOAHPrinthandler
+		public string NOAHPrintHandler
 		{
 			get
 			{

@@ -72,8 +72,8 @@ namespace QMGui
 			defaultLanguage = configReader.DefaultLanguage;
 			languageFile = configReader.LanguageFile;
 			homeDirectory = Path.Combine(preferences.QuestionnaireDefDir, configReader.HomeDirectory);
-			printHandler = configReader.Printhandler;
-			noahPrintHandler = configReader.NOAHPrinthandler;
+			printHandler = configReader.PrintHandler;
+			noahPrintHandler = configReader.NOAHPrintHandler;
 			specificClassForNoahPrint = configReader.SpecificClassForNoahPrint;
 			helpFilename = configReader.HelpFilename;
 
