@@ -65,9 +65,7 @@ namespace QMGui
 		{
 			get
 			{
-				string typeId = this.GetConfigValue(ConfigurationNames.SectionModule, ConfigurationNames.ModuleTypeId);
-
-				return(typeId);
+				return this.GetConfigValue(ConfigurationNames.SectionModule, ConfigurationNames.ModuleTypeId);
 			}
 		}
 
@@ -147,16 +145,12 @@ namespace QMGui
 		/// <returns></returns>
 		private string GetConfigValue(string sectionName, string settingName)
 		{
-			// The empty start value is never returned. A missing node or attribute throws
-			// NullReferenceException instead of giving a blank string.
-			string value = "";
-
+			// A missing node or attribute throws NullReferenceException instead of giving a blank
+			// string.
 			// The XPath is built by joining strings. A section or setting name that contains a
 			// single quote makes the query invalid. The first matching Setting node wins if there
 			// are duplicates.
-			value = this.m_XmlDoc.SelectSingleNode("//" + ConfigurationNames.SectionLegend + "[@Name='"+sectionName+"']/Configuration[@Name='"+settingName+"']/Setting").Attributes.GetNamedItem(ConfigurationNames.Value).Value;
-
-			return value;
+			return this.m_XmlDoc.SelectSingleNode("//" + ConfigurationNames.SectionLegend + "[@Name='"+sectionName+"']/Configuration[@Name='"+settingName+"']/Setting").Attributes.GetNamedItem(ConfigurationNames.Value).Value;
 		}
 	}
 }
