@@ -126,9 +126,7 @@ namespace QMGui
 			// Called before Split on the same line, because Split may clear m_Culture and
 			// Initialize checks it.
 			this.Initialize(line);	// Initializing properties created to simplyfy this class.
-			string[] values = this.Split(line);
-
-			return values;
+			return this.Split(line);
 		}
 
 		private void Initialize(string line)
