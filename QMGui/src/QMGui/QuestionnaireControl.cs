@@ -561,10 +561,10 @@ namespace QMGui
 		{
 			UserSetupHandler userSetup = new UserSetupHandler();
 			userSetup.Load();
-			if (typeID == (int)QuestionnaireNoahActionModelType.None && userSetup.GetDefaultQType != null)
-				typeID = (int)Enum.Parse(typeof(QuestionnaireNoahActionModelType), userSetup.GetDefaultQType);
-			if (LCID == 0 && userSetup.GetDefaultQCulture != null)
-				LCID = new CultureInfo(userSetup.GetDefaultQCulture).LCID;
+			if (typeID == (int)QuestionnaireNoahActionModelType.None && userSetup.DefaultQType != null)
+				typeID = (int)Enum.Parse(typeof(QuestionnaireNoahActionModelType), userSetup.DefaultQType);
+			if (LCID == 0 && userSetup.DefaultQCulture != null)
+				LCID = new CultureInfo(userSetup.DefaultQCulture).LCID;
 			CurrentTypeID = (QuestionnaireNoahActionModelType)typeID;
 			QMLCID = LCID;
 
@@ -576,8 +576,8 @@ namespace QMGui
 				statusBarPanel.Text = CurrentAction.Mode == QuestionnaireNoahActionModelMode.ReadOnly ? StringTable.strQuestionnaireReadOnly : StringTable.strQuestionnaireEdit;
 				tabControl.SelectedIndex = 0;
 				LoadQuestionnaireTabs();
-				userSetup.GetDefaultQType = CurrentTypeID.ToString();
-				userSetup.GetDefaultQCulture = new CultureInfo(QMLCID).Name;
+				userSetup.DefaultQType = CurrentTypeID.ToString();
+				userSetup.DefaultQCulture = new CultureInfo(QMLCID).Name;
 				userSetup.Save();
 				this.Show();
 			}

@@ -45,13 +45,13 @@ namespace QMGui
             return true;
         }
 
-        public string GetDefaultQType
+        public string DefaultQType
         {
             get { return defaultQType; }
             set { defaultQType = value; }
         }
 
-        public string GetDefaultQCulture
+        public string DefaultQCulture
         {
             get { return defaultQCulture; }
             set { defaultQCulture = value; }
