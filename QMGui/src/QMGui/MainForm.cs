@@ -20,7 +20,7 @@ namespace QMGui
     {
         #region Public Events
 
-        private DHtmlEventHandler Handler;
+        private DHtmlEventHandler handler;
 
         private object document;
 
@@ -45,22 +45,22 @@ namespace QMGui
         public void Call()
         {
             // The null check lets an event fire before any handler is attached without throwing.
-            if (Handler != null) Handler();
+            if (handler != null) handler();
         }
 
         #endregion
 
         #region Public Properties
 
-        public DHtmlEventHandler GetHandler
+        public DHtmlEventHandler Handler
         {
             get
             {
-                return Handler;
+                return handler;
             }
             set
             {
-                Handler = value;
+                handler = value;
             }
         }
 
@@ -93,7 +93,7 @@ namespace QMGui
             add
             {
                 DHtmlEventHandlerClass handler = new DHtmlEventHandlerClass(doc);
-                handler.GetHandler = value;
+                handler.Handler = value;
                 ((mshtml.IHTMLDocument2)doc).onclick = handler;
             }
             remove
