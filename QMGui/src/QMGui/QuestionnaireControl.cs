@@ -197,7 +197,7 @@ namespace QMGui
 				tabControl.TabPages.Remove(old);
 				old.Dispose();
 			}
-			SortedList dictionary = GetLanguageReader();
+			SortedList dictionary = GetTranslatedTexts();
 			QuestionnaireDefinition qd = m_ActiveQuestionnaire.Definition;
 			foreach (string name in qd.AddInDictionary.Keys)
 			{
@@ -342,7 +342,7 @@ namespace QMGui
 		/// <summary>
 		/// The active questionnaire's texts (key -> text) in the language QMLCID.
 		/// </summary>
-		private SortedList GetLanguageReader()
+		private SortedList GetTranslatedTexts()
 		{
 			QuestionnaireDefinition qd = m_ActiveQuestionnaire.Definition;
 			LanguageReader reader = new LanguageReader();
