@@ -25,13 +25,13 @@ namespace QMGui
 		/// </summary>
 		public const int ModuleId = 70;
 		public const int ModuleFormat = 500;
-		public const int ManufactureId = 1;
+		public const int ManufacturerId = 1;
 		public const Int16 DataTypeCode = 259;
 		/// <summary>
 		/// Packs the manufacturer id into the high 16 bits and the module id into the low 16 bits:
 		/// 1 * 65536 + 70 = 65606.
 		/// </summary>
-		public const int ManufactureModuleId = (ManufactureId * 65536) + ModuleId;
+		public const int ManufacturerModuleId = (ManufacturerId * 65536) + ModuleId;
 		public const String ModuleDisplayName = "NOAH Questionnaire";
 
 		// Browser control that encapsulates IE browser
