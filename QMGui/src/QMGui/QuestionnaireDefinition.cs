@@ -54,7 +54,7 @@ namespace QMGui
 		private ArrayList arrSupportedLanguages;
 		
 		// List of Dynamically called AddIns
-		private SortedList arrAddInDictionary;
+		private SortedList addInDictionary;
 
 		public QuestionnaireDefinition()
 		{
@@ -84,12 +84,12 @@ namespace QMGui
 					arrSupportedLanguages.Add(languageDirectory.Name);
 			}
 
-			arrAddInDictionary = new SortedList();
+			addInDictionary = new SortedList();
 			foreach(XmlNode addIn in configReader.AddIns)
 			{
 				AddInDefinition addInDefinition = new AddInDefinition();
 				addInDefinition.Path = Path.Combine(preferences.InstallDir, addIn.SelectSingleNode("Setting").Attributes[ConfigurationNames.Value].Value);
-				arrAddInDictionary.Add(addIn.Attributes["Name"].Value, addInDefinition);
+				addInDictionary.Add(addIn.Attributes["Name"].Value, addInDefinition);
 			}
 		}
 
@@ -100,7 +100,7 @@ namespace QMGui
 		/// <returns>path</returns>
 		public string GetAddInPath(string addInName)
 		{
-			return ((AddInDefinition)arrAddInDictionary[addInName]).Path;
+			return ((AddInDefinition)addInDictionary[addInName]).Path;
 		}
 
 		/// <summary>
@@ -111,7 +111,7 @@ namespace QMGui
 		{
 			get
 			{
-				return arrAddInDictionary;
+				return addInDictionary;
 			}
 		}
 
