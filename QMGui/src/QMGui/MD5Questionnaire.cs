@@ -77,19 +77,19 @@ namespace QMGui
 					{
 						// The whole file is read into memory at once. A single Read call is
 						// assumed to fill the buffer.
-						byte[] B = new byte[f.Length];
+						byte[] buffer = new byte[f.Length];
 
-						FileStream Fs = new FileStream(f.FullName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-						Fs.Read(B,0,B.Length);
-						Fs.Close();
+						FileStream stream = new FileStream(f.FullName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+						stream.Read(buffer,0,buffer.Length);
+						stream.Close();
 
 						MD5 md5 = new MD5CryptoServiceProvider();
 					
-						byte[] ArrayByte = md5.ComputeHash(B);
+						byte[] fileHash = md5.ComputeHash(buffer);
 		
 						for(int i=0; i<16; i++)
 						{
-							hash[i] = (byte) (hash[i] ^ ArrayByte[i]);
+							hash[i] = (byte) (hash[i] ^ fileHash[i]);
 						}
 					}
 					catch(Exception)
