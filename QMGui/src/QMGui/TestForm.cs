@@ -66,7 +66,7 @@ namespace QMGui
 		/// The getter always returns null and the setter discards the value, so text written here
 		/// cannot be read back.
 		/// </summary>
-		public string SetTextData
+		public string TextData
 		{
 			get 
 			{
