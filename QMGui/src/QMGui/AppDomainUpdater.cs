@@ -11,11 +11,11 @@ namespace QMGui
 		/// <summary>
 		/// The domain whose data slots are read and written.
 		/// </summary>
-		private AppDomain _ad;
+		private AppDomain appDomain;
 
 		public AppDomainUpdater(AppDomain ad)
 		{
-			_ad = ad;
+			appDomain = ad;
 		}
 	
 		/// <summary>
@@ -26,11 +26,11 @@ namespace QMGui
 		{
 			get
 			{
-				return (string) CallInstanceMethod(_ad, "GetData", "APPBASE");
+				return (string) CallInstanceMethod(appDomain, "GetData", "APPBASE");
 			}
 			set
 			{
-				CallInstanceMethod(_ad, "SetData", "APPBASE", value);
+				CallInstanceMethod(appDomain, "SetData", "APPBASE", value);
 			}
 		}
 
