@@ -43,7 +43,7 @@ namespace QMGui
 			}
 			else
 				m_Xml.LoadXml(xml);
-			GetQuestionnaireLanguages();
+			ShowStartPage();
 		}
 
 		public QuestionnaireDefinition Definition
@@ -69,7 +69,7 @@ namespace QMGui
 		/// Shows the start page of the language folder (named in English, e.g. "German"), or of the
 		/// definition's default language when the questionnaire does not have that language.
 		/// </summary>
-		public void GetQuestionnaireLanguages()
+		public void ShowStartPage()
 		{
 			string language = new CultureInfo(m_LanguageID).Parent.EnglishName;
 			if (!m_Definition.SupportedLanguages.Contains(language))

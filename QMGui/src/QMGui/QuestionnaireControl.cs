@@ -142,8 +142,8 @@ namespace QMGui
 					// Store current language id
 					ThisQuestionnaireControl.m_ActiveQuestionnaire.SetModuleLanguageID(value);
 
-					// Refresh the languages in the dictionary
-					ThisQuestionnaireControl.m_ActiveQuestionnaire.GetQuestionnaireLanguages();
+					// Show the start page in the new language
+					ThisQuestionnaireControl.m_ActiveQuestionnaire.ShowStartPage();
 
 					// The add-ins are made for a locale: make them again with the new texts
 					ThisQuestionnaireControl.QMLCID = value;
