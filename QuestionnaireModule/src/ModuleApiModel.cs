@@ -440,7 +440,7 @@ namespace QuestionnaireModule
 
 
         /// <summary>
-        /// Saves a questionnaire record; tempQ is the caller's model, so its ActionID and
+        /// Saves a questionnaire record; actionViewModel is the caller's model, so its ActionID and
         /// Attributes change in place. For a new record written by another module, the existing
         /// action holding the object is overwritten as Complete, subject to CanUpdateAction2. For a
         /// new record of this module, the id and attributes are taken from the action that holds
@@ -450,22 +450,20 @@ namespace QuestionnaireModule
         {
             NlogLogManager.Instance.Info("PutNoahAction entered with: " + actionViewModel.ObjectID);
 
-            var tempQ = actionViewModel;
-
             String ss;
 
             NlogLogManager.Instance.Info("   referenced? Test starting ...");
-            if (tempQ.ActionID == 0)
+            if (actionViewModel.ActionID == 0)
             {
-                NlogLogManager.Instance.Info("   action.ManufacturerID = " + tempQ.ManufacturerID);
+                NlogLogManager.Instance.Info("   action.ManufacturerID = " + actionViewModel.ManufacturerID);
 
                 // The module's manufacturer id marks its records;
                 // CreateModuleAPIAction stamps it the same way.
-                if (tempQ.ManufacturerID != Utility.ManufactureID)
+                if (actionViewModel.ManufacturerID != Utility.ManufactureID)
                 {
                     NlogLogManager.Instance.Info("   ActionID refers to another instance");
 
-                    Privevex.Noah.Modules.Action t = FindAction(tempQ);
+                    Privevex.Noah.Modules.Action t = FindAction(actionViewModel);
 
 
                     if (t != null)
@@ -481,14 +479,14 @@ namespace QuestionnaireModule
                             NlogLogManager.Instance.Info("   Found t: " + t.ActionID + " Attr: " + t.Attributes);
                         }
 
-                        tempQ.ActionID = t.ActionID;
+                        actionViewModel.ActionID = t.ActionID;
 
                         bool blu = false;
 
                         try
                         {
 
-                            blu = CanUpdateAction2(tempQ);
+                            blu = CanUpdateAction2(actionViewModel);
                             NlogLogManager.Instance.Info("   blu OK" + blu);
 
                         }
@@ -508,12 +506,12 @@ namespace QuestionnaireModule
                         }
 
                         NlogLogManager.Instance.Info("   old action deleted");
-                        NlogLogManager.Instance.Info("   new.ObjectID = " + tempQ.ObjectID);
-                        NlogLogManager.Instance.Info("   new.GroupID = " + tempQ.GroupID);
+                        NlogLogManager.Instance.Info("   new.ObjectID = " + actionViewModel.ObjectID);
+                        NlogLogManager.Instance.Info("   new.GroupID = " + actionViewModel.GroupID);
 
                         // Unlike CreateModuleAPIAction, this keeps the model's manufacturer, group
                         // and time stamp and forces Complete.
-                        Privevex.Noah.Modules.Action update2 = new Privevex.Noah.Modules.Action(tempQ.ActionID, tempQ.ManufacturerID, tempQ.GroupID, tempQ.TimeStamp, tempQ.ObjectID, tempQ.ObjectIDType, Privevex.Noah.Modules.ActionCompleteness.Complete, tempQ.Version, tempQ.MethodID, tempQ.Modality, tempQ.Comment, tempQ.Title, tempQ.Attributes) { PublicData = tempQ.PublicData };
+                        Privevex.Noah.Modules.Action update2 = new Privevex.Noah.Modules.Action(actionViewModel.ActionID, actionViewModel.ManufacturerID, actionViewModel.GroupID, actionViewModel.TimeStamp, actionViewModel.ObjectID, actionViewModel.ObjectIDType, Privevex.Noah.Modules.ActionCompleteness.Complete, actionViewModel.Version, actionViewModel.MethodID, actionViewModel.Modality, actionViewModel.Comment, actionViewModel.Title, actionViewModel.Attributes) { PublicData = actionViewModel.PublicData };
                         _ModuleAPI.PutAction(update2);
                         NlogLogManager.Instance.Info("   new action deleted");
 
@@ -526,23 +524,23 @@ namespace QuestionnaireModule
                 else
                 {
                     NlogLogManager.Instance.Info("   ActionID refers to this Instance ?");
-                    Privevex.Noah.Modules.Action typeAction = _ModuleAPI.GetActionByObjectID(tempQ.ObjectID, tempQ.ObjectIDType);
-                    NlogLogManager.Instance.Info("   attr      = " + tempQ.Attributes);
+                    Privevex.Noah.Modules.Action typeAction = _ModuleAPI.GetActionByObjectID(actionViewModel.ObjectID, actionViewModel.ObjectIDType);
+                    NlogLogManager.Instance.Info("   attr      = " + actionViewModel.Attributes);
                     NlogLogManager.Instance.Info("   attr(obj) = " + typeAction.Attributes);
 
-                    tempQ.ActionID = typeAction.ActionID;
+                    actionViewModel.ActionID = typeAction.ActionID;
                     // The host's attributes are appended, not replaced: "a" and "b" give "ab".
-                    tempQ.Attributes += typeAction.Attributes;
+                    actionViewModel.Attributes += typeAction.Attributes;
 
-                    NlogLogManager.Instance.Info("   action.ActionId = " + tempQ.ActionID);
-                    NlogLogManager.Instance.Info("   sesame.new = " + tempQ.Attributes);
+                    NlogLogManager.Instance.Info("   action.ActionId = " + actionViewModel.ActionID);
+                    NlogLogManager.Instance.Info("   sesame.new = " + actionViewModel.Attributes);
                 }
             }
 
             NlogLogManager.Instance.Debug("PutNoahAction: Get Modality...");
             var m = _ModuleAPI.GetModality(1);
 
-            var Action = CreateModuleAPIAction(tempQ);
+            var Action = CreateModuleAPIAction(actionViewModel);
 
             NlogLogManager.Instance.Debug("PutNoahAction: Sending to Noah...");
             try
