@@ -481,24 +481,24 @@ namespace QuestionnaireModule
 
                         actionViewModel.ActionID = t.ActionID;
 
-                        bool blu = false;
+                        bool canUpdate = false;
 
                         try
                         {
 
-                            blu = CanUpdateAction2(actionViewModel);
-                            NlogLogManager.Instance.Info("   blu OK" + blu);
+                            canUpdate = CanUpdateAction2(actionViewModel);
+                            NlogLogManager.Instance.Info("   CanUpdateAction2 OK" + canUpdate);
 
                         }
                         catch (Exception exp2)
                         {
-                            NlogLogManager.Instance.Info("   blu Exp: " + exp2);
+                            NlogLogManager.Instance.Info("   CanUpdateAction2 Exp: " + exp2);
 
                             return false;
 
                         }
 
-                        if (blu == false)
+                        if (canUpdate == false)
                         {
                             NlogLogManager.Instance.Info("   action is referenced - cancel");
 
@@ -533,7 +533,7 @@ namespace QuestionnaireModule
                     actionViewModel.Attributes += typeAction.Attributes;
 
                     NlogLogManager.Instance.Info("   action.ActionId = " + actionViewModel.ActionID);
-                    NlogLogManager.Instance.Info("   sesame.new = " + actionViewModel.Attributes);
+                    NlogLogManager.Instance.Info("   attr(new) = " + actionViewModel.Attributes);
                 }
             }
 
@@ -554,15 +554,15 @@ namespace QuestionnaireModule
                     }
                     else
                     {
-                        Privevex.Noah.Modules.Action result_eq_0 = _ModuleAPI.PutAction(Action);
-                        NlogLogManager.Instance.Debug("PutNoahAction result at アクションID=0: " + result_eq_0);
-                        NlogLogManager.Instance.Info("action after put: " + result_eq_0.ActionID);
+                        Privevex.Noah.Modules.Action newAction = _ModuleAPI.PutAction(Action);
+                        NlogLogManager.Instance.Debug("PutNoahAction result at ActionID=0: " + newAction);
+                        NlogLogManager.Instance.Info("action after put: " + newAction.ActionID);
                         return true;
                     }
                 }
 
-                Privevex.Noah.Modules.Action result_notEq_0 = _ModuleAPI.PutAction(Action);
-                NlogLogManager.Instance.Debug("PutNoahAction result with アクションID=" + Action.ActionID + ": " + result_notEq_0);
+                Privevex.Noah.Modules.Action updatedAction = _ModuleAPI.PutAction(Action);
+                NlogLogManager.Instance.Debug("PutNoahAction result with ActionID=" + Action.ActionID + ": " + updatedAction);
                 NlogLogManager.Instance.Info("action after put: " + Action.ActionID);
                 return true;
             }
@@ -676,30 +676,30 @@ namespace QuestionnaireModule
         /// </summary>
         public bool CanUpdateAction2(QuestionnaireNoahActionModel action)
         {
-            NlogLogManager.Instance.Info("   inner blu, sesame: " + action.Attributes);
+            NlogLogManager.Instance.Info("   CanUpdateAction2, attr: " + action.Attributes);
 
             if (action.ActionID == 0)
             {
-                NlogLogManager.Instance.Info("   blu, action id == 0");
+                NlogLogManager.Instance.Info("   CanUpdateAction2, action id == 0");
                 return true;
             }
 
             Privevex.Noah.Modules.Action a = FindAction(action.ActionID);
             if (a == null)
             {
-                NlogLogManager.Instance.Info("   blu, action == null");
+                NlogLogManager.Instance.Info("   CanUpdateAction2, action == null");
                 return false;
             }
 
-            NlogLogManager.Instance.Info("   blu, action != null");
-            bool bluB = EditOldActionsAllowed();
-            NlogLogManager.Instance.Info("   blu, EditOldActionsAllowed" + bluB);
-            bool bluC = IsActionReferenced(a.ActionID);
-            NlogLogManager.Instance.Info("   blu, IsActionReferenced" + bluC);
-            long bluU = _ModuleAPI.GetCurrentUserId();
-            NlogLogManager.Instance.Info("   blu, UserID" + bluU);
+            NlogLogManager.Instance.Info("   CanUpdateAction2, action != null");
+            bool editAllowed = EditOldActionsAllowed();
+            NlogLogManager.Instance.Info("   CanUpdateAction2, EditOldActionsAllowed" + editAllowed);
+            bool referenced = IsActionReferenced(a.ActionID);
+            NlogLogManager.Instance.Info("   CanUpdateAction2, IsActionReferenced" + referenced);
+            long userId = _ModuleAPI.GetCurrentUserId();
+            NlogLogManager.Instance.Info("   CanUpdateAction2, UserID" + userId);
 
-            return bluB &&
+            return editAllowed &&
                 (a.Method == action.MethodID);
         }
 
