@@ -86,7 +86,7 @@ namespace QuestionnaireModule
         {
             if (!_Disposed)
             {
-                NlogLogManager.Instance.Info("QuestionnaireCoOModel: InternalDispose starts");
+                NlogLogManager.Instance.Info("ModuleApiModel: InternalDispose starts");
                 if (disposing)
                 {
                     // Cleanup first
@@ -500,12 +500,12 @@ namespace QuestionnaireModule
 
                         if (canUpdate == false)
                         {
-                            NlogLogManager.Instance.Info("   action is referenced - cancel");
+                            NlogLogManager.Instance.Info("   action may not be updated - cancel");
 
                             return false;
                         }
 
-                        NlogLogManager.Instance.Info("   old action deleted");
+                        NlogLogManager.Instance.Info("   action may be updated");
                         NlogLogManager.Instance.Info("   new.ObjectID = " + actionViewModel.ObjectID);
                         NlogLogManager.Instance.Info("   new.GroupID = " + actionViewModel.GroupID);
 
@@ -513,7 +513,7 @@ namespace QuestionnaireModule
                         // and time stamp and forces Complete.
                         Privevex.Noah.Modules.Action update2 = new Privevex.Noah.Modules.Action(actionViewModel.ActionID, actionViewModel.ManufacturerID, actionViewModel.GroupID, actionViewModel.TimeStamp, actionViewModel.ObjectID, actionViewModel.ObjectIDType, Privevex.Noah.Modules.ActionCompleteness.Complete, actionViewModel.Version, actionViewModel.MethodID, actionViewModel.Modality, actionViewModel.Comment, actionViewModel.Title, actionViewModel.Attributes) { PublicData = actionViewModel.PublicData };
                         _ModuleAPI.PutAction(update2);
-                        NlogLogManager.Instance.Info("   new action deleted");
+                        NlogLogManager.Instance.Info("   action updated");
 
                         return true;
 
@@ -614,7 +614,7 @@ namespace QuestionnaireModule
             }
             catch (Exception ex)
             {
-                NlogLogManager.Instance.Error("Error getting Current user via games: " + ex.Message);
+                NlogLogManager.Instance.Error("Error getting Current user via ModuleAPI: " + ex.Message);
                 return null;
             }
 
