@@ -116,7 +116,7 @@ namespace QuestionnaireModule
         /// Maps the host connect result onto the view model's enum. Any value not listed is
         /// reported as Error.
         /// </summary>
-        private MainWindowViewModel.QMConnectRes ConnectResToAudConnectRes(Privevex.Noah.Modules.ConnectRes cr)
+        private MainWindowViewModel.QMConnectRes ConnectResToQMConnectRes(Privevex.Noah.Modules.ConnectRes cr)
         {
             switch (cr)
             {
@@ -175,7 +175,7 @@ namespace QuestionnaireModule
             else
             {
                 NlogLogManager.Instance.Debug("  Failed");
-                return ConnectResToAudConnectRes(_ModuleAPI.ConnectRes);
+                return ConnectResToQMConnectRes(_ModuleAPI.ConnectRes);
             }
         }
 
@@ -198,7 +198,7 @@ namespace QuestionnaireModule
             else
             {
                 NlogLogManager.Instance.Debug("  Failed");
-                return ConnectResToAudConnectRes(_ModuleAPI.ConnectRes);
+                return ConnectResToQMConnectRes(_ModuleAPI.ConnectRes);
             }
         }
 
@@ -347,9 +347,9 @@ namespace QuestionnaireModule
                 minor = 0;
                 revision = 0;
                 var version = GetVersion();
-                var strverion = (version != null ? version.ToString() : "1.0.0 Invalid, maybe no PREVIOUS or OPENED Case exists");
+                var versionText = (version != null ? version.ToString() : "1.0.0 Invalid, maybe no PREVIOUS or OPENED Case exists");
 
-                NlogLogManager.Instance.Debug("GetNoahVersion() : Strverion" + strverion);
+                NlogLogManager.Instance.Debug("GetNoahVersion() : Version " + versionText);
 
                 if (version != null)
                 { 
