@@ -450,8 +450,6 @@ namespace QuestionnaireModule
         {
             NlogLogManager.Instance.Info("PutNoahAction entered with: " + actionViewModel.ObjectID);
 
-            String ss;
-
             NlogLogManager.Instance.Info("   referenced? Test starting ...");
             if (actionViewModel.ActionID == 0)
             {
@@ -469,10 +467,9 @@ namespace QuestionnaireModule
                     if (t != null)
                     {
                         NlogLogManager.Instance.Info("   Found t: " + t.ActionID);
-                        ss = t.Attributes;
-                        if (ss == null)
+                        if (t.Attributes == null)
                         {
-                            NlogLogManager.Instance.Info("   Found t ss null");
+                            NlogLogManager.Instance.Info("   Found t attr null");
                         }
                         else
                         {
@@ -511,8 +508,8 @@ namespace QuestionnaireModule
 
                         // Unlike CreateModuleAPIAction, this keeps the model's manufacturer, group
                         // and time stamp and forces Complete.
-                        Privevex.Noah.Modules.Action update2 = new Privevex.Noah.Modules.Action(actionViewModel.ActionID, actionViewModel.ManufacturerID, actionViewModel.GroupID, actionViewModel.TimeStamp, actionViewModel.ObjectID, actionViewModel.ObjectIDType, Privevex.Noah.Modules.ActionCompleteness.Complete, actionViewModel.Version, actionViewModel.MethodID, actionViewModel.Modality, actionViewModel.Comment, actionViewModel.Title, actionViewModel.Attributes) { PublicData = actionViewModel.PublicData };
-                        _ModuleAPI.PutAction(update2);
+                        Privevex.Noah.Modules.Action update = new Privevex.Noah.Modules.Action(actionViewModel.ActionID, actionViewModel.ManufacturerID, actionViewModel.GroupID, actionViewModel.TimeStamp, actionViewModel.ObjectID, actionViewModel.ObjectIDType, Privevex.Noah.Modules.ActionCompleteness.Complete, actionViewModel.Version, actionViewModel.MethodID, actionViewModel.Modality, actionViewModel.Comment, actionViewModel.Title, actionViewModel.Attributes) { PublicData = actionViewModel.PublicData };
+                        _ModuleAPI.PutAction(update);
                         NlogLogManager.Instance.Info("   action updated");
 
                         return true;
@@ -538,7 +535,7 @@ namespace QuestionnaireModule
             }
 
             NlogLogManager.Instance.Debug("PutNoahAction: Get Modality...");
-            var m = _ModuleAPI.GetModality(1);
+            _ModuleAPI.GetModality(1);
 
             var Action = CreateModuleAPIAction(actionViewModel);
 
@@ -641,7 +638,7 @@ namespace QuestionnaireModule
         {
             try
             {
-                return _ModuleAPI.GetSignatureStatus(DateTime.MinValue, true, 2147483647) == Privevex.Noah.Modules.SignatureStatus.Invalid;
+                return _ModuleAPI.GetSignatureStatus(DateTime.MinValue, true, int.MaxValue) == Privevex.Noah.Modules.SignatureStatus.Invalid;
             }
             catch (Exception ex)
             {
@@ -905,10 +902,9 @@ namespace QuestionnaireModule
                         {
                             found = true;
 
-                            QuestionnaireNoahActionModel selected = a;
                             // The selected record is moved to the front, but the time sort below
                             // decides the final order.
-                            Actions = new ObservableCollection<QuestionnaireNoahActionModel>(from x in Actions where x != selected select x);
+                            Actions = new ObservableCollection<QuestionnaireNoahActionModel>(from x in Actions where x != a select x);
                             Actions.Insert(0, a);
 
                             break;
@@ -926,9 +922,7 @@ namespace QuestionnaireModule
                 }
 
                 List<QuestionnaireNoahActionModel> sorted = (from x in Actions orderby x.TimeStamp descending select x).ToList();
-                ObservableCollection<QuestionnaireNoahActionModel> ret = new ObservableCollection<QuestionnaireNoahActionModel>(sorted);
-
-                return ret;
+                return new ObservableCollection<QuestionnaireNoahActionModel>(sorted);
             }
             catch (Exception e)
             {
