@@ -30,7 +30,7 @@ namespace QuestionnaireModule
         /// Another instance is running: its window is brought to the front (restored when
         /// minimized) and this instance ends.
         /// </summary>
-        private void ShowQuestionanaireAndClose()
+        private void ShowQuestionnaireAndClose()
         {
             System.Diagnostics.Process current = System.Diagnostics.Process.GetCurrentProcess();
             foreach (System.Diagnostics.Process other in System.Diagnostics.Process.GetProcessesByName(current.ProcessName))
@@ -116,7 +116,7 @@ namespace QuestionnaireModule
             _QuestionnaireMutex = new Mutex(true, "QuestionnaireNoahAdapter", out createdNew);
             if (!createdNew)
             {
-                ShowQuestionanaireAndClose();
+                ShowQuestionnaireAndClose();
                 return;
             }
 

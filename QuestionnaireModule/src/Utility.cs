@@ -98,7 +98,7 @@ namespace QuestionnaireModule
             // The resource base name is the numeric module ID, e.g. "65606".
             ResourceManager Res = new ResourceManager(ModuleID.ToString(), ExecutingAssembly);
 
-            Title = Res.GetString(string.Format("ERROR{0}__TITLE", ResID), new CultureInfo(LocalLCID)); ;
+            Title = Res.GetString(string.Format("ERROR{0}__TITLE", ResID), new CultureInfo(LocalLCID));
             if (string.IsNullOrEmpty(Title))
             {
                 Title = Res.GetString(string.Format("ERROR{0}__TITLE", ResID), new CultureInfo(LCID));
@@ -150,13 +150,13 @@ namespace QuestionnaireModule
         public static MessageBoxResult ShowMsgBox(string MsgResID, string TitleResID, MessageBoxButton Button, MessageBoxImage Icon)
         {
             string TextMsg = string.Empty;
-            string TextTile = string.Empty;
+            string TextTitle = string.Empty;
 
             // Only MsgResID drives the lookup; the title also comes from the
             // ERROR{MsgResID}__TITLE entry.
-            GetErrorText(MsgResID, out TextTile, out TextMsg);
+            GetErrorText(MsgResID, out TextTitle, out TextMsg);
 
-            return System.Windows.MessageBox.Show(TextMsg, TextTile, Button, Icon);
+            return System.Windows.MessageBox.Show(TextMsg, TextTitle, Button, Icon);
         } 
         #endregion
 
