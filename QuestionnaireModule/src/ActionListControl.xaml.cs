@@ -207,9 +207,8 @@ namespace QuestionnaireModule
         /// </summary>
         private static void OnSelectedViewChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            if (d is ActionListControl action)
+            if (d is ActionListControl actionControl)
             {
-                ActionListControl actionControl = action;
                 ViewType viewType = (ViewType)e.NewValue;
 
                 actionControl.ViewChanged(viewType);
@@ -253,9 +252,8 @@ namespace QuestionnaireModule
         /// </summary>
         private static void OnNoahActionsChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            if (d is ActionListControl actionList)
+            if (d is ActionListControl actionListControl)
             {
-                ActionListControl actionListControl = actionList;
                 ObservableCollection<NoahActionModel> noahActions = (ObservableCollection<NoahActionModel>)e.NewValue;
 
                 // Delete stays disabled for a null collection, an empty one, or one whose entries
@@ -281,9 +279,8 @@ namespace QuestionnaireModule
         /// </summary>
         private static void OnSelectedActionChanged(DependencyObject d, DependencyPropertyChangedEventArgs args)
         {
-            if (d is ActionListControl actionList)
+            if (d is ActionListControl actionListControl)
             {
-                ActionListControl actionListControl = actionList;
                 // CanExecute is not checked here, so SaveActionCommand must accept the argument it
                 // is given, including null.
                 actionListControl.SaveActionCommand?.Execute(args.OldValue);
@@ -325,8 +322,7 @@ namespace QuestionnaireModule
         /// </summary>
         private void OnErrorHandler(EventArgs eventargs)
         {
-            var evntArgs = eventargs as ErrorEventArgs;
-            Error?.Invoke(this, evntArgs);
+            Error?.Invoke(this, eventargs as ErrorEventArgs);
         }
 
         /// <summary>

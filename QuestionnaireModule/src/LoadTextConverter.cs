@@ -10,8 +10,7 @@ namespace QuestionnaireModule
         static Assembly _executingAssembly = Assembly.GetExecutingAssembly();
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            string str = value as string;
-            return new ButtonsTextConverter(_executingAssembly).CellTextConvertor(str, "string");
+            return new ButtonsTextConverter(_executingAssembly).CellTextConvertor(value as string, "string");
         }
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
