@@ -179,8 +179,7 @@ namespace QuestionnaireModule
         public void SaveSettings(QuestionnaireConfigurationData changed)
         {
             QuestionnaireConfigurationData.Instance.Load(changed.Save());
-            Privevex.Noah.InternalComponents.IManufacturerDataAccess data = Model;
-            data.PutData(Utility.ManufactureID, changed.Key, QuestionnaireConfigurationData.Instance.Save());
+            Model.PutData(Utility.ManufactureID, changed.Key, QuestionnaireConfigurationData.Instance.Save());
         }
 
         /// <summary>

@@ -8,12 +8,12 @@ namespace QuestionnaireModule
         /// <summary>
         /// Runs the action on the dispatcher's thread: at once when called there, else through it.
         /// </summary>
-        public static void InvokeIfRequired(this Dispatcher disp, Action dotIt, DispatcherPriority priority)
+        public static void InvokeIfRequired(this Dispatcher disp, Action action, DispatcherPriority priority)
         {
             if (disp.CheckAccess())
-                dotIt();
+                action();
             else
-                disp.Invoke(dotIt, priority);
+                disp.Invoke(action, priority);
         }
     }
 }
