@@ -166,7 +166,7 @@ namespace QuestionnaireModule
         public void LoadSettings()
         {
             QuestionnaireConfigurationData settings = new QuestionnaireConfigurationData();
-            byte[] data = Model.GetData(Utility.ManufactureID, settings.Key);
+            byte[] data = Model.GetData(Utility.ManufacturerID, settings.Key);
             if (data != null)
                 settings.Load(data);
             QuestionnaireConfigurationData.Instance = settings;
@@ -179,7 +179,7 @@ namespace QuestionnaireModule
         public void SaveSettings(QuestionnaireConfigurationData changed)
         {
             QuestionnaireConfigurationData.Instance.Load(changed.Save());
-            Model.PutData(Utility.ManufactureID, changed.Key, QuestionnaireConfigurationData.Instance.Save());
+            Model.PutData(Utility.ManufacturerID, changed.Key, QuestionnaireConfigurationData.Instance.Save());
         }
 
         /// <summary>

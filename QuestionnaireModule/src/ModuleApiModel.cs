@@ -457,7 +457,7 @@ namespace QuestionnaireModule
 
                 // The module's manufacturer id marks its records;
                 // CreateModuleAPIAction stamps it the same way.
-                if (actionViewModel.ManufacturerID != Utility.ManufactureID)
+                if (actionViewModel.ManufacturerID != Utility.ManufacturerID)
                 {
                     NlogLogManager.Instance.Info("   ActionID refers to another instance");
 
@@ -715,7 +715,7 @@ namespace QuestionnaireModule
             if (action == null)
                 return false;
 
-            if (action.ManufacturerID != Utility.ManufactureID)
+            if (action.ManufacturerID != Utility.ManufacturerID)
                 return false;
 
             // Loschen eines Actions geht nur wenn es nicht schon referenziert ist (egal von wem)
@@ -835,7 +835,7 @@ namespace QuestionnaireModule
             NlogLogManager.Instance.Info("   CreateModuleAPIAction: ActionID = " + src.ActionID);
             NlogLogManager.Instance.Info("   attr      = " + src.Attributes);
 
-            return new Privevex.Noah.Modules.Action(src.ActionID, Utility.ManufactureID,
+            return new Privevex.Noah.Modules.Action(src.ActionID, Utility.ManufacturerID,
                                                  _ModuleAPI.GetCurrentUserId(), DateTime.Now, src.ObjectID,
                                                  src.ObjectIDType, (Privevex.Noah.Modules.ActionCompleteness)src.Completeness,
                                                  src.Version, src.MethodID, src.Modality, src.Comment, src.Title,
@@ -872,7 +872,7 @@ namespace QuestionnaireModule
 
                     foreach (Privevex.Noah.Modules.Action a in actions)
                     {
-                        if (a.ManufacturerID != Utility.ManufactureID)
+                        if (a.ManufacturerID != Utility.ManufacturerID)
                             continue;
 
                         if (a.Completeness == Privevex.Noah.Modules.ActionCompleteness.Cancelled)

@@ -15,21 +15,21 @@ namespace QuestionnaireModule
     public static class Utility
     {
         #region Module definition
-        internal readonly static int ManufactureID = 1;
-        internal readonly static int ManufactureModuleID = 70; // Module BaseDevelopment
+        internal readonly static int ManufacturerID = 1;
+        internal readonly static int ManufacturerModuleID = 70; // Module BaseDevelopment
         /// <summary>
         /// Manufacturer ID in the high 16 bits, module number in the low 16: (1 &lt;&lt; 16) + 70 =
         /// 65606.
         /// </summary>
-        internal readonly static int ModuleID = (ManufactureID << 16) + ManufactureModuleID;
+        internal readonly static int ModuleID = (ManufacturerID << 16) + ManufacturerModuleID;
         
         // Application Studio Id
-        internal readonly static short AliasManufactureID = 1;
-        internal readonly static short AliasManufactureModuleID = 13;
+        internal readonly static short AliasManufacturerID = 1;
+        internal readonly static short AliasManufacturerModuleID = 13;
         /// <summary>
         /// Same packing as ModuleID: (1 &lt;&lt; 16) + 13 = 65549.
         /// </summary>
-        internal readonly static int AliasModuleID = (AliasManufactureID << 16) + AliasManufactureModuleID;
+        internal readonly static int AliasModuleID = (AliasManufacturerID << 16) + AliasManufacturerModuleID;
         /// <summary>
         /// Used as a full module ID directly, not built from a manufacturer/module pair.
         /// </summary>
