@@ -150,9 +150,9 @@ namespace QuestionnaireModule
         /// </summary>
         private void ControlsErrorHandler(object sender, EventArgs eventArgs)
         {
-            QMGui.QMGuiEventArgs q = eventArgs as QMGui.QMGuiEventArgs;
-            Privevex.Noah.ExternalComponents.ErrorEventArgs l = eventArgs as Privevex.Noah.ExternalComponents.ErrorEventArgs;
-            string text = q != null ? q.ErrorMessage + Environment.NewLine + q.ErrorDescription : l != null ? l.Message : "";
+            QMGui.QMGuiEventArgs controlError = eventArgs as QMGui.QMGuiEventArgs;
+            Privevex.Noah.ExternalComponents.ErrorEventArgs listError = eventArgs as Privevex.Noah.ExternalComponents.ErrorEventArgs;
+            string text = controlError != null ? controlError.ErrorMessage + Environment.NewLine + controlError.ErrorDescription : listError != null ? listError.Message : "";
             MessageBox.Show(this, text, Title, MessageBoxButton.OK, MessageBoxImage.Error);
         }
     }
