@@ -319,7 +319,7 @@ namespace QuestionnaireModule
                     // The version string is Major.Minor.Build.Revision, e.g. 2.1.0.5.
                     Privevex.Noah.Modules.ModuleAPI.RegisterModule(
                         "QuestionnaireNoahAdapter",
-                        Properties.Resources.moduleDescription4105 /* Queationnaire Adapter Module */,
+                        Properties.Resources.moduleDescription4105 /* Questionnaire Adapter Module */,
                         QuestionnaireComponents.Version.Major + "." + QuestionnaireComponents.Version.Minor + "." + QuestionnaireComponents.Version.Build + "." + QuestionnaireComponents.Version.Revision, Privevex.Noah.Modules.ManufacturerModuleType.RpwAdapter, regData);
                 }
                 else

@@ -85,7 +85,7 @@ namespace QuestionnaireModule
                 if (AlreadyDisplay < AtLeastShowInMilliSeconds)
                     Thread.Sleep((AtLeastShowInMilliSeconds - AlreadyDisplay));
                 // Zero fade time closes immediately.
-                SplashScreen.Close(TimeSpan.FromSeconds(0));
+                SplashScreen.Close(TimeSpan.Zero);
             }
             // Cleared even when already null, so repeat calls are harmless.
             SplashScreen = null;
