@@ -219,9 +219,9 @@ namespace QuestionnaireModule
                      (Major == 4) && (Minor >= 4)
                     )
                    )
-                    return NoahConnectPre4_4(false);
-                else
                     return NoahConnect4_4(false);
+                else
+                    return NoahConnectPre4_4(false);
             }
             else
                 return NoahConnect4_4(false);
