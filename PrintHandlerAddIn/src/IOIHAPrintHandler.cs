@@ -49,7 +49,7 @@ namespace PrintHandlerAddIn
         {
             if (QuestionnaireConfigurationData.Instance.PrintIncludeIOIHAScore == true)
             {
-                CalculateNorms();
+                CalculateScore();
             }
         }
 
@@ -75,7 +75,7 @@ namespace PrintHandlerAddIn
             return false;
         }
 
-        private void CalculateNorms()
+        private void CalculateScore()
         {
             int total = 0;
             // Scores items 1 to 7 only. With every item answered the total falls between 7 and 35,
