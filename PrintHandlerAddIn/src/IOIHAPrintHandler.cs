@@ -180,7 +180,7 @@ namespace PrintHandlerAddIn
             while (percentage < 1)
             {
                 int newLength = Math.Min(retVal.Length - 1, Convert.ToInt32(retVal.Length * percentage));
-                retVal = retVal.Substring(0, newLength) + "";
+                retVal = retVal.Substring(0, newLength);
                 size = Convert.ToInt32(graphics.MeasureString(retVal, font).Width);
                 percentage = Convert.ToDouble(maxSizeInPixels) / Convert.ToDouble(size);
             }
