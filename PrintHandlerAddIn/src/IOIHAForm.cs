@@ -231,7 +231,7 @@ namespace PrintHandlerAddIn
 			//
 			if (QuestionnaireConfigurationData.Instance.PrintIncludeIOIHAScore == false)
 			{
-				if (log.IsDebugEnabled == true)
+				if (log.IsDebugEnabled)
 				{
 					log.DebugFormat("IOIHAForm.IOIHAForm: Remove score");
 				}
@@ -242,7 +242,7 @@ namespace PrintHandlerAddIn
 			}
 			else
 			{
-				if (log.IsDebugEnabled == true)
+				if (log.IsDebugEnabled)
 				{
 					log.DebugFormat("IOIHAForm.IOIHAForm: Leave score");
 				}
