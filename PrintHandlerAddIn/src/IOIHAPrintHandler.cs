@@ -19,9 +19,9 @@ namespace PrintHandlerAddIn
         private const string typeLabel = "Label";
         private string scoreValue = "";
 
-        public IOIHAPrintHandler(int LocaleId)
+        public IOIHAPrintHandler(int localeID)
         {
-            this.localeID = LocaleId;
+            this.localeID = localeID;
         }
 
         public override void Print(PrintPageEventArgs ev)
