@@ -100,8 +100,8 @@ namespace AddInIOIHA
         /// </summary>
         GraphSettings _printGraphSettings = new GraphSettings()
         {
-            LeftMarging     = 50,
-            TopMarging      = 150,
+            LeftMargin     = 50,
+            TopMargin      = 150,
             CircleRadius    = 40,
             Font            = new Font("Microsoft Sans Serif", 7.0F),
         };
@@ -145,7 +145,7 @@ namespace AddInIOIHA
 
             List<string> lines = new List<string>();
             // The lines start at the left margin and end at the right one.
-            int textWidth = width - gs.LeftMarging - gs.RightMarging;
+            int textWidth = width - gs.LeftMargin - gs.RightMargin;
             lines.AddRange(this.FitTextToWidth(text1, gs.Font, textWidth, g));
             lines.AddRange(this.FitTextToWidth(text2, gs.Font, textWidth, g));
             lines.Add("");
@@ -154,7 +154,7 @@ namespace AddInIOIHA
             for (int i = 0; i < lines.Count; i++)
             {
                 int height = (int)Math.Ceiling(g.MeasureString(lines[i],gs.Font).Height);
-                g.DrawString(lines[i], gs.Font, System.Drawing.Brushes.Black, new System.Drawing.Point(gs.LeftMarging, height * i + verticalOffset));
+                g.DrawString(lines[i], gs.Font, System.Drawing.Brushes.Black, new System.Drawing.Point(gs.LeftMargin, height * i + verticalOffset));
             }
         }
 
@@ -208,16 +208,16 @@ namespace AddInIOIHA
         {
             // Seven columns and four rows, using integer division. With width 3000 and margins 50
             // and 30, cellWidth is 417 and the right edge is at 2969, not 2970.
-            int cellWidth = (width - gs.LeftMarging - gs.RightMarging) / 7;
-            int cellHeight = (height - gs.TopMarging- gs.BottomMarging) / 4;
-            int rightMargin = gs.LeftMarging + 7 * cellWidth;
-            int bottomMargin = gs.TopMarging + 4 * cellHeight;
+            int cellWidth = (width - gs.LeftMargin - gs.RightMargin) / 7;
+            int cellHeight = (height - gs.TopMargin- gs.BottomMargin) / 4;
+            int rightMargin = gs.LeftMargin + 7 * cellWidth;
+            int bottomMargin = gs.TopMargin + 4 * cellHeight;
 
             // Outline
-            g.DrawLine(Pens.Black, gs.LeftMarging, gs.TopMarging, rightMargin, gs.TopMarging);
-            g.DrawLine(Pens.Black, gs.LeftMarging, bottomMargin, rightMargin, bottomMargin);
-            g.DrawLine(Pens.Black, gs.LeftMarging, gs.TopMarging, gs.LeftMarging, bottomMargin);
-            g.DrawLine(Pens.Black, rightMargin, gs.TopMarging, rightMargin, bottomMargin);
+            g.DrawLine(Pens.Black, gs.LeftMargin, gs.TopMargin, rightMargin, gs.TopMargin);
+            g.DrawLine(Pens.Black, gs.LeftMargin, bottomMargin, rightMargin, bottomMargin);
+            g.DrawLine(Pens.Black, gs.LeftMargin, gs.TopMargin, gs.LeftMargin, bottomMargin);
+            g.DrawLine(Pens.Black, rightMargin, gs.TopMargin, rightMargin, bottomMargin);
 
             Pen p = new Pen(System.Drawing.Brushes.Black);
             p.DashStyle = DashStyle.Dash;
@@ -225,35 +225,35 @@ namespace AddInIOIHA
             for (int i = 0; i < 7; i++)
             {
                 // The dashed lines run through the column centres, where the circles are placed.
-                g.DrawLine(p, gs.LeftMarging + i * cellWidth + cellWidth / 2, gs.TopMarging, gs.LeftMarging + i * cellWidth + cellWidth / 2, bottomMargin);
+                g.DrawLine(p, gs.LeftMargin + i * cellWidth + cellWidth / 2, gs.TopMargin, gs.LeftMargin + i * cellWidth + cellWidth / 2, bottomMargin);
             }
             for (int i = 0; i < 4; i++)
             {
                 // Only the top three inner lines are drawn here; the outline draws the bottom
                 // line.
-                g.DrawLine(p, gs.LeftMarging, gs.TopMarging + i * cellHeight, rightMargin, gs.TopMarging + i * cellHeight);
+                g.DrawLine(p, gs.LeftMargin, gs.TopMargin + i * cellHeight, rightMargin, gs.TopMargin + i * cellHeight);
             }
             p.Dispose();
         }
 
         private void DrawCell(int x, int y, Graphics g, int width, int height, GraphSettings gs)
         {
-            int cellWidth = (width - gs.LeftMarging - gs.RightMarging) / 7;
-            int cellHeight = (height - gs.TopMarging - gs.BottomMarging) / 4;
+            int cellWidth = (width - gs.LeftMargin - gs.RightMargin) / 7;
+            int cellHeight = (height - gs.TopMargin - gs.BottomMargin) / 4;
             // Y counts up from the bottom, so row 3 is drawn in the top band.
-            Rectangle rect = new Rectangle(gs.LeftMarging + x * cellWidth, gs.TopMarging + (3 - y) * cellHeight, cellWidth, cellHeight);
+            Rectangle rect = new Rectangle(gs.LeftMargin + x * cellWidth, gs.TopMargin + (3 - y) * cellHeight, cellWidth, cellHeight);
             using (Brush fill = new System.Drawing.Drawing2D.HatchBrush(HatchStyle.BackwardDiagonal, System.Drawing.Color.Black, System.Drawing.Color.LightGreen))
                 g.FillRectangle(fill, rect);
         }
 
         private void DrawCircle(int x, int y, Graphics g, int width, int height, GraphSettings gs)
         {
-            int cellWidth = (width - gs.LeftMarging - gs.RightMarging) / 7;
-            int cellHeight = (height - gs.TopMarging - gs.BottomMarging) / 4;
-            // The centre sits on the column centre and at TopMarging + (5 - score) rows. Score 5
+            int cellWidth = (width - gs.LeftMargin - gs.RightMargin) / 7;
+            int cellHeight = (height - gs.TopMargin - gs.BottomMargin) / 4;
+            // The centre sits on the column centre and at TopMargin + (5 - score) rows. Score 5
             // lands on the top line and score 1 on the bottom line, four rows down. This matches
             // the 1..5 axis numbers.
-            Rectangle rect = new Rectangle(gs.LeftMarging + x * cellWidth + cellWidth / 2 - gs.CircleRadius, gs.TopMarging + (5 - y) * cellHeight - gs.CircleRadius, gs.CircleRadius * 2, gs.CircleRadius * 2);
+            Rectangle rect = new Rectangle(gs.LeftMargin + x * cellWidth + cellWidth / 2 - gs.CircleRadius, gs.TopMargin + (5 - y) * cellHeight - gs.CircleRadius, gs.CircleRadius * 2, gs.CircleRadius * 2);
             g.FillEllipse(System.Drawing.Brushes.DarkBlue, rect);
         }
 
@@ -292,19 +292,19 @@ namespace AddInIOIHA
 
         private void DrawXLabel(Graphics g, int width, int height, GraphSettings gs, ref bool redraw)
         {
-            int cellWidth = (width - gs.LeftMarging - gs.RightMarging) / 7;
+            int cellWidth = (width - gs.LeftMargin - gs.RightMargin) / 7;
             for (int i = 0; i < 7; i++)
             {
                 string[] text = this.FitTextToWidth(gs.Labels[i], gs.Font, cellWidth, g);
 
                 int lineheight = (int)Math.Ceiling(g.MeasureString(gs.Labels[i], gs.Font).Height);
-                // BottomMarging starts at -1, so the first paint always grows it. It must fit the
+                // BottomMargin starts at -1, so the first paint always grows it. It must fit the
                 // wrapped label lines plus one circle radius, because a score-1 circle reaches
                 // below the bottom grid line. For example, 3 lines of 12 px with radius 10 give
                 // 46, so the margin becomes 48.
-                if (lineheight * text.Length + gs.CircleRadius > gs.BottomMarging)
+                if (lineheight * text.Length + gs.CircleRadius > gs.BottomMargin)
                 {
-                    gs.BottomMarging = lineheight * text.Length + gs.CircleRadius + gs.ExtraBottomSpace;
+                    gs.BottomMargin = lineheight * text.Length + gs.CircleRadius + gs.ExtraBottomSpace;
                     redraw = true;
                 }
 
@@ -313,14 +313,14 @@ namespace AddInIOIHA
                     int linewidth = (int)g.MeasureString(text[j], gs.Font).Width;
                     // Label lines start one circle radius below the bottom line, clear of a
                     // score-1 circle.
-                    g.DrawString(text[j], gs.Font, System.Drawing.Brushes.Black, new System.Drawing.Point(gs.LeftMarging + i * cellWidth + cellWidth / 2 - linewidth/2, height - gs.BottomMarging + gs.CircleRadius + lineheight * (j ))); 
+                    g.DrawString(text[j], gs.Font, System.Drawing.Brushes.Black, new System.Drawing.Point(gs.LeftMargin + i * cellWidth + cellWidth / 2 - linewidth/2, height - gs.BottomMargin + gs.CircleRadius + lineheight * (j ))); 
                 }
             }
         }
 
         private void DrawYLabel(Graphics g, int width, int height, GraphSettings gs)
         {
-            int cellHeight = (height - gs.TopMarging - gs.BottomMarging) / 4;
+            int cellHeight = (height - gs.TopMargin - gs.BottomMargin) / 4;
 
             g.DrawString(GetResource("IOIHAItemScore"), gs.Font, System.Drawing.Brushes.Black,
                                  new System.Drawing.Point(5, 5)); 
@@ -328,8 +328,8 @@ namespace AddInIOIHA
             {
                 SizeF sz = g.MeasureString((i + 1).ToString(), gs.Font);
                 g.DrawString((i + 1).ToString(), gs.Font, System.Drawing.Brushes.Black,
-                                 new System.Drawing.Point(gs.LeftMarging - (int)sz.Width,
-                                                          height - gs.BottomMarging - i * cellHeight -  (int)sz.Height / 2)); 
+                                 new System.Drawing.Point(gs.LeftMargin - (int)sz.Width,
+                                                          height - gs.BottomMargin - i * cellHeight -  (int)sz.Height / 2)); 
             }    
         }
 
@@ -408,7 +408,7 @@ namespace AddInIOIHA
             this.LoadDates();
             // Only the screen settings are reset, so the next screen paint re-measures the labels.
             // The print settings keep their grown margin.
-            _graphSettings.BottomMarging = -1;
+            _graphSettings.BottomMargin = -1;
             this.labelNoGraph.Text = this.GetResource("strNoNorms");
             this.labelNoGraph.Size = this.Size;
             if (this._scores[7] != 0)
@@ -603,15 +603,15 @@ namespace AddInIOIHA
         }
     }
     /// <summary>
-    /// Mutable: painting raises BottomMarging in place. Labels and LabelRessources run in parallel,
+    /// Mutable: painting raises BottomMargin in place. Labels and LabelRessources run in parallel,
     /// and their order gives the column and score index.
     /// </summary>
     public class GraphSettings
     {
-        public int LeftMarging = 30;
-        public int RightMarging = 30;
-        public int TopMarging = 30;
-        public int BottomMarging = -1;
+        public int LeftMargin = 30;
+        public int RightMargin = 30;
+        public int TopMargin = 30;
+        public int BottomMargin = -1;
         
         public int ExtraBottomSpace = 2;
 
