@@ -48,12 +48,12 @@ namespace AddInIOIHA
             }
             InitializeComponent();
 
-            // The loop runs over LabelRessources, so each Labels array needs at least as many
+            // The loop runs over LabelResources, so each Labels array needs at least as many
             // entries.
-            for (int i = 0; i < _graphSettings.LabelRessources.Length; i++)
+            for (int i = 0; i < _graphSettings.LabelResources.Length; i++)
             {
-                _graphSettings.Labels[i] = GetResource(_graphSettings.LabelRessources[i]);
-                _printGraphSettings.Labels[i] = GetResource(_printGraphSettings.LabelRessources[i]);
+                _graphSettings.Labels[i] = GetResource(_graphSettings.LabelResources[i]);
+                _printGraphSettings.Labels[i] = GetResource(_printGraphSettings.LabelResources[i]);
             }
             // labelNoGraph must exist here, so InitializeComponent runs first. printHandler is
             // still null at this point, so no print bitmap is made until QuestionnaireData is set.
@@ -603,7 +603,7 @@ namespace AddInIOIHA
         }
     }
     /// <summary>
-    /// Mutable: painting raises BottomMargin in place. Labels and LabelRessources run in parallel,
+    /// Mutable: painting raises BottomMargin in place. Labels and LabelResources run in parallel,
     /// and their order gives the column and score index.
     /// </summary>
     public class GraphSettings
@@ -629,7 +629,7 @@ namespace AddInIOIHA
             "Impact on Others",
             "Quality of Life",
         };
-        public string[] LabelRessources = new string[]
+        public string[] LabelResources = new string[]
         {
             "IOIHADailyUse",
             "IOIHABenefit",
