@@ -338,7 +338,7 @@ namespace AddInIOIHA
         /// <summary>
         /// Letters A-E map to 1-5. Any other character gives 0, which is treated as not answered.
         /// </summary>
-        private int Char2Value(char c)
+        private int LetterToScore(char c)
 	    {
             switch(c)
             {
@@ -372,7 +372,7 @@ namespace AddInIOIHA
                 // Only the second character is read as the section, so it must be a digit 1-8. A
                 // non-digit throws FormatException, and 0 or 9 index outside _scores.
                 int section = int.Parse(value.Substring(1, 1)) - 1;
-                int scoreValue = this.Char2Value(value.Last());
+                int scoreValue = this.LetterToScore(value.Last());
                 // A later answer in the same section overwrites an earlier one, so each section
                 // keeps one score.
                 _scores[section] = scoreValue;
