@@ -67,7 +67,7 @@ namespace AddInIOIHA
             return StringLoader.GetText(strResource, cultureInfo.LCID);
         }
 
-        private string XmlData = "";
+        private string xmlData = "";
         /// <summary>
         /// Indices 0-6 are the seven plotted items, in label order. Index 7 only selects the norm
         /// pattern. Answer section digits 1-8 map to indices 0-7.
@@ -490,11 +490,11 @@ namespace AddInIOIHA
         {
             get
             {
-                return this.XmlData;
+                return this.xmlData;
             }
             set
             {
-                this.XmlData = value;
+                this.xmlData = value;
                 this.DataChanged();
             }
         }
