@@ -22,7 +22,7 @@ namespace AddInIOIHA
         private Label textDateOfHAFitting;
         private Label labelDateOfHAFitting;
         private PictureBox pictureBoxGraph;
-        private Label label2;
+        private Label labelTitle;
         private Panel layoutPanel;
         private static readonly ILog log = LogManager.GetLogger(typeof(PrintLayout));
 
@@ -72,7 +72,7 @@ namespace AddInIOIHA
         private void InitializeComponent()
         {
             this.layoutPanel = new System.Windows.Forms.Panel();
-            this.label2 = new System.Windows.Forms.Label();
+            this.labelTitle = new System.Windows.Forms.Label();
             this.pictureBoxGraph = new System.Windows.Forms.PictureBox();
             this.textDateOfOutcomeMeasure = new System.Windows.Forms.Label();
             this.labelDateOfOutcomeMeasure = new System.Windows.Forms.Label();
@@ -87,7 +87,7 @@ namespace AddInIOIHA
             // 
             // layoutPanel
             // 
-            this.layoutPanel.Controls.Add(this.label2);
+            this.layoutPanel.Controls.Add(this.labelTitle);
             this.layoutPanel.Controls.Add(this.pictureBoxGraph);
             this.layoutPanel.Controls.Add(this.textDateOfOutcomeMeasure);
             this.layoutPanel.Controls.Add(this.labelDateOfOutcomeMeasure);
@@ -100,15 +100,15 @@ namespace AddInIOIHA
             this.layoutPanel.Size = new System.Drawing.Size(600, 550);
             this.layoutPanel.TabIndex = 37;
             // 
-            // label2
+            // labelTitle
             // 
-            this.label2.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label2.Location = new System.Drawing.Point(11, 9);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(561, 42);
-            this.label2.TabIndex = 23;
-            this.label2.Text = "INTERNATIONAL OUTCOME INVENTORY – HEARING AIDS (IOI-HA)";
-            this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.labelTitle.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelTitle.Location = new System.Drawing.Point(11, 9);
+            this.labelTitle.Name = "labelTitle";
+            this.labelTitle.Size = new System.Drawing.Size(561, 42);
+            this.labelTitle.TabIndex = 23;
+            this.labelTitle.Text = "INTERNATIONAL OUTCOME INVENTORY – HEARING AIDS (IOI-HA)";
+            this.labelTitle.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // pictureBoxGraph
             // 
@@ -190,7 +190,7 @@ namespace AddInIOIHA
         }
         private void InitializeText()
         {
-            this.label2.Text = resourceManager.GetString("label2.Text", cultureInfo);
+            this.labelTitle.Text = resourceManager.GetString("labelTitle.Text", cultureInfo);
             this.labelName.Text = resourceManager.GetString("labelName.Text", cultureInfo);
             this.labelDateOfHAFitting.Text = resourceManager.GetString("labelDateOfHAFitting.Text", cultureInfo);
             this.labelDateOfOutcomeMeasure.Text = resourceManager.GetString("labelDateOfOutcomeMeasure.Text", cultureInfo);
