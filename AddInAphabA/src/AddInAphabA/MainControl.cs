@@ -74,8 +74,6 @@ namespace AddInAphabA
         // the numerical parts to provide a proper formatted print layout
         SortedList dictionary;
 
-        // this control itself, whose GetString gives the translated texts
-        MainControl m_ResourceManager;
         AddInPrintHandler printHandler;
 
         // the patient, to provide patient data
@@ -118,10 +116,6 @@ namespace AddInAphabA
         #region Constructor
         public MainControl(int localeID)
         {
-            // m_ResourceManager is this control. All GetString calls go through the private
-            // wrapper below, which uses StringLoader with the culture's LCID.
-            m_ResourceManager = this;
-
             if (log.IsDebugEnabled) {
                 log.DebugFormat("MainControl.MainControl: ");
             }
@@ -153,9 +147,9 @@ namespace AddInAphabA
             // InitializeText put in.
             SetButtonColor(buttonWDRC);
             currentSelectedNorm = Norm.WDRC;
-            labelUnaidedTable.Text = m_ResourceManager.GetString("strComparedToWDRCUnaided", cultureInfo);
-            labelAidedTable.Text = m_ResourceManager.GetString("strComparedToWDRCAided", cultureInfo);
-            labelNormType.Text = m_ResourceManager.GetString("strNormStandardWDRC", cultureInfo);
+            labelUnaidedTable.Text = GetString("strComparedToWDRCUnaided", cultureInfo);
+            labelAidedTable.Text = GetString("strComparedToWDRCAided", cultureInfo);
+            labelNormType.Text = GetString("strNormStandardWDRC", cultureInfo);
         }
         #endregion
 
@@ -495,7 +489,7 @@ namespace AddInAphabA
         #region QMGUI.IQuestionnaireAddIn
         public string AddInName {
             get {
-                return m_ResourceManager.GetString("strAddinName", Thread.CurrentThread.CurrentCulture);
+                return GetString("strAddinName", Thread.CurrentThread.CurrentCulture);
             }
         }
 
@@ -508,7 +502,7 @@ namespace AddInAphabA
           else
             Culture = new System.Globalization.CultureInfo(LCID, true);
 
-          return m_ResourceManager.GetString("strAddinName", Culture);
+          return GetString("strAddinName", Culture);
         }
 
         public bool NeedQuestionnaireData {
@@ -573,7 +567,7 @@ namespace AddInAphabA
             textCopyright.Text = (string) (dictionary[strCopyrightKey]);
             // The norm disclaimer replaces the designer text only for cultures other than 1033.
             if (cultureInfo.LCID != 1033) {
-                textNormDisclaimer.Text = m_ResourceManager.GetString("strNormDisclaimer", cultureInfo);
+                textNormDisclaimer.Text = GetString("strNormDisclaimer", cultureInfo);
             }
             this.textName.Text = this.LoadNoahValue("Name");
             this.textAudiologist.Text = this.QueryInformationXml(idAudiologist);
@@ -591,14 +585,14 @@ namespace AddInAphabA
                 // When both aid names are blank, the default names are used for the titles and the
                 // radio button keeps its generic text.
                 if ((strHA1.Length == 0) && (strHA2.Length == 0)) {
-                    radioHearingAids.Text = m_ResourceManager.GetString("strHearingAids", cultureInfo);
-                    strPatientScoreMode1 = m_ResourceManager.GetString("strHearingAid1", cultureInfo);
-                    strPatientScoreMode2 = m_ResourceManager.GetString("strHearingAid2", cultureInfo);
+                    radioHearingAids.Text = GetString("strHearingAids", cultureInfo);
+                    strPatientScoreMode1 = GetString("strHearingAid1", cultureInfo);
+                    strPatientScoreMode2 = GetString("strHearingAid2", cultureInfo);
                 }
                 else {
                     // Add default value to missing entry
                     if (strHA1.Length == 0) {
-                        strHA1 = m_ResourceManager.GetString("strHearingAid1", cultureInfo);
+                        strHA1 = GetString("strHearingAid1", cultureInfo);
                         strPatientScoreMode1 = strHA1;
                     }
                     else {
@@ -607,7 +601,7 @@ namespace AddInAphabA
 
 
                     if (strHA2.Length == 0) {
-                        strHA2 = m_ResourceManager.GetString("strHearingAid2", cultureInfo);
+                        strHA2 = GetString("strHearingAid2", cultureInfo);
                         strPatientScoreMode2 = strHA2;
                     }
                     else {
@@ -616,53 +610,53 @@ namespace AddInAphabA
 
                     radioHearingAids.Text = strHA1 + " / " + strHA2;
                 }
-                benefitLetter = m_ResourceManager.GetString("strTableD", cultureInfo);
-                benefitPaneTitle = m_ResourceManager.GetString("strDifference", cultureInfo);
-                benefitPaneXTitle = m_ResourceManager.GetString("strSubscales", cultureInfo) + "\n" + benefitLetter + " - " + m_ResourceManager.GetString("strDifference", cultureInfo);
-                benefitPaneYTitle = m_ResourceManager.GetString("strDifferenceScores", cultureInfo);
+                benefitLetter = GetString("strTableD", cultureInfo);
+                benefitPaneTitle = GetString("strDifference", cultureInfo);
+                benefitPaneXTitle = GetString("strSubscales", cultureInfo) + "\n" + benefitLetter + " - " + GetString("strDifference", cultureInfo);
+                benefitPaneYTitle = GetString("strDifferenceScores", cultureInfo);
                 // The table captions depend on both the mode and the selected norm. They must stay
                 // in step with the four norm button handlers.
                 if (currentSelectedNorm == Norm.WDRC) {
-                    labelUnaidedTable.Text = m_ResourceManager.GetString("strComparedToWDRCWearers", cultureInfo);
-                    labelAidedTable.Text = m_ResourceManager.GetString("strComparedToWDRCWearers", cultureInfo);
+                    labelUnaidedTable.Text = GetString("strComparedToWDRCWearers", cultureInfo);
+                    labelAidedTable.Text = GetString("strComparedToWDRCWearers", cultureInfo);
                 }
                 if (currentSelectedNorm == Norm.Young) {
-                    labelUnaidedTable.Text = m_ResourceManager.GetString("strComparedToYoungHearingAid", cultureInfo);
-                    labelAidedTable.Text = m_ResourceManager.GetString("strComparedToYoungHearingAid", cultureInfo);
+                    labelUnaidedTable.Text = GetString("strComparedToYoungHearingAid", cultureInfo);
+                    labelAidedTable.Text = GetString("strComparedToYoungHearingAid", cultureInfo);
                 }
                 if (currentSelectedNorm == Norm.Elderly) {
-                    labelUnaidedTable.Text = m_ResourceManager.GetString("strComparedToElderlyHearingAid", cultureInfo);
-                    labelAidedTable.Text = m_ResourceManager.GetString("strComparedToElderlyHearingAid", cultureInfo);
+                    labelUnaidedTable.Text = GetString("strComparedToElderlyHearingAid", cultureInfo);
+                    labelAidedTable.Text = GetString("strComparedToElderlyHearingAid", cultureInfo);
                 }
                 if (currentSelectedNorm == Norm.Linear) {
-                    labelUnaidedTable.Text = m_ResourceManager.GetString("strComparedToRegularWearers", cultureInfo);
-                    labelAidedTable.Text = m_ResourceManager.GetString("strComparedToRegularWearers", cultureInfo);
+                    labelUnaidedTable.Text = GetString("strComparedToRegularWearers", cultureInfo);
+                    labelAidedTable.Text = GetString("strComparedToRegularWearers", cultureInfo);
                 }
             }
             else {
                 radioUnaidedAided.Checked = true;
-                radioHearingAids.Text                 = m_ResourceManager.GetString("strHearingAids", cultureInfo);
-                strPatientScoreMode1                 = m_ResourceManager.GetString("strModeUNAIDED", cultureInfo);
-                strPatientScoreMode2                 = m_ResourceManager.GetString("strModeAIDED", cultureInfo);
-                benefitLetter                         = m_ResourceManager.GetString("strTableB", cultureInfo);
-                benefitPaneTitle                         = m_ResourceManager.GetString("strBenefit", cultureInfo);
-                benefitPaneXTitle                         = m_ResourceManager.GetString("strSubscales", cultureInfo) + "\n" + benefitLetter + " - " + m_ResourceManager.GetString("strBenefit", cultureInfo);
-                benefitPaneYTitle                         = m_ResourceManager.GetString("strBenefitScores", cultureInfo);
+                radioHearingAids.Text                 = GetString("strHearingAids", cultureInfo);
+                strPatientScoreMode1                 = GetString("strModeUNAIDED", cultureInfo);
+                strPatientScoreMode2                 = GetString("strModeAIDED", cultureInfo);
+                benefitLetter                         = GetString("strTableB", cultureInfo);
+                benefitPaneTitle                         = GetString("strBenefit", cultureInfo);
+                benefitPaneXTitle                         = GetString("strSubscales", cultureInfo) + "\n" + benefitLetter + " - " + GetString("strBenefit", cultureInfo);
+                benefitPaneYTitle                         = GetString("strBenefitScores", cultureInfo);
                 if (currentSelectedNorm == Norm.WDRC) {
-                    labelUnaidedTable.Text = m_ResourceManager.GetString("strComparedToWDRCUnaided", cultureInfo);
-                    labelAidedTable.Text = m_ResourceManager.GetString("strComparedToWDRCAided", cultureInfo);
+                    labelUnaidedTable.Text = GetString("strComparedToWDRCUnaided", cultureInfo);
+                    labelAidedTable.Text = GetString("strComparedToWDRCAided", cultureInfo);
                 }
                 if (currentSelectedNorm == Norm.Young) {
-                    labelUnaidedTable.Text = m_ResourceManager.GetString("strComparedToYoungUnAidedAided", cultureInfo);
-                    labelAidedTable.Text = m_ResourceManager.GetString("strComparedToYoungUnAidedAided", cultureInfo);
+                    labelUnaidedTable.Text = GetString("strComparedToYoungUnAidedAided", cultureInfo);
+                    labelAidedTable.Text = GetString("strComparedToYoungUnAidedAided", cultureInfo);
                 }
                 if (currentSelectedNorm == Norm.Elderly) {
-                    labelUnaidedTable.Text = m_ResourceManager.GetString("strComparedToElderlyUnAidedAided", cultureInfo);
-                    labelAidedTable.Text = m_ResourceManager.GetString("strComparedToElderlyUnAidedAided", cultureInfo);
+                    labelUnaidedTable.Text = GetString("strComparedToElderlyUnAidedAided", cultureInfo);
+                    labelAidedTable.Text = GetString("strComparedToElderlyUnAidedAided", cultureInfo);
                 }
                 if (currentSelectedNorm == Norm.Linear) {
-                    labelUnaidedTable.Text = m_ResourceManager.GetString("strComparedToLinearUnaided", cultureInfo);
-                    labelAidedTable.Text = m_ResourceManager.GetString("strComparedToLinearAided", cultureInfo);
+                    labelUnaidedTable.Text = GetString("strComparedToLinearUnaided", cultureInfo);
+                    labelAidedTable.Text = GetString("strComparedToLinearAided", cultureInfo);
                 }
             }
         }
@@ -793,14 +787,14 @@ namespace AddInAphabA
             using (Graphics g = this.CreateGraphics())
                 UpdateGraphs(g);
             if (String.Compare(QueryInformationXml(idHearingAid), "True", true) == 0) {
-                labelUnaidedTable.Text = m_ResourceManager.GetString("strComparedToRegularWearers", cultureInfo);
-                labelAidedTable.Text = m_ResourceManager.GetString("strComparedToRegularWearers", cultureInfo);
+                labelUnaidedTable.Text = GetString("strComparedToRegularWearers", cultureInfo);
+                labelAidedTable.Text = GetString("strComparedToRegularWearers", cultureInfo);
             }
             else {
-                labelUnaidedTable.Text = m_ResourceManager.GetString("strComparedToLinearUnaided", cultureInfo);
-                labelAidedTable.Text = m_ResourceManager.GetString("strComparedToLinearAided", cultureInfo);
+                labelUnaidedTable.Text = GetString("strComparedToLinearUnaided", cultureInfo);
+                labelAidedTable.Text = GetString("strComparedToLinearAided", cultureInfo);
             }
-            labelNormType.Text = m_ResourceManager.GetString("strNormStandardOthers", cultureInfo);
+            labelNormType.Text = GetString("strNormStandardOthers", cultureInfo);
             this.Invalidate(true);
         }
 
@@ -810,14 +804,14 @@ namespace AddInAphabA
             using (Graphics g = this.CreateGraphics())
                 UpdateGraphs(g);
             if (String.Compare(QueryInformationXml(idHearingAid), "True", true) == 0) {
-                labelUnaidedTable.Text = m_ResourceManager.GetString("strComparedToYoungHearingAid", cultureInfo);
-                labelAidedTable.Text = m_ResourceManager.GetString("strComparedToYoungHearingAid", cultureInfo);
+                labelUnaidedTable.Text = GetString("strComparedToYoungHearingAid", cultureInfo);
+                labelAidedTable.Text = GetString("strComparedToYoungHearingAid", cultureInfo);
             }
             else {
-                labelUnaidedTable.Text = m_ResourceManager.GetString("strComparedToYoungUnAidedAided", cultureInfo);
-                labelAidedTable.Text = m_ResourceManager.GetString("strComparedToYoungUnAidedAided", cultureInfo);
+                labelUnaidedTable.Text = GetString("strComparedToYoungUnAidedAided", cultureInfo);
+                labelAidedTable.Text = GetString("strComparedToYoungUnAidedAided", cultureInfo);
             }
-            labelNormType.Text = m_ResourceManager.GetString("strNormStandardOthers", cultureInfo);
+            labelNormType.Text = GetString("strNormStandardOthers", cultureInfo);
             this.Invalidate(true);
         }
 
@@ -827,14 +821,14 @@ namespace AddInAphabA
             using (Graphics g = this.CreateGraphics())
                 UpdateGraphs(g);
             if (String.Compare(QueryInformationXml(idHearingAid), "True", true) == 0) {
-                labelUnaidedTable.Text = m_ResourceManager.GetString("strComparedToElderlyHearingAid", cultureInfo);
-                labelAidedTable.Text = m_ResourceManager.GetString("strComparedToElderlyHearingAid", cultureInfo);
+                labelUnaidedTable.Text = GetString("strComparedToElderlyHearingAid", cultureInfo);
+                labelAidedTable.Text = GetString("strComparedToElderlyHearingAid", cultureInfo);
             }
             else {
-                labelUnaidedTable.Text = m_ResourceManager.GetString("strComparedToElderlyUnAidedAided", cultureInfo);
-                labelAidedTable.Text = m_ResourceManager.GetString("strComparedToElderlyUnAidedAided", cultureInfo);
+                labelUnaidedTable.Text = GetString("strComparedToElderlyUnAidedAided", cultureInfo);
+                labelAidedTable.Text = GetString("strComparedToElderlyUnAidedAided", cultureInfo);
             }
-            labelNormType.Text = m_ResourceManager.GetString("strNormStandardOthers", cultureInfo);
+            labelNormType.Text = GetString("strNormStandardOthers", cultureInfo);
             this.Invalidate(true);
         }
 
@@ -844,14 +838,14 @@ namespace AddInAphabA
             using (Graphics g = this.CreateGraphics())
                 UpdateGraphs(g);
             if (String.Compare(QueryInformationXml(idHearingAid), "True", true) == 0) {
-                labelUnaidedTable.Text = m_ResourceManager.GetString("strComparedToWDRCWearers", cultureInfo);
-                labelAidedTable.Text = m_ResourceManager.GetString("strComparedToWDRCWearers", cultureInfo);
+                labelUnaidedTable.Text = GetString("strComparedToWDRCWearers", cultureInfo);
+                labelAidedTable.Text = GetString("strComparedToWDRCWearers", cultureInfo);
             }
             else {
-                labelUnaidedTable.Text = m_ResourceManager.GetString("strComparedToWDRCUnaided", cultureInfo);
-                labelAidedTable.Text = m_ResourceManager.GetString("strComparedToWDRCAided", cultureInfo);
+                labelUnaidedTable.Text = GetString("strComparedToWDRCUnaided", cultureInfo);
+                labelAidedTable.Text = GetString("strComparedToWDRCAided", cultureInfo);
             }
-            labelNormType.Text = m_ResourceManager.GetString("strNormStandardWDRC", cultureInfo);
+            labelNormType.Text = GetString("strNormStandardWDRC", cultureInfo);
             this.Invalidate(true);
         }
         #endregion
@@ -973,7 +967,7 @@ namespace AddInAphabA
             header[7].Text = this.QueryInformationXml(idNotes);
             header[8].Text = GetNormType;
             if (cultureInfo.LCID != 1033) {
-                header[9].Text = m_ResourceManager.GetString("strNormDisclaimer", cultureInfo);
+                header[9].Text = GetString("strNormDisclaimer", cultureInfo);
             }
         }
 
@@ -983,9 +977,9 @@ namespace AddInAphabA
         public string GetNormType {
             get {
                 if (currentSelectedNorm == Norm.WDRC) {
-                    return m_ResourceManager.GetString("strNorms2005", Thread.CurrentThread.CurrentCulture);
+                    return GetString("strNorms2005", Thread.CurrentThread.CurrentCulture);
                 }
-                return m_ResourceManager.GetString("strNorms", Thread.CurrentThread.CurrentCulture);
+                return GetString("strNorms", Thread.CurrentThread.CurrentCulture);
             }
         }
 
@@ -1031,13 +1025,13 @@ namespace AddInAphabA
             string strHA1 = QueryInformationXml(idHearingAid1);
             string strHA2 = QueryInformationXml(idHearingAid2);
             if (strHA1.Length == 0) {
-                strHA1 = m_ResourceManager.GetString("strTableH1", cultureInfo);
+                strHA1 = GetString("strTableH1", cultureInfo);
             }
             else {
                 strHA1 = FormatBenefitTableString(strHA1);
             }
             if (strHA2.Length == 0) {
-                strHA2 = m_ResourceManager.GetString("strTableH2", cultureInfo);
+                strHA2 = GetString("strTableH2", cultureInfo);
             }
             else {
                 strHA2 = FormatBenefitTableString(strHA2);
@@ -1045,22 +1039,22 @@ namespace AddInAphabA
 
             if (String.Compare(QueryInformationXml(idHearingAid), "True", true) == 0) {
                 matrix = new string[][]  {
-                  new string[]{"",m_ResourceManager.GetString("strNoOfItems", cultureInfo),strHA1, strHA2, m_ResourceManager.GetString("strTableD", cultureInfo)},
-                  new string[]{m_ResourceManager.GetString("strTableGBL", cultureInfo),"","","",""},
-                  new string[]{m_ResourceManager.GetString("strTableEC", cultureInfo),"","","",""},
-                  new string[]{m_ResourceManager.GetString("strTableRV", cultureInfo),"","","",""},
-                  new string[]{m_ResourceManager.GetString("strTableBN", cultureInfo),"","","",""},
-                  new string[]{m_ResourceManager.GetString("strTableAV", cultureInfo),"","","",""}
+                  new string[]{"",GetString("strNoOfItems", cultureInfo),strHA1, strHA2, GetString("strTableD", cultureInfo)},
+                  new string[]{GetString("strTableGBL", cultureInfo),"","","",""},
+                  new string[]{GetString("strTableEC", cultureInfo),"","","",""},
+                  new string[]{GetString("strTableRV", cultureInfo),"","","",""},
+                  new string[]{GetString("strTableBN", cultureInfo),"","","",""},
+                  new string[]{GetString("strTableAV", cultureInfo),"","","",""}
                 };
             }
             else {
                 matrix = new string[][]  {
-                  new string[]{"",m_ResourceManager.GetString("strNoOfItems", cultureInfo),m_ResourceManager.GetString("strTableU", cultureInfo), m_ResourceManager.GetString("strTableA", cultureInfo),m_ResourceManager.GetString("strTableB", cultureInfo)},
-                  new string[]{m_ResourceManager.GetString("strTableGBL", cultureInfo),"","","",""},
-                  new string[]{m_ResourceManager.GetString("strTableEC", cultureInfo),"","","",""},
-                  new string[]{m_ResourceManager.GetString("strTableRV", cultureInfo),"","","",""},
-                  new string[]{m_ResourceManager.GetString("strTableBN", cultureInfo),"","","",""},
-                  new string[]{m_ResourceManager.GetString("strTableAV", cultureInfo),"","","",""}
+                  new string[]{"",GetString("strNoOfItems", cultureInfo),GetString("strTableU", cultureInfo), GetString("strTableA", cultureInfo),GetString("strTableB", cultureInfo)},
+                  new string[]{GetString("strTableGBL", cultureInfo),"","","",""},
+                  new string[]{GetString("strTableEC", cultureInfo),"","","",""},
+                  new string[]{GetString("strTableRV", cultureInfo),"","","",""},
+                  new string[]{GetString("strTableBN", cultureInfo),"","","",""},
+                  new string[]{GetString("strTableAV", cultureInfo),"","","",""}
                 };
             }
 
@@ -1135,13 +1129,13 @@ namespace AddInAphabA
             string strHA2 = QueryInformationXml(idHearingAid2);
 
             if (strHA1.Length == 0) {
-                strHA1 = m_ResourceManager.GetString("strHearingAid1", cultureInfo);
+                strHA1 = GetString("strHearingAid1", cultureInfo);
             }
             else {
                 strHA1 = FormatString(strHA1);
             }
             if (strHA2.Length == 0) {
-                strHA2 = m_ResourceManager.GetString("strHearingAid2", cultureInfo);
+                strHA2 = GetString("strHearingAid2", cultureInfo);
             }
             else {
                 strHA2 = FormatString(strHA2);
@@ -1149,20 +1143,20 @@ namespace AddInAphabA
 
             if (String.Compare(QueryInformationXml(idHearingAid), "True", true) == 0) {
                 matrix = new string[][]  {
-                      new string[]{"",m_ResourceManager.GetString("strNoOfItems", cultureInfo),strHA1, strHA2,m_ResourceManager.GetString("strTableD", cultureInfo)},
-                      new string[]{m_ResourceManager.GetString("strTableEC", cultureInfo),"","","",""},
-                      new string[]{m_ResourceManager.GetString("strTableRV", cultureInfo),"","","",""},
-                      new string[]{m_ResourceManager.GetString("strTableBN", cultureInfo),"","","",""},
-                      new string[]{m_ResourceManager.GetString("strTableAV", cultureInfo),"","","",""}
+                      new string[]{"",GetString("strNoOfItems", cultureInfo),strHA1, strHA2,GetString("strTableD", cultureInfo)},
+                      new string[]{GetString("strTableEC", cultureInfo),"","","",""},
+                      new string[]{GetString("strTableRV", cultureInfo),"","","",""},
+                      new string[]{GetString("strTableBN", cultureInfo),"","","",""},
+                      new string[]{GetString("strTableAV", cultureInfo),"","","",""}
                     };
             }
             else {
                 matrix = new string[][]  {
-                      new string[]{m_ResourceManager.GetString("strSubscales", cultureInfo),m_ResourceManager.GetString("strNoOfItems", cultureInfo),m_ResourceManager.GetString("strUnaided", cultureInfo),m_ResourceManager.GetString("strAided", cultureInfo),m_ResourceManager.GetString("strBenefit", cultureInfo)},
-                      new string[]{m_ResourceManager.GetString("strTableEC", cultureInfo),"","","",""},
-                      new string[]{m_ResourceManager.GetString("strTableRV", cultureInfo),"","","",""},
-                      new string[]{m_ResourceManager.GetString("strTableBN", cultureInfo),"","","",""},
-                      new string[]{m_ResourceManager.GetString("strTableAV", cultureInfo),"","","",""}
+                      new string[]{GetString("strSubscales", cultureInfo),GetString("strNoOfItems", cultureInfo),GetString("strUnaided", cultureInfo),GetString("strAided", cultureInfo),GetString("strBenefit", cultureInfo)},
+                      new string[]{GetString("strTableEC", cultureInfo),"","","",""},
+                      new string[]{GetString("strTableRV", cultureInfo),"","","",""},
+                      new string[]{GetString("strTableBN", cultureInfo),"","","",""},
+                      new string[]{GetString("strTableAV", cultureInfo),"","","",""}
                     };
             }
 
@@ -1218,8 +1212,8 @@ namespace AddInAphabA
             else
                 t = this.tableUnaided;
 
-            normativeFew[0] = m_ResourceManager.GetString("strReportingFewerProblems", cultureInfo);
-            normativeMore[0] = m_ResourceManager.GetString("strReportingMoreProblems", cultureInfo);
+            normativeFew[0] = GetString("strReportingFewerProblems", cultureInfo);
+            normativeMore[0] = GetString("strReportingMoreProblems", cultureInfo);
 
             // Percentiles of exactly 0 or 100 are shown as being outside the 5/95 band instead of
             // as bare numbers. For example, 37.5 gives "37.5" fewer and "62.5" more.
@@ -1240,7 +1234,7 @@ namespace AddInAphabA
             }
 
             t.Clear();
-            t.AddColoumn(1F, new String[] { m_ResourceManager.GetString("strSubscale", cultureInfo), m_ResourceManager.GetString("strTableEC", cultureInfo), m_ResourceManager.GetString("strTableRV", cultureInfo), m_ResourceManager.GetString("strTableBN", cultureInfo), m_ResourceManager.GetString("strTableAV", cultureInfo) }, Table.Table.Alignment.Left);
+            t.AddColoumn(1F, new String[] { GetString("strSubscale", cultureInfo), GetString("strTableEC", cultureInfo), GetString("strTableRV", cultureInfo), GetString("strTableBN", cultureInfo), GetString("strTableAV", cultureInfo) }, Table.Table.Alignment.Left);
             t.AddColoumn(1F, normativeFew, Table.Table.Alignment.Left);
             t.AddColoumn(1F, normativeMore, Table.Table.Alignment.Left);
         }
@@ -1252,32 +1246,32 @@ namespace AddInAphabA
             string strTitle = "";
             if (aided) {
                 if (currentSelectedNorm == Norm.WDRC)
-                    strTitle = m_ResourceManager.GetString("strPatientScores", cultureInfo) + " (" + strPatientScoreMode2 + ") - " + m_ResourceManager.GetString("strNormWDRC", cultureInfo);
+                    strTitle = GetString("strPatientScores", cultureInfo) + " (" + strPatientScoreMode2 + ") - " + GetString("strNormWDRC", cultureInfo);
                 else if (currentSelectedNorm == Norm.Linear)
-                    strTitle = m_ResourceManager.GetString("strPatientScores", cultureInfo) + " (" + strPatientScoreMode2 + ") - " + m_ResourceManager.GetString("strNormLinear", cultureInfo);
+                    strTitle = GetString("strPatientScores", cultureInfo) + " (" + strPatientScoreMode2 + ") - " + GetString("strNormLinear", cultureInfo);
                 else if (currentSelectedNorm == Norm.Elderly)
-                    strTitle = m_ResourceManager.GetString("strPatientScores", cultureInfo) + " (" + strPatientScoreMode2 + ") - " + m_ResourceManager.GetString("strNormElderly", cultureInfo);
+                    strTitle = GetString("strPatientScores", cultureInfo) + " (" + strPatientScoreMode2 + ") - " + GetString("strNormElderly", cultureInfo);
                 else if (currentSelectedNorm == Norm.Young)
-                    strTitle = m_ResourceManager.GetString("strPatientScores", cultureInfo) + " (" + strPatientScoreMode2 + ") - " + m_ResourceManager.GetString("strNormYoung", cultureInfo);
+                    strTitle = GetString("strPatientScores", cultureInfo) + " (" + strPatientScoreMode2 + ") - " + GetString("strNormYoung", cultureInfo);
             }
             else {
                 if (currentSelectedNorm == Norm.WDRC)
-                    strTitle = m_ResourceManager.GetString("strPatientScores", cultureInfo) + " (" + strPatientScoreMode1 + ") - " + m_ResourceManager.GetString("strNormWDRC", cultureInfo);
+                    strTitle = GetString("strPatientScores", cultureInfo) + " (" + strPatientScoreMode1 + ") - " + GetString("strNormWDRC", cultureInfo);
                 else if (currentSelectedNorm == Norm.Linear)
-                    strTitle = m_ResourceManager.GetString("strPatientScores", cultureInfo) + " (" + strPatientScoreMode1 + ") - " + m_ResourceManager.GetString("strNormLinear", cultureInfo);
+                    strTitle = GetString("strPatientScores", cultureInfo) + " (" + strPatientScoreMode1 + ") - " + GetString("strNormLinear", cultureInfo);
                 else if (currentSelectedNorm == Norm.Elderly)
-                    strTitle = m_ResourceManager.GetString("strPatientScores", cultureInfo) + " (" + strPatientScoreMode1 + ") - " + m_ResourceManager.GetString("strNormElderly", cultureInfo);
+                    strTitle = GetString("strPatientScores", cultureInfo) + " (" + strPatientScoreMode1 + ") - " + GetString("strNormElderly", cultureInfo);
                 else if (currentSelectedNorm == Norm.Young)
-                    strTitle = m_ResourceManager.GetString("strPatientScores", cultureInfo) + " (" + strPatientScoreMode1 + ") - " + m_ResourceManager.GetString("strNormYoung", cultureInfo);
+                    strTitle = GetString("strPatientScores", cultureInfo) + " (" + strPatientScoreMode1 + ") - " + GetString("strNormYoung", cultureInfo);
             }
 
-            myPane = new GraphPane(new RectangleF(0, 0, control.Width, control.Height), strTitle, m_ResourceManager.GetString("strSubscales", cultureInfo), m_ResourceManager.GetString("strPctOfProblems", cultureInfo));
+            myPane = new GraphPane(new RectangleF(0, 0, control.Width, control.Height), strTitle, GetString("strSubscales", cultureInfo), GetString("strPctOfProblems", cultureInfo));
             // Row labels
             string[] stringLabels = new String[4];
-            stringLabels[0] = m_ResourceManager.GetString("strTableEC", cultureInfo);
-            stringLabels[1] = m_ResourceManager.GetString("strTableRV", cultureInfo);
-            stringLabels[2] = m_ResourceManager.GetString("strTableBN", cultureInfo);
-            stringLabels[3] = m_ResourceManager.GetString("strTableAV", cultureInfo);
+            stringLabels[0] = GetString("strTableEC", cultureInfo);
+            stringLabels[1] = GetString("strTableRV", cultureInfo);
+            stringLabels[2] = GetString("strTableBN", cultureInfo);
+            stringLabels[3] = GetString("strTableAV", cultureInfo);
             // Define: Set to true if scorearray is zeroed.
 
             bool isZero = true;
@@ -1360,17 +1354,17 @@ namespace AddInAphabA
             double[] responseArray = theAphabAnalyzer.Responses(true);
             double[] unaidedResponseArray = theAphabAnalyzer.Responses(false);
 
-            myPane = new GraphPane(new RectangleF(0, 0, control.Width, control.Height), m_ResourceManager.GetString("strResponsesUsingFormA", cultureInfo), m_ResourceManager.GetString("strItems", cultureInfo), m_ResourceManager.GetString("strResponses", cultureInfo));
+            myPane = new GraphPane(new RectangleF(0, 0, control.Width, control.Height), GetString("strResponsesUsingFormA", cultureInfo), GetString("strItems", cultureInfo), GetString("strResponses", cultureInfo));
             // Row labels
             string[] stringLabels = new String[8];
-            stringLabels[0] = m_ResourceManager.GetString("strShortForNone", cultureInfo);
-            stringLabels[1] = m_ResourceManager.GetString("strLabelGraphA", cultureInfo);
-            stringLabels[2] = m_ResourceManager.GetString("strLabelGraphB", cultureInfo);
-            stringLabels[3] = m_ResourceManager.GetString("strLabelGraphC", cultureInfo);
-            stringLabels[4] = m_ResourceManager.GetString("strLabelGraphD", cultureInfo);
-            stringLabels[5] = m_ResourceManager.GetString("strLabelGraphE", cultureInfo);
-            stringLabels[6] = m_ResourceManager.GetString("strLabelGraphF", cultureInfo);
-            stringLabels[7] = m_ResourceManager.GetString("strLabelGraphG", cultureInfo);
+            stringLabels[0] = GetString("strShortForNone", cultureInfo);
+            stringLabels[1] = GetString("strLabelGraphA", cultureInfo);
+            stringLabels[2] = GetString("strLabelGraphB", cultureInfo);
+            stringLabels[3] = GetString("strLabelGraphC", cultureInfo);
+            stringLabels[4] = GetString("strLabelGraphD", cultureInfo);
+            stringLabels[5] = GetString("strLabelGraphE", cultureInfo);
+            stringLabels[6] = GetString("strLabelGraphF", cultureInfo);
+            stringLabels[7] = GetString("strLabelGraphG", cultureInfo);
 
             // For printing, both curves go on one pane. On screen, each pane holds only its own
             // curve.
@@ -1398,18 +1392,18 @@ namespace AddInAphabA
                     aided = !aided;
                     if (aided) {
                         if (String.Compare(QueryInformationXml(idHearingAid), "True", true) == 0) {
-                            aidedMark = m_ResourceManager.GetString("strMarkHAid2", cultureInfo);
+                            aidedMark = GetString("strMarkHAid2", cultureInfo);
                         }
                         else {
-                            aidedMark = m_ResourceManager.GetString("strTableA", cultureInfo);
+                            aidedMark = GetString("strTableA", cultureInfo);
                         }
                     }
                     else {
                         if (String.Compare(QueryInformationXml(idHearingAid), "True", true) == 0) {
-                            aidedMark = m_ResourceManager.GetString("strMarkHAid1", cultureInfo);
+                            aidedMark = GetString("strMarkHAid1", cultureInfo);
                         }
                         else {
-                            aidedMark = m_ResourceManager.GetString("strTableU", cultureInfo);
+                            aidedMark = GetString("strTableU", cultureInfo);
                         }
                     }
                 }
@@ -1439,13 +1433,13 @@ namespace AddInAphabA
                     string strHA2 = QueryInformationXml(idHearingAid2);
 
                     if (strHA1.Length == 0) {
-                        strHA1 = m_ResourceManager.GetString("strModeHEARINGAID1", cultureInfo);
+                        strHA1 = GetString("strModeHEARINGAID1", cultureInfo);
                     }
                     else {
                         strHA1 = FormatString(strHA1);
                     }
                     if (strHA2.Length == 0) {
-                        strHA2 = m_ResourceManager.GetString("strModeHEARINGAID2", cultureInfo);
+                        strHA2 = GetString("strModeHEARINGAID2", cultureInfo);
                     }
                     else {
                         strHA2 = FormatString(strHA2);
@@ -1455,7 +1449,7 @@ namespace AddInAphabA
                     myPane.Title.Text = String.Format("O - {0}  X - {1}", strHA1, strHA2);
                 }
                 else
-                    myPane.Title.Text = m_ResourceManager.GetString("strUnaidedAided", cultureInfo);
+                    myPane.Title.Text = GetString("strUnaidedAided", cultureInfo);
             }
 
             myPane.YAxis.Scale.TextLabels = stringLabels;
@@ -1481,10 +1475,10 @@ namespace AddInAphabA
             myPane = new GraphPane(new RectangleF(0, 0, control.Width, control.Height), benefitPaneTitle, benefitPaneXTitle, benefitPaneYTitle);
             // Row labels
             string[] benefitTextLabels = new String[4];
-            benefitTextLabels[0] = m_ResourceManager.GetString("strTableEC", cultureInfo);
-            benefitTextLabels[1] = m_ResourceManager.GetString("strTableRV", cultureInfo);
-            benefitTextLabels[2] = m_ResourceManager.GetString("strTableBN", cultureInfo);
-            benefitTextLabels[3] = m_ResourceManager.GetString("strTableAV", cultureInfo);
+            benefitTextLabels[0] = GetString("strTableEC", cultureInfo);
+            benefitTextLabels[1] = GetString("strTableRV", cultureInfo);
+            benefitTextLabels[2] = GetString("strTableBN", cultureInfo);
+            benefitTextLabels[3] = GetString("strTableAV", cultureInfo);
             bool isZero = true;
             for (int i = 0; i < benefitArray.Length; i++) {
                 if (benefitArray[i] != 0) isZero = false;
@@ -1601,13 +1595,13 @@ namespace AddInAphabA
                 // The print step is set after AxisChange has already run for this pane.
                 myPane.YAxis.Scale.MajorStep = 10;
                 if (currentSelectedNorm == Norm.WDRC)
-                    myPane.Title.Text += " - " + m_ResourceManager.GetString("strNormWDRC", cultureInfo);
+                    myPane.Title.Text += " - " + GetString("strNormWDRC", cultureInfo);
                 else if (currentSelectedNorm == Norm.Linear)
-                    myPane.Title.Text += " - " + m_ResourceManager.GetString("strNormLinear", cultureInfo);
+                    myPane.Title.Text += " - " + GetString("strNormLinear", cultureInfo);
                 else if (currentSelectedNorm == Norm.Elderly)
-                    myPane.Title.Text += " - " + m_ResourceManager.GetString("strNormElderly", cultureInfo);
+                    myPane.Title.Text += " - " + GetString("strNormElderly", cultureInfo);
                 else if (currentSelectedNorm == Norm.Young)
-                    myPane.Title.Text += " - " + m_ResourceManager.GetString("strNormYoung", cultureInfo);
+                    myPane.Title.Text += " - " + GetString("strNormYoung", cultureInfo);
 
             }
 
@@ -1620,13 +1614,13 @@ namespace AddInAphabA
             double[] scoreArray = theAphabAnalyzer.GetScores(false);
             double[] aidedScoreArray = theAphabAnalyzer.GetScores(true);
 
-            myPane = new GraphPane(new RectangleF(0, 0, control.Width, control.Height), m_ResourceManager.GetString("strSubscaleScores", cultureInfo), m_ResourceManager.GetString("strSubscales", cultureInfo), m_ResourceManager.GetString("strPctOfProblems", cultureInfo));
+            myPane = new GraphPane(new RectangleF(0, 0, control.Width, control.Height), GetString("strSubscaleScores", cultureInfo), GetString("strSubscales", cultureInfo), GetString("strPctOfProblems", cultureInfo));
             // Row labels
             string[] stringLabels = new String[4];
-            stringLabels[0] = m_ResourceManager.GetString("strTableEC", cultureInfo);
-            stringLabels[1] = m_ResourceManager.GetString("strTableRV", cultureInfo);
-            stringLabels[2] = m_ResourceManager.GetString("strTableBN", cultureInfo);
-            stringLabels[3] = m_ResourceManager.GetString("strTableAV", cultureInfo);
+            stringLabels[0] = GetString("strTableEC", cultureInfo);
+            stringLabels[1] = GetString("strTableRV", cultureInfo);
+            stringLabels[2] = GetString("strTableBN", cultureInfo);
+            stringLabels[3] = GetString("strTableAV", cultureInfo);
 
             // Define: Set to true if scorearray is zeroed.
             bool isZero = true;
